@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using DevExpress.XamarinForms.CollectionView.Themes;
+
+namespace DevExpress.XamarinForms.CollectionView.Themes {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class DarkTheme : ResourceDictionary {
+        /// <summary>
+        /// Dark colour keys, which take precedence over keys merged from UIThemeCore.
+        /// </summary>
+        public DarkTheme() {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace DevExpress.XamarinForms.DataForm {
+    public enum DataFormItemLengthUnitType {
+        Absolute,
+        Star
+    }
+}

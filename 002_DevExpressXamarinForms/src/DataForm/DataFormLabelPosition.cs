@@ -1,0 +1,7 @@
+namespace DevExpress.XamarinForms.DataForm {
+    public enum DataFormLabelPosition {
+        Left,
+        Right,
+        Top
+    }
+}

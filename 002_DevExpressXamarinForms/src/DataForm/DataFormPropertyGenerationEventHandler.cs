@@ -1,0 +1,5 @@
+using System;
+
+namespace DevExpress.XamarinForms.DataForm {
+    public delegate void DataFormPropertyGenerationEventHandler(Object sender, DataFormPropertyGenerationEventArgs e);
+}

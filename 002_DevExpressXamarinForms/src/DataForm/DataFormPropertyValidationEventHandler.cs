@@ -1,0 +1,5 @@
+using System;
+
+namespace DevExpress.XamarinForms.DataForm {
+    public delegate void DataFormPropertyValidationEventHandler(Object sender, DataFormPropertyValidationEventArgs e);
+}

@@ -1,0 +1,8 @@
+namespace DevExpress.XamarinForms.Editors {
+    public enum CheckBoxPosition {
+        Start,
+        Top,
+        End,
+        Bottom
+    }
+}

@@ -1,0 +1,3 @@
+namespace DevExpress.XamarinForms.Editors {
+    public delegate void ChipEventHandler(object sender, ChipEventArgs e);
+}

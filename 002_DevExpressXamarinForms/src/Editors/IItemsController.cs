@@ -1,0 +1,5 @@
+namespace DevExpress.XamarinForms.Editors {
+    interface IItemsController : IEditController {
+        bool IsDropDownItemPaddingSet();
+    }
+}

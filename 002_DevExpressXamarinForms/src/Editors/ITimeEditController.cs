@@ -1,0 +1,7 @@
+namespace DevExpress.XamarinForms.Editors {
+    interface ITimeEditController : IEditController {
+        bool SendTimeIconClicked();
+
+        bool HasTimeIconClickedHandler { get; }
+    }
+}

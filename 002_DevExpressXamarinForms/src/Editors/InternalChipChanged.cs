@@ -1,0 +1,3 @@
+namespace DevExpress.XamarinForms.Editors {
+    delegate void InternalChipChangedHandler(object sender, InternalChipChangedEventArgs e);
+}

@@ -1,0 +1,7 @@
+namespace DevExpress.XamarinForms.Editors {
+    public enum UpDownIconAlignment {
+        Start,
+        End,
+        Both
+    }
+}

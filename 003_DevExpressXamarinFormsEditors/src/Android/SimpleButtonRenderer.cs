@@ -1,0 +1,16 @@
+using Android.Views;
+using Android.Content;
+using DevExpress.XamarinForms.Editors.Wrappers;
+using AButton = DevExpress.Xamarin.Android.Editors.SimpleButton;
+
+namespace DevExpress.XamarinForms.Editors.Android {
+    public class SimpleButtonRenderer : EditorsRenderer<SimpleButton, AButton> {
+        public SimpleButtonRenderer(Context context) : base(context, new SimpleButtonWrapper()) {
+        }
+        /// <summary>
+        /// Left empty so that the base renderer never applies the Forms background colour to the
+        /// button.
+        /// </summary>
+        protected override void UpdateBackgroundColor() { }
+    }
+}

@@ -1,0 +1,2 @@
+namespace DevExpress.XamarinForms.Editors.Android {
+}

@@ -1,0 +1,14 @@
+namespace brimelio.myCheckMobile.Helpers
+{
+    /// <summary>
+    /// Where an image sits relative to its text.
+    /// </summary>
+    public enum ImageOrientation
+    {
+        ImageToLeft,
+        ImageOnTop,
+        ImageToRight,
+        ImageOnBottom,
+        ImageCentered
+    }
+}

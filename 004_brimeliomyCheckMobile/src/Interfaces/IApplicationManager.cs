@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+namespace brimelio.myCheckMobile.Interfaces
+{
+    /// <summary>
+    /// Platform service that closes the running app.
+    /// </summary>
+    public interface IApplicationManager
+    {
+        void CloseApp();
+    }
+}
