@@ -1,7 +1,7 @@
 // Stand-in for the OneSignal SDK (package OneSignalSDK.Xamarin, namespace Com.OneSignal; an outside
 // push service, not served here). It keeps what the app sets: the handlers and options of StartInit, the
-// privacy consent (kept with the device's player id in OneSignal.json in the Personal folder, HOME here, as
-// the SDK keeps them on the device) and the IdsAvailable callback. No push service is reached: the ids are
+// privacy consent (kept with the device's player id in OneSignal.json in the local application data
+// folder, HOME/.local/share here, as the SDK keeps them on the device) and the IdsAvailable callback. No push service is reached: the ids are
 // available once consent allows it, and ReceiveNotification lets a test or the screen deliver a received
 // notification to the handler the app registered.
 using System;
@@ -49,7 +49,7 @@ namespace Com.OneSignal
     public class OneSignal
     {
         public static OneSignal Current { get; } = new OneSignal(
-            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "OneSignal.json"));
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "OneSignal.json"));
 
         /// <summary>What the SDK keeps on the device.</summary>
         class State
@@ -149,7 +149,6 @@ namespace Com.OneSignal
 
         void Save()
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllText(path, JsonConvert.SerializeObject(state));
         }
     }

@@ -1,6 +1,6 @@
 // Stand-in for Plugin.Settings (package Xam.Plugins.Settings, not served here): the app's settings as
-// key/value pairs kept in a file in the user's data folder (Xam.Plugins.Settings.json in the Personal
-// folder, HOME here), written on each change and read back on the next start.
+// key/value pairs kept in a file in the user's data folder (Xam.Plugins.Settings.json in the local
+// application data folder, HOME/.local/share here), written on each change and read back on the next start.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -24,7 +24,7 @@ namespace Plugin.Settings
     public static class CrossSettings
     {
         static readonly Lazy<ISettings> implementation = new Lazy<ISettings>(() => new SettingsImplementation(
-            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Xam.Plugins.Settings.json")));
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "Xam.Plugins.Settings.json")));
 
         public static ISettings Current => implementation.Value;
     }
@@ -63,7 +63,6 @@ namespace Plugin.Settings
                 else
                     values[key] = Convert.ToString(value, CultureInfo.InvariantCulture);
 
-                Directory.CreateDirectory(Path.GetDirectoryName(path));
                 File.WriteAllText(path, JsonConvert.SerializeObject(values, Formatting.Indented));
             }
             return true;
