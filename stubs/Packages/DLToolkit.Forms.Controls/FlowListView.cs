@@ -122,7 +122,7 @@ namespace DLToolkit.Forms.Controls
         }
 
         /// <summary>The number of cells a row holds now.</summary>
-        public int CurrentColumnCount =>
+        int CurrentColumnCount =>
             Math.Max(1, FlowColumnCount ?? (Width > 0 && FlowColumnMinWidth > 0 ? (int)Math.Floor(Width / FlowColumnMinWidth) : 1));
 
         int rowsColumnCount;
