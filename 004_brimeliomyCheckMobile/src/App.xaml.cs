@@ -32,6 +32,11 @@ namespace brimelio.myCheckMobile
         public static INavigation Navigation { get; private set; }
 
         public static RootPage RootPage { get; private set; }
+
+        /// <summary>
+        /// How long a page animation takes, in milliseconds.
+        /// </summary>
+        public const int GlobalAnimationDelay = 250;
         #endregion
 
 

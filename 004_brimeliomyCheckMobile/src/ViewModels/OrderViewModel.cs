@@ -8,6 +8,7 @@ using brimelio.myCheckMobile.Shared.Models.Sync;
 using brimelio.myCheckMobile.Views;
 using Microsoft.AspNetCore.WebUtilities;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Rg.Plugins.Popup.Services;
 using System;
 using System.Collections.Generic;
@@ -139,7 +140,7 @@ namespace brimelio.myCheckMobile.ViewModels
         public ICommand ProformaCommand { get; private set; }
         public ICommand ScrollUpCommand { get; private set; }
 
-        public ViewType ActiveViewType { get; private set; }
+        public ViewType ActiveViewType { get; private set; } = ViewType.Menu;
 
         public Func<Task> ForceCloseAsync { get; set; }
 
@@ -1872,7 +1873,7 @@ namespace brimelio.myCheckMobile.ViewModels
 
         private void ProcessHeldOrder()
         {
-            var heldOrders = orderProductListVisual.Where(x => x.ItemType == OrderTypeEnum.Product && x.PrintingStatusTypeId == -1 && !x.IsNew);
+            var heldOrders = orderProductListVisual.Where(x => x.ItemType == OrderItemVisualModel.ItemTypeEnum.Product && x.PrintingStatusTypeId == -1 && !x.IsNew);
 
             // If any held item is locked, nothing is adjusted at all. The check is done in full
             // before the changes so they are never applied in part.
@@ -2103,13 +2104,362 @@ namespace brimelio.myCheckMobile.ViewModels
             }
         }
 
+        #region Views and loading
+
+        private Task OnShowProductViewCommandExecute(object parameter)
+        {
+            ProductView = ProductView ?? new ProductView(this);
+            ActiveViewType = ViewType.Product;
+            orderView.ChangeChild(ProductView, ViewType.Product);
+            return Task.CompletedTask;
+        }
+
+        private Task OnShowOrderProductViewCommandExecute(object parameter) => ShowOrderProducts(false, ViewType.OrderProduct);
+
+        private Task OnShowOrderProductViewNewCommandExecute(object parameter) => ShowOrderProducts(true, ViewType.OrderNewProduct);
+
+        /// <summary>
+        /// The Order tab lists only the new items, the Receipt tab every item of the bill.
+        /// </summary>
+        private Task ShowOrderProducts(bool onlyNew, ViewType viewType)
+        {
+            ShowNewProductOrder = onlyNew;
+            OrderProductView = OrderProductView ?? new OrderProductView(this);
+            VisualOrderItems();
+            ActiveViewType = viewType;
+            orderView.ChangeChild(OrderProductView, viewType);
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Links each topping or package line loaded from the bill to the line that heads its linked group.
+        /// </summary>
+        private void LoadOrderItems()
+        {
+            foreach (var parent in orderProductList.Where(x => x.LinkedProductGroup.HasValue && x.IsLinkedProductChild == false).ToList())
+                foreach (var child in orderProductList.Where(x => x.LinkedProductGroup == parent.LinkedProductGroup && x.IsLinkedProductChild == true && x.ParentPublicKey == null))
+                    child.ParentPublicKey = parent.PublicKey;
+        }
+
+        /// <summary>
+        /// Rebuilds the rows shown for the order: the visible lines grouped under a heading per course, each
+        /// followed by its preparation row, then the total.
+        /// </summary>
+        private void VisualOrderItems()
+        {
+            DisposeVisualItemList();
+            orderProductListVisual = new ObservableCollection<OrderItemVisualModel>();
+
+            var orders = orderProductList.Where(x => !x.IsHidden && (!showNewProductOrder || x.IsNew));
+            foreach (var course in orders.GroupBy(x => x.VisualOrderCourseBaseId).OrderBy(x => x.Key ?? -1))
+            {
+                if (course.Key.HasValue)
+                    AddVisualOrderItemCourse(Static.OrderCourseList?.FirstOrDefault(x => x.PublicId == course.Key));
+
+                foreach (var order in course.OrderBy(x => x.ChairNo).ThenBy(x => x.OrderIndex))
+                {
+                    var visual = GetBaseVisualOrderItem(order);
+                    if (order.IsLinkedProductChild == true)
+                        visual.ItemType = order.OrderLinkedProductGroupTypeID == (short)OrderLinkedProductGroupType.ProductPackage && order.ToppingItem == null
+                            ? OrderItemVisualModel.ItemTypeEnum.ProductPackage
+                            : OrderItemVisualModel.ItemTypeEnum.Topping;
+                    visual.TextColor = order.IsNew ? Color.Black : Color.Gray;
+                    orderProductListVisual.Add(visual);
+                    AddVisualOrderItemPreparation(order);
+                }
+            }
+
+            NotifyPropertyChanged(nameof(OrderProductListVisual));
+            Total = decimal.Zero;
+            CalculateTotal();
+        }
+
+        /// <summary>
+        /// Opens a category: its sub-categories and its products become the visible lists.
+        /// </summary>
+        private void LoadProductCategory(ProductCategoryDto productCategory, bool addToHistory)
+        {
+            _productCategoriesAll.ForEach(x => x.IsSelected = x == productCategory);
+            _productCategoriesVisible = _productCategoriesAll
+                .Where(x => x.CategoryLevel == productCategory.CategoryLevel + 1 && x.ParentsCategoryNodeText(false).Contains(productCategory.CategoryNodeText))
+                .ToList();
+            _productsVisible = _productsAll
+                .Where(x => x.ProductCategoryBaseId == productCategory.PublicId && !x.IsInvisibleToPos)
+                .ToList();
+
+            if (addToHistory)
+                categoryHistory.Push((productCategory, 0));
+
+            NotifyPropertyChanged(nameof(CategoryTitle));
+            ProducCategoryProductDataRefresh();
+            OnProductCategoryEnsureVisible?.Invoke(0);
+        }
+
+        private Task UpdateBillView()
+        {
+            LoadOrderItems();
+            VisualOrderItems();
+            ManageNewProductCount();
+            NotifyPropertyChanged(nameof(TablePaxNoFormated));
+            return Task.CompletedTask;
+        }
+
+        #endregion
+
+        #region Item dialogs
+
+        /// <summary>
+        /// A tap on a simple product orders it at once; a package opens its options, any other product, or a
+        /// preview, opens the product detail.
+        /// </summary>
+        private Task ShowItemDetail(ProductDto product, bool withPreview)
+        {
+            if (BillIsLocked)
+                return Task.CompletedTask;
+
+            if (product.PackageSchema != null)
+            {
+                var package = product.Clone();
+                package.Quantity = package.DefaultOrderQuantity ?? 1;
+                Static.NavigationService.NavigateToPackage(this, package, product.Name, selectedChair, Table, async (dialogResult, packageView) =>
+                {
+                    if (dialogResult == DialogResult.OK)
+                    {
+                        SelectedChair = packageView.ViewModel.SelectedChair;
+                        AddNewOrder(package, package.Quantity, null, null, packageView.ViewModel.OptionList.Where(x => x.IsProduct && x.IsSelected).ToList(),
+                            orderCourseBaseId: GetCourseId(packageView.ViewModel.SelectedOrderCourse));
+                    }
+                    await App.Navigation.PopModalAsync(!Settings.IsCompatibilityModeSettings);
+                }, GetCourseId(selectedOrderCourse));
+                return Task.CompletedTask;
+            }
+
+            if (product.IsSimpleProduct && !withPreview)
+            {
+                AddNewOrder(product, product.DefaultOrderQuantity ?? 1, null, null);
+                if (Static.CurrentUser != null)
+                    DependencyService.Get<AcknowledgeManager>()?.AcknowledgeAboutDoubleTapOrder(Static.CurrentUser.PublicKey);
+                return Task.CompletedTask;
+            }
+
+            var productClone = Static.Clone<ProductDto>(product);
+            productClone.AdditionalIngredients = null;
+            productClone.PreparationMethods = null;
+            productClone.RecipeIngredients = null;
+            Static.NavigationService.NavigateToOrderProductDetail(this, productClone, null, product, true, Translator.GetTranslation("AddProduct"), selectedChair, Table,
+                async (dialogResult, view) =>
+                {
+                    if (dialogResult == DialogResult.OK)
+                    {
+                        var preparation = new OrderPreparationExtensionDto
+                        {
+                            AdditionalIngredients = view.ViewModel.Product.AdditionalIngredients,
+                            RecipeIngredients = view.ViewModel.Product.RecipeIngredients,
+                            PreparationMethods = view.ViewModel.Product.PreparationMethods,
+                            CustomMessage = view.ViewModel.CustomPreparation
+                        };
+                        IEnumerable<ToppingItemDto> toppings = null;
+                        if (view.ToppingView?.ViewModel != null)
+                            toppings = ToppingViewModel.PrepareResult(product.ToppingSchema, view.ToppingView.ViewModel.Items);
+
+                        SelectedChair = view.ViewModel.SelectedChair;
+                        AddNewOrder(product, view.ViewModel.Quantity ?? product.DefaultOrderQuantity ?? 1, preparation, toppings,
+                            orderCourseBaseId: GetCourseId(view.ViewModel.SelectedOrderCourse));
+                    }
+                    await App.Navigation.PopModalAsync(!Settings.IsCompatibilityModeSettings);
+                }, null, true, GetCourseId(selectedOrderCourse));
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// A course with a negative id stands for "no course".
+        /// </summary>
+        private static int? GetCourseId(OrderCourseDto course) => course != null && course.PublicId >= 0 ? course.PublicId : (int?)null;
+
+        private void ShowOrderQuantity(OrderItemVisualModel order, Action<DialogResult, decimal?, Guid?> callback)
+        {
+            var product = _productsAll.FirstOrDefault(x => x.PublicId == order.ProductId);
+            Static.NavigationService.NavigateToOrderProductQuantity(product, order.ProductName, order.ExtraQuantity ?? order.Quantity, order.IsNew, Table,
+                async (dialogResult, quantity, voidReasonKey) =>
+                {
+                    callback(dialogResult, quantity, voidReasonKey);
+                    await App.Navigation.PopModalAsync(!Settings.IsCompatibilityModeSettings);
+                },
+                // A sent item can only be reduced: the chosen quantity may not exceed what was ordered.
+                q => !order.IsNew && q > order.Quantity ? Translator.GetTranslation("QuantityMustNotExceed") + " " + order.Quantity.ToString("0.##") : string.Empty);
+        }
+
+        public void ShowOrderProductPreparation()
+        {
+            var selected = GetOrderSelection(true)?.FirstOrDefault();
+            if (selected == null || OrderIsLocked(selected))
+                return;
+            var order = orderProductList.FirstOrDefault(x => x.PublicKey == selected.PublicKey && !x.IsHidden);
+            var product = _productsAll.FirstOrDefault(x => x.PublicId == selected.ProductId);
+            if (order == null || product == null)
+                return;
+
+            var productClone = Static.Clone<ProductDto>(product);
+            productClone.AdditionalIngredients = order.OrderPreparation?.AdditionalIngredients;
+            productClone.RecipeIngredients = order.OrderPreparation?.RecipeIngredients;
+            productClone.PreparationMethods = order.OrderPreparation?.PreparationMethods;
+            Static.NavigationService.NavigateToOrderProductPreparation(productClone, order.OrderPreparation?.CustomMessage, product, order.OrderPreparation == null,
+                async (dialogResult, result, customPreparation) =>
+                {
+                    if (dialogResult == DialogResult.OK)
+                    {
+                        order.OrderPreparation = new OrderPreparationExtensionDto
+                        {
+                            AdditionalIngredients = result.AdditionalIngredients,
+                            RecipeIngredients = result.RecipeIngredients,
+                            PreparationMethods = result.PreparationMethods,
+                            CustomMessage = customPreparation
+                        };
+                        LocalTempOrderManager.SetLocalTempOrder(Table?.Number, orderProductList);
+                        VisualOrderItems();
+                    }
+                    await App.Navigation.PopModalAsync(!Settings.IsCompatibilityModeSettings);
+                });
+        }
+
+        public Task ShowPax(object parameter)
+        {
+            if (currentBill == null || BillIsLocked)
+                return Task.CompletedTask;
+
+            Static.ShowPax((uint)currentBill.PaxNo, Table?.Number, async (ok, paxNo) =>
+            {
+                if (!ok)
+                    return;
+                await DataService.UpdateBillPaxNo(currentBill.PublicKey, paxNo);
+                currentBill.PaxNo = paxNo;
+                NotifyPropertyChanged(nameof(TablePaxNoFormated));
+            });
+            return Task.CompletedTask;
+        }
+
+        #endregion
+
+        #region Bill commands
+
+        private Task OnPaymentCommandExecute(object parameter)
+        {
+            if (currentBill == null || BillIsLocked)
+                return Task.CompletedTask;
+            // Items not yet sent are not on the bill the server knows, so they are saved first.
+            if (orderProductList.Any(x => x.IsNew))
+            {
+                MessageBox.Show(Translator.GetTranslation("UnsavedBill"));
+                return Task.CompletedTask;
+            }
+
+            Static.NavigationService.NavigateToBillPayment(currentBill, async dialogResult =>
+            {
+                if (dialogResult == DialogResult.OK && ForceCloseAsync != null)
+                    await ForceCloseAsync();
+            });
+            return Task.CompletedTask;
+        }
+
+        private async Task OnProformaCommandExecute()
+        {
+            if (currentBill == null || BillIsLocked)
+                return;
+            if (await DataService.PrintProforma(currentBill))
+                await MessageBox.ShowOnCurrentTask(Translator.GetTranslation("OperationSucceeded"));
+        }
+
+        /// <summary>
+        /// The selected new items are held: they are saved with the bill but not sent to the kitchen.
+        /// </summary>
+        private void OnHoldOrdersCommandExecute()
+        {
+            var selected = GetOrderSelection(false);
+            if (selected == null)
+                return;
+            foreach (var item in selected.Where(x => x.IsProduct).ToList())
+                HoldToppingPackage(item, true);
+            LocalTempOrderManager.SetLocalTempOrder(Table?.Number, orderProductList);
+            VisualOrderItems();
+        }
+
+        /// <summary>
+        /// The held items of the bill are ordered anew, so the next save sends them to the kitchen.
+        /// </summary>
+        private void OnSendHeldOrdersCommandExecute()
+        {
+            if (BillIsLocked)
+                return;
+            ProcessHeldOrder();
+            VisualOrderItems();
+            ManageNewProductCount();
+        }
+
+        private void OnShowAccountUidCommandExecute()
+        {
+            if (currentBill != null && !BillIsLocked)
+                AccountUidView.Show(currentBill.PublicKey);
+        }
+
+        private void OnShowSectionsMessageCommandExecute()
+        {
+            if (currentBill != null)
+                Static.NavigationService.NavigateToSectionMessage(currentBill.PublicKey);
+        }
+
+        /// <summary>
+        /// Sends the new lines to the server. The server answers code 0 when it took them; any other code
+        /// means another operator changed the bill since it was loaded.
+        /// </summary>
+        public async Task<SaveResultEnum> Save(bool withRetry)
+        {
+            if (currentBill == null)
+                return SaveResultEnum.NoWithMessage;
+            var newOrders = orderProductList.Where(x => x.IsNew).ToList();
+            if (newOrders.Count == 0)
+                return SaveResultEnum.NothingToSave;
+
+            currentBill.Orders = newOrders.ToArray();
+            var response = JObject.Parse(await DataService.SaveBillOrders(currentBill, withRetry));
+            if (response.Value<int>("code") != 0)
+                return SaveResultEnum.NoWithRetry;
+
+            currentBill.CRC1 = response.Value<string>("crC1");
+            currentBill.CRC2 = response.Value<decimal>("crC2");
+            newOrders.ForEach(x => x.IsNew = false);
+            LocalTempOrderManager.DeleteLocalTempOrder(Table?.Number);
+            isSaved = true;
+            return SaveResultEnum.Yes;
+        }
+
+        public static async Task ShowTransactionChangedByOtherOperatorAction(Func<TransactionChangeDialogResult, Task> callback)
+        {
+            var save = Translator.GetTranslation("SaveTransaction");
+            var change = Translator.GetTranslation("ChangeTransaction");
+            var result = await MessageBox.ShowActionAsync(Translator.GetTranslation("TransactionChangedByOtherOperator"), Translator.GetTranslation("CancelTransaction"), save, change);
+            await callback(result == save ? TransactionChangeDialogResult.SaveTransaction
+                : result == change ? TransactionChangeDialogResult.ChangeTransaction
+                : TransactionChangeDialogResult.CancelTransaction);
+        }
+
+        /// <summary>
+        /// Leaving the order screen ends the bill's audit session, unless a save already closed it.
+        /// </summary>
+        public void OnClose(bool closeAuditSessionBill)
+        {
+            if (closeAuditSessionBill && currentBill != null)
+                _ = Static.ExecuteSafeAsync(() => DataService.CloseAuditSessionBill(currentBill.AuditBillSessionKey));
+        }
+
+        #endregion
+
         #region Bill
 
         /// <summary>
         /// Loads the bill for the chosen table and shows its ordered items; on any failure or
         /// refusal the selection is closed instead.
         /// </summary>
-        private async Task LoadSelectedBill(BillDto bill)
+        internal async Task LoadSelectedBill(BillDto bill)
         {
             if (disposedValue || bill == null)
                 return;
@@ -2181,6 +2531,7 @@ namespace brimelio.myCheckMobile.ViewModels
         public enum ViewType : short
         {
             None,
+            Menu,
             Product,
             OrderProduct,
             OrderNewProduct

@@ -76,6 +76,22 @@ namespace brimelio.myCheckMobile.Views
             }, true, parentViewModel);
         }
 
+        /// <summary>
+        /// Opens the order screen again on one chosen bill of the table.
+        /// </summary>
+        public static async Task ShowBillOrder(TableVisualModel table, BillDto bill)
+        {
+            var area = (await Services.DataService.GetAreas())?.FirstOrDefault(x => x.PublicKey == bill.AreaKey);
+            ((NavigationService)Helpers.Static.NavigationService).NavigateTo(baseView =>
+            {
+                OrderView contentView = new OrderView(table, area, baseView);
+                baseView.SetContent(contentView, ContentType.Order, false, BaseView.ToolbarType.ProductSave, () =>
+                {
+                    Helpers.Static.BeginInvokeOnMainThreadSafeAsync(() => contentView.viewModel.LoadSelectedBill(bill));
+                });
+            }, true, null);
+        }
+
         public void NavigateToOrderProductQuantity(ProductDto product, string title, decimal quantity, bool isNewOrder, TableVisualModel table, Action<DialogResult, decimal?, Guid?> callback, Func<decimal?, string> extraValidation = null)
         {
             var baseView = new BaseView
@@ -416,7 +432,7 @@ namespace brimelio.myCheckMobile.Views
                 contentView.OnDisappearingAction = () =>
                 {
                     contentDisappearing?.Invoke();
-                    parentViewModel?.TryEnable(lockBeforePress: false);
+                    parentViewModel?.TryEnable(force: false);
                 };
 
                 App.RootPage.SetContent(contentView, isModal);
