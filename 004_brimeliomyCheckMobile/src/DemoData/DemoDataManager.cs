@@ -91,7 +91,7 @@ namespace brimelio.myCheckMobile.DemoData
         private void LoadVolatileData()
         {
             this.AreaTablesState = new List<RestaurantTableStateDto>(JsonConvert.DeserializeObject<IEnumerable<RestaurantTableStateDto>>(FileOperation.Instance.LoadDataFile("AreaTablesState")));
-            var tempResult = JsonConvert.DeserializeObject<BillRequestResponse>(FileOperation.Instance.LoadDataFile("RestaurantTransactionBills"));
+            var tempResult = JsonConvert.DeserializeObject<RequestResponse<BillRequestResponse>>(FileOperation.Instance.LoadDataFile("RestaurantTransactionBills")).Response;
             // A bills file without Bills starts with an empty list, so Bills is never null after
             // loading.
             if (tempResult.Bills != null)

@@ -7,21 +7,6 @@ using ViewAnimationExtensions = Xamarin.Forms.ViewExtensions;
 
 namespace brimelio.myCheckMobile.Helpers
 {
-    public enum EasingType
-    {
-        BounceIn,
-        BounceOut,
-        CubicIn,
-        CubicInOut,
-        CubicOut,
-        Linear,
-        SinIn,
-        SinInOut,
-        SinOut,
-        SpringIn,
-        SpringOut,
-    };
-
     public static class EasingHelper
     {
         public static Easing GetEasing(EasingType type)

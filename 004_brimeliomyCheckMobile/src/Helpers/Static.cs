@@ -1,3 +1,6 @@
+// brimelio.myCheckMobile.Shared.Helpers holds a Static class too; files that import both
+// namespaces mean this one when they write a bare "Static".
+global using Static = brimelio.myCheckMobile.Helpers.Static;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -13,7 +16,7 @@ using brimelio.myCheckMobile.Interfaces;
 using brimelio.myCheckMobile.Models;
 using brimelio.myCheckMobile.Services;
 using brimelio.myCheckMobile.Services.Models;
-using brimelio.myCheckMobile.Shared.Helpers.Enums;
+using static brimelio.myCheckMobile.Shared.Helpers.Enums;
 using brimelio.myCheckMobile.Shared.Models;
 using brimelio.myCheckMobile.ViewModels;
 using brimelio.myCheckMobile.Views;
@@ -467,7 +470,7 @@ namespace brimelio.myCheckMobile.Helpers
             return result;
         }
 
-        public static string SerializeToJson(object obj)
+        public static string SerializeToJson(this object obj)
         {
             string output = string.Empty;
 
@@ -769,7 +772,7 @@ namespace brimelio.myCheckMobile.Helpers
         /// failure while displaying that generic error is swallowed, so this method does not throw
         /// from there.
         /// </summary>
-        public static void OnException(Exception exception)
+        public static void OnException(this Exception exception)
         {
             if (exception == null)
             {

@@ -1,7 +1,7 @@
 using System;
 using brimelio.myCheckMobile.Helpers;
 using brimelio.myCheckMobile.Shared.Helpers;
-using brimelio.myCheckMobile.Shared.Helpers.Enums;
+using static brimelio.myCheckMobile.Shared.Helpers.Enums;
 using brimelio.myCheckMobile.Shared.Models;
 using Xamarin.Forms;
 

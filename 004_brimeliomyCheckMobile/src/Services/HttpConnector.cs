@@ -118,14 +118,14 @@ namespace brimelio.myCheckMobile.Services
         public async Task<TResult> RequestResponseAsync<TResult>(
             string requestName,
             string routeName, HttpMethod httpMethod,
-            IDictionary<string, string> query = null, Object body = null,
+            IDictionary<string, string> requestParams = null, Object payload = null,
             CancellationToken cancellationToken = default, TimeSpan? timeout = null, Int16 retryOnTimeoutCount = 1)
         {
             var response = await SendAsync<Shared.Models.RequestResponse<TResult>>(
                 routeName: routeName,
                 httpMethod: httpMethod,
-                query: query,
-                body: body,
+                query: requestParams,
+                body: payload,
                 cancellationToken: cancellationToken,
                 timeout: timeout,
                 retryOnTimeoutCount: retryOnTimeoutCount);

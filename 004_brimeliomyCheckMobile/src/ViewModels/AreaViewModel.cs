@@ -10,7 +10,7 @@ using brimelio.myCheckMobile.Interfaces;
 using brimelio.myCheckMobile.Models;
 using brimelio.myCheckMobile.Services;
 using brimelio.myCheckMobile.Shared.Helpers;
-using brimelio.myCheckMobile.Shared.Helpers.Enums;
+using static brimelio.myCheckMobile.Shared.Helpers.Enums;
 using brimelio.myCheckMobile.Shared.Models;
 using brimelio.myCheckMobile.Views;
 using Xamarin.Forms;
@@ -260,7 +260,7 @@ namespace brimelio.myCheckMobile.ViewModels
                         element.ObjectBackgroundColor = tableModelTest.Color.BackgroundColor;
 
                         // Foreground colour is applied only to round and rectangle shapes.
-                        if (element.Shape == ObjectShapeType.Round || element.Shape == ObjectShapeType.Rectangle)
+                        if (element.Shape == (int)ObjectShapeType.Round || element.Shape == (int)ObjectShapeType.Rectangle)
                         {
                             element.ObjectForeColor = tableModelTest.Color.ForeColor;
                         }
@@ -309,7 +309,7 @@ namespace brimelio.myCheckMobile.ViewModels
                     element.ReservationInfo = table.ReservationContactName;
                     element.HasReservation = table.HasReservation;
                     element.ObjectBackgroundColor = table.Color.BackgroundColor;
-                    if (element.Shape == ObjectShapeType.Round || element.Shape == ObjectShapeType.Rectangle)
+                    if (element.Shape == (int)ObjectShapeType.Round || element.Shape == (int)ObjectShapeType.Rectangle)
                     {
                         element.ObjectForeColor = table.Color.ForeColor;
                     }

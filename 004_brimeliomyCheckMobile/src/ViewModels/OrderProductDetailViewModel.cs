@@ -8,7 +8,7 @@ using brimelio.myCheckMobile.Models;
 using brimelio.myCheckMobile.Services;
 using brimelio.myCheckMobile.Views;
 using brimelio.myCheckMobile.Shared.Helpers;
-using brimelio.myCheckMobile.Shared.Helpers.Enums;
+using static brimelio.myCheckMobile.Shared.Helpers.Enums;
 using brimelio.myCheckMobile.Shared.Models;
 using Xamarin.Forms;
 

@@ -2,7 +2,7 @@ using AsyncAwaitBestPractices.MVVM;
 using brimelio.myCheckMobile.Helpers;
 using brimelio.myCheckMobile.Models;
 using brimelio.myCheckMobile.Models.Auth;
-using brimelio.myCheckMobile.Shared.Helpers.Enums;
+using static brimelio.myCheckMobile.Shared.Helpers.Enums;
 using brimelio.myCheckMobile.Shared.Models;
 using brimelio.myCheckMobile.Views;
 using System;

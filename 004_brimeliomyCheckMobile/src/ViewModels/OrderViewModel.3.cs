@@ -7,7 +7,7 @@ using Xamarin.Forms;
 using brimelio.myCheckMobile.Helpers;
 using brimelio.myCheckMobile.Models;
 using brimelio.myCheckMobile.Shared.Helpers;
-using brimelio.myCheckMobile.Shared.Helpers.Enums;
+using static brimelio.myCheckMobile.Shared.Helpers.Enums;
 using brimelio.myCheckMobile.Shared.Models;
 using brimelio.myCheckMobile.Views;
 using DevExpress.XamarinForms.CollectionView;

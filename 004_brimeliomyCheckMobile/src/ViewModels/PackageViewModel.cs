@@ -9,7 +9,7 @@ using brimelio.myCheckMobile.Helpers;
 using brimelio.myCheckMobile.Models;
 using brimelio.myCheckMobile.Services.API;
 using brimelio.myCheckMobile.Shared.Helpers;
-using brimelio.myCheckMobile.Shared.Helpers.Enums;
+using static brimelio.myCheckMobile.Shared.Helpers.Enums;
 using brimelio.myCheckMobile.Shared.Models;
 using brimelio.myCheckMobile.Views;
 using Xamarin.Forms;

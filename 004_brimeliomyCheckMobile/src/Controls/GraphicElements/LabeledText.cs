@@ -1,6 +1,6 @@
 using brimelio.myCheckMobile.Helpers;
 using brimelio.myCheckMobile.Interfaces;
-using brimelio.myCheckMobile.Shared.Helpers.Enums;
+using static brimelio.myCheckMobile.Shared.Helpers.Enums;
 using SkiaSharp;
 using SkiaSharp.Views.Forms;
 using System;

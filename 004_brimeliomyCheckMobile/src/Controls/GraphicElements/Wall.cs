@@ -1,7 +1,7 @@
 using System;
 using brimelio.myCheckMobile.Helpers;
 using brimelio.myCheckMobile.Interfaces;
-using brimelio.myCheckMobile.Shared.Helpers.Enums;
+using static brimelio.myCheckMobile.Shared.Helpers.Enums;
 using Xamarin.Forms;
 namespace brimelio.myCheckMobile.Controls.GraphicElements
 {
