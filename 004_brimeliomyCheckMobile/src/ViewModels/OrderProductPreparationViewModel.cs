@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 
 using brimelio.myCheckMobile.Models;
-using brimelio.myCheckMobile.Services.DataManager;
 using brimelio.myCheckMobile.Shared.Models;
 
 namespace brimelio.myCheckMobile.ViewModels

@@ -1,10 +1,8 @@
 using brimelio.myCheckMobile.Cache;
 using brimelio.myCheckMobile.Helpers;
-using brimelio.myCheckMobile.Localization;
 using brimelio.myCheckMobile.Models;
 using brimelio.myCheckMobile.Services;
 using brimelio.myCheckMobile.Shared.Models;
-using brimelio.myCheckMobile.Shared.Models.Sync;
 using brimelio.myCheckMobile.Views;
 using Microsoft.AspNetCore.WebUtilities;
 using Newtonsoft.Json;
@@ -22,42 +20,22 @@ using System.Windows.Input;
 using Xamarin.Forms;
 using XF = Xamarin.Forms;
 using AsyncAwaitBestPractices.MVVM;
-using brimelio.myCheckMobile.Models.Auth;
-using brimelio.myCheckMobile.Shared.Helpers.Enums;
+using static brimelio.myCheckMobile.Shared.Helpers.Enums;
 using System.Threading;
 using Xamarin.Essentials;
 using DevExpress.XamarinForms.CollectionView;
 using AsyncAwaitBestPractices;
-using brimelio.myCheckMobile.Shared.Services;
-using brimelio.myCheckMobile.Views.Popups;
-using brimelio.myCheckMobile.CustomControls;
-using brimelio.myCheckMobile.Shared.Models.ResponseApi;
 using ZXing.Net.Mobile.Forms;
 using ZXing;
 using Com.OneSignal;
-using brimelio.myCheckMobile.Exceptions;
-using brimelio.myCheckMobile.Shared.Enums;
-using brimelio.myCheckMobile.Views.Modals;
 using Plugin.Settings;
 using Plugin.Settings.Abstractions;
-using static brimelio.myCheckMobile.Convertors.EnumConvertor;
-using brimelio.myCheckMobile.Messages;
-using brimelio.myCheckMobile.Views.Layout;
 #if APPCENTER
 using Microsoft.AppCenter.Crashes;
 #endif
-using brimelio.myCheckMobile.Properties;
 using DevExpress.XamarinForms.Editors;
-using brimelio.myCheckMobile.Views.OrderView;
-using brimelio.myCheckMobile.TableView;
 using System.Data.SqlTypes;
 using System.Runtime.ExceptionServices;
-using brimelio.myCheckMobile.Resources;
-using brimelio.myCheckMobile.Views.Popups.PaymentsPopup;
-using brimelio.myCheckMobile.CustomsRenderer.PanCakeRenderer;
-using brimelio.myCheckMobile.ViewModels.BaseViewModels;
-using static brimelio.myCheckMobile.Helpers.Static.PrinterHelper;
-using brimelio.myCheckMobile.ViewModels.MainPage;
 using brimelio.myCheckMobile.Controls;
 
 namespace brimelio.myCheckMobile.ViewModels

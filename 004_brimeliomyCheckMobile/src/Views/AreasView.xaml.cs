@@ -1,7 +1,6 @@
 using brimelio.myCheckMobile.Cache;
 using brimelio.myCheckMobile.Helpers;
 using brimelio.myCheckMobile.Interfaces;
-using brimelio.myCheckMobile.Messages;
 using brimelio.myCheckMobile.Shared.Models;
 using brimelio.myCheckMobile.ViewModels;
 using System;

@@ -1,5 +1,4 @@
 using brimelio.myCheckMobile.Controls;
-using brimelio.myCheckMobile.Extras;
 using brimelio.myCheckMobile.Helpers;
 using brimelio.myCheckMobile.Interfaces;
 using brimelio.myCheckMobile.ViewModels;

@@ -1,6 +1,4 @@
 using brimelio.myCheckMobile.Interfaces;
-using brimelio.myCheckMobile.Localization;
-using brimelio.myCheckMobile.Resources;
 using brimelio.myCheckMobile.ViewModels;
 using System;
 using System.Threading.Tasks;

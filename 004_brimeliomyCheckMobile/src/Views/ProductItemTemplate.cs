@@ -6,13 +6,11 @@ namespace brimelio.myCheckMobile.Views
     using Xamarin.Forms.PlatformConfiguration;
     using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
     using Rg.Plugins.Popup.Services;
-    using DataForm.Popup;
     using Xamarin.Forms.Xaml;
     using AsyncAwaitBestPractices;
     using System.Net.Http;
     using Newtonsoft.Json.Linq;
     using Newtonsoft.Json;
-    using brimelio.myCheckMobile.Resx.Fonts;
     using brimelio.myCheckMobile.Helpers;
 
     using brimelio.myCheckMobile.ViewModels;
@@ -21,10 +19,8 @@ namespace brimelio.myCheckMobile.Views
     using brimelio.myCheckMobile.Controls;
 
 
-    using brimelio.myCheckMobile.Shared.Services.Base;
     using brimelio.myCheckMobile.Shared.Models;
     using brimelio.myCheckMobile.Shared;
-    using brimelio.myCheckMobile.PopupMessage;
     using AsyncAwaitBestPractices.MVVM;
     using Xamarin.Essentials;
     using System.CodeDom.Compiler;

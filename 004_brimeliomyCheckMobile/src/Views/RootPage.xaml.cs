@@ -6,7 +6,6 @@ namespace brimelio.myCheckMobile.Views
     using Xamarin.Forms.PlatformConfiguration;
     using System.Linq;
     using Rg.Plugins.Popup.Services;
-    using DataForm.Popup;
     using Xamarin.Forms.Xaml;
     using System.ComponentModel;
     using System;
@@ -15,7 +14,6 @@ namespace brimelio.myCheckMobile.Views
     using System.Net.Http;
     using Newtonsoft.Json.Linq;
     using Newtonsoft.Json;
-    using brimelio.myCheckMobile.Resx.Fonts;
     using brimelio.myCheckMobile.Helpers;
 
     using brimelio.myCheckMobile.ViewModels;
@@ -24,10 +22,8 @@ namespace brimelio.myCheckMobile.Views
     using brimelio.myCheckMobile.Controls;
 
 
-    using brimelio.myCheckMobile.Shared.Services.Base;
     using brimelio.myCheckMobile.Shared.Models;
     using brimelio.myCheckMobile.Shared;
-    using brimelio.myCheckMobile.PopupMessage;
     using AsyncAwaitBestPractices.MVVM;
     using Xamarin.Essentials;
 
