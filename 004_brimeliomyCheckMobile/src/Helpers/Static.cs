@@ -15,7 +15,6 @@ using brimelio.myCheckMobile.Controls;
 using brimelio.myCheckMobile.Interfaces;
 using brimelio.myCheckMobile.Models;
 using brimelio.myCheckMobile.Services;
-using brimelio.myCheckMobile.Services.Models;
 using static brimelio.myCheckMobile.Shared.Helpers.Enums;
 using brimelio.myCheckMobile.Shared.Models;
 using brimelio.myCheckMobile.ViewModels;

@@ -210,7 +210,7 @@ namespace brimelio.myCheckMobile.Services
                     if (body != null)
                     {
                         request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                        request.Content = new ObjectContent<Object>(body, new JsonMediaTypeFormatter(), null);
+                        request.Content = new ObjectContent<Object>(body, new JsonMediaTypeFormatter(), (string)null);
                     }
 
                     requestMessageResolver?.Invoke(request);

@@ -1,6 +1,5 @@
 namespace brimelio.myCheckMobile.Shared.Models.Notifications
 {
-    using brimelio.myCheckMobile.Shared.Resources.Strings;
     using Newtonsoft.Json;
     using System;
 
