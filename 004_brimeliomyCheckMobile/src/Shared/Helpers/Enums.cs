@@ -79,10 +79,12 @@ namespace brimelio.myCheckMobile.Shared.Helpers
             Void = 1
         }
 
+        /// <summary>
+        /// Any state after New counts as a reservation in progress.
+        /// </summary>
         public enum ReservationStateType
         {
-            New = 0,
-            Arrived = 1
+            New = 0
         }
 
         /// <summary>
