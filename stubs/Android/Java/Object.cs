@@ -1,7 +1,10 @@
-// Stand-in for Java.Lang.Object of the Xamarin.Android runtime: a managed object with a made-up handle.
+// Stand-in for Java.Lang.Object of the Xamarin.Android runtime: a managed peer with a made-up handle. The handle is
+// entered in the peer table (JavaPeers), so that handles passed through the binding layer lead back to the object,
+// and the object keeps the values set on it through its Java members (see JniPeerMembers).
 using System;
-using System.Threading;
+using System.Collections.Generic;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Android.Runtime
 {
@@ -15,19 +18,48 @@ namespace Android.Runtime
 
 namespace Java.Lang
 {
-    public class Object : IJavaObject
+    public class Object : IJavaObject, IJavaPeerable
     {
-        static long nextHandle;
+        static readonly JniPeerMembers _members = new XAPeerMembers("java/lang/Object", typeof(Object));
 
-        public Object() => Handle = new IntPtr(Interlocked.Increment(ref nextHandle));
+        // Values set through the Java members of this object, by member or field name (see JniPeerMembers).
+        internal readonly Dictionary<string, object> JavaValues = new Dictionary<string, object>();
 
-        public Object(IntPtr handle, JniHandleOwnership transfer) => Handle = handle == IntPtr.Zero ? new IntPtr(Interlocked.Increment(ref nextHandle)) : handle;
+        public Object() => SetHandle(JavaPeers.NewHandle(), JniHandleOwnership.DoNotTransfer);
 
-        public IntPtr Handle { get; protected set; }
+        public Object(IntPtr handle, JniHandleOwnership transfer)
+        {
+            if (handle != IntPtr.Zero)
+                SetHandle(handle, transfer);
+        }
+
+        public IntPtr Handle { get; private set; }
+
+        public JniObjectReference PeerReference => new JniObjectReference(Handle);
+
+        public virtual JniPeerMembers JniPeerMembers => _members;
+
+        protected virtual IntPtr ThresholdClass => JniPeerMembers.JniPeerType.PeerReference.Handle;
+
+        protected virtual Type ThresholdType => GetType();
+
+        protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
+        {
+            Handle = value;
+            JavaPeers.Attach(value, this);
+        }
+
+        public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+            => JavaPeers.Take(handle, transfer) as T;
+
+        public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+            => GetObject<T>(handle, transfer);
 
         public void Dispose()
         {
             Dispose(true);
+            JavaPeers.Detach(Handle);
+            Handle = IntPtr.Zero;
             GC.SuppressFinalize(this);
         }
 
