@@ -135,5 +135,6 @@ namespace Android.Runtime
     public sealed class JavaDictionary<K, V>
     {
         public static IDictionary<K, V> FromJniHandle(IntPtr handle, JniHandleOwnership transfer) => JavaPeers.Take(handle, transfer) as IDictionary<K, V>;
+        public static IntPtr ToLocalJniHandle(IDictionary<K, V> dictionary) => JavaPeers.NewLocal(dictionary);
     }
 }

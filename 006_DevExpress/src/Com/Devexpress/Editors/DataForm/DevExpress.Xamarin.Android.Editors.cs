@@ -389,7 +389,7 @@ namespace Com.Devexpress.Editors.DataForm
 	/// com/devexpress/editors/dataForm/ExpanderView
 	/// </java-name>
 	[global::Android.Runtime.Register ("com/devexpress/editors/dataForm/ExpanderView", DoNotGenerateAcw=true)]
-	public sealed class ExpanderView : global::Android.Views.ViewGroup, global::DevExpress.Xamarin.Android.Editors.IExpanderHeaderClickListener {
+	public sealed class ExpanderView : global::Android.Views.ViewGroup, global::Com.Devexpress.Editors.DataForm.IExpanderHeaderClickListener {
 		internal new static IntPtr class_ref {
 			get {
 				return _members.JniPeerType.PeerReference.Handle;

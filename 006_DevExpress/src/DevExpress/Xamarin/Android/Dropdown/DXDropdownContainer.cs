@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace DevExpress.Xamarin.Android.Dropdown {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.devexpress.editors.dropdown']/class[@name='DXDropdownContainer']"
@@ -48,7 +49,7 @@ namespace DevExpress.Xamarin.Android.Dropdown {
 		{
 			// If a handle is already attached, the Java object exists, so no second Java instance
 			// is created.
-			if (((object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			// Creation runs in two steps. StartCreateInstance allocates the Java object, SetHandle
@@ -890,7 +891,6 @@ namespace DevExpress.Xamarin.Android.Dropdown {
 				return cb_closingAnimationComplete;
 			}
 
-			[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 			static void n_ClosingAnimationComplete (IntPtr jnienv, IntPtr native__this)
 			{
 				// DoNotTransfer is used because the JNI reference belongs to the calling frame and
@@ -920,7 +920,6 @@ namespace DevExpress.Xamarin.Android.Dropdown {
 				return cb_closingAnimationWillStart;
 			}
 
-			[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 			static void n_ClosingAnimationWillStart (IntPtr jnienv, IntPtr native__this)
 			{
 				IDropdownAnimationListener __this = global::Java.Lang.Object.GetObject<IDropdownAnimationListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -945,7 +944,6 @@ namespace DevExpress.Xamarin.Android.Dropdown {
 				return cb_openingAnimationComplete;
 			}
 
-			[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 			static void n_OpeningAnimationComplete (IntPtr jnienv, IntPtr native__this)
 			{
 				IDropdownAnimationListener __this = global::Java.Lang.Object.GetObject<IDropdownAnimationListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -970,7 +968,6 @@ namespace DevExpress.Xamarin.Android.Dropdown {
 				return cb_openingAnimationWillStart;
 			}
 
-			[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 			static void n_OpeningAnimationWillStart (IntPtr jnienv, IntPtr native__this)
 			{
 				IDropdownAnimationListener __this = global::Java.Lang.Object.GetObject<IDropdownAnimationListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1141,7 +1138,6 @@ namespace DevExpress.Xamarin.Android.Dropdown {
 				return cb_coerceIsDropdownOpen;
 			}
 
-			[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 			static void n_CoerceIsDropdownOpen (IntPtr jnienv, IntPtr native__this)
 			{
 				// The caller keeps ownership of the JNI reference.
@@ -1292,7 +1288,6 @@ namespace DevExpress.Xamarin.Android.Dropdown {
 				return cb_dropdownClosed;
 			}
 
-			[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 			static void n_DropdownClosed (IntPtr jnienv, IntPtr native__this)
 			{
 				IDropdownListener __this = global::Java.Lang.Object.GetObject<IDropdownListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1317,7 +1312,6 @@ namespace DevExpress.Xamarin.Android.Dropdown {
 				return cb_dropdownOpened;
 			}
 
-			[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 			static void n_DropdownOpened (IntPtr jnienv, IntPtr native__this)
 			{
 				IDropdownListener __this = global::Java.Lang.Object.GetObject<IDropdownListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1342,7 +1336,6 @@ namespace DevExpress.Xamarin.Android.Dropdown {
 				return cb_dropdownResized;
 			}
 
-			[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 			static void n_DropdownResized (IntPtr jnienv, IntPtr native__this)
 			{
 				IDropdownListener __this = global::Java.Lang.Object.GetObject<IDropdownListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1367,7 +1360,6 @@ namespace DevExpress.Xamarin.Android.Dropdown {
 				return cb_dropdownWillClose;
 			}
 
-			[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 			static bool n_DropdownWillClose (IntPtr jnienv, IntPtr native__this)
 			{
 				IDropdownListener __this = global::Java.Lang.Object.GetObject<IDropdownListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -1395,7 +1387,6 @@ namespace DevExpress.Xamarin.Android.Dropdown {
 				return cb_dropdownWillOpen;
 			}
 
-			[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 			static bool n_DropdownWillOpen (IntPtr jnienv, IntPtr native__this)
 			{
 				IDropdownListener __this = global::Java.Lang.Object.GetObject<IDropdownListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;

@@ -30,7 +30,7 @@ namespace DevExpress.Xamarin.Android.Editors {
             }            
         }
         static readonly JniPeerMembers _members = new XAPeerMembers ("com/devexpress/editors/TextEditBase", typeof (TextEditBaseInvoker));
-        public override Com.Devexpress.Editors.Style.TextEditStyle Style {
+        public override unsafe Com.Devexpress.Editors.Style.TextEditStyle Style {
             [Register ("getStyle", "()Lcom/devexpress/editors/style/TextEditStyle;", "GetGetStyleHandler")]
             get {
                 // Ownership of the returned local reference passes to GetObject, so the raw handle
