@@ -32,6 +32,7 @@ namespace Java.Interop
         readonly char kind;
 
         public JniArgumentValue(bool value) { bits = value ? 1 : 0; kind = 'Z'; }
+        public JniArgumentValue(char value) { bits = value; kind = 'C'; }
         public JniArgumentValue(int value) { bits = value; kind = 'I'; }
         public JniArgumentValue(long value) { bits = value; kind = 'J'; }
         public JniArgumentValue(float value) { bits = BitConverter.SingleToInt32Bits(value); kind = 'F'; }
@@ -40,6 +41,7 @@ namespace Java.Interop
         internal object ToObject() => kind switch
         {
             'Z' => bits != 0,
+            'C' => (char)bits,
             'I' => (int)bits,
             'J' => bits,
             'F' => BitConverter.Int32BitsToSingle((int)bits),
@@ -139,6 +141,7 @@ namespace Java.Interop
             public unsafe bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<bool>(Call(encodedMember, self, parameters));
             public unsafe bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<bool>(Call(encodedMember, self, parameters));
             public unsafe bool InvokeNonvirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<bool>(Call(encodedMember, self, parameters));
+            public unsafe char InvokeNonvirtualCharMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<char>(Call(encodedMember, self, parameters));
             public unsafe int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<int>(Call(encodedMember, self, parameters));
             public unsafe int InvokeNonvirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<int>(Call(encodedMember, self, parameters));
             public unsafe long InvokeNonvirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => As<long>(Call(encodedMember, self, parameters));

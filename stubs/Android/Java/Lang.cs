@@ -18,6 +18,10 @@ namespace Java.Lang
         public override string ToString() => value;
     }
 
+    public sealed class Float : Object
+    {
+    }
+
     // A Java enum constant; its name is given when the runtime first reads the constant's static field.
     public abstract class Enum : Object
     {

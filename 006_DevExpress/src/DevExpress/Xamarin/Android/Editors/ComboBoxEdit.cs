@@ -51,5 +51,247 @@ namespace DevExpress.Xamarin.Android.Editors {
 				return global::Java.Lang.Object.GetObject<global::Com.Devexpress.Editors.Style.TextEditStyle> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
+
+		public unsafe global::DevExpress.Xamarin.Android.Utils.PopupManagers.ICollectionViewOwner CollectionViewOwner {
+			[Register ("getCollectionViewOwner", "()Lcom/devexpress/editors/utils/popupmanagers/CollectionViewOwner;", "")]
+			get {
+				const string __id = "getCollectionViewOwner.()Lcom/devexpress/editors/utils/popupmanagers/CollectionViewOwner;";
+				return global::Java.Lang.Object.GetObject<global::DevExpress.Xamarin.Android.Utils.PopupManagers.ICollectionViewOwner> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+			}
+			[Register ("setCollectionViewOwner", "(Lcom/devexpress/editors/utils/popupmanagers/CollectionViewOwner;)V", "")]
+			set {
+				const string __id = "setCollectionViewOwner.(Lcom/devexpress/editors/utils/popupmanagers/CollectionViewOwner;)V";
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+					_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+				} finally {
+					global::System.GC.KeepAlive (value);
+				}
+			}
+		}
+
+		public unsafe int DropDownBackgroundColor {
+			[Register ("getDropDownBackgroundColor", "()I", "")]
+			get {
+				const string __id = "getDropDownBackgroundColor.()I";
+				return _members.InstanceMethods.InvokeNonvirtualInt32Method (__id, this, null);
+			}
+			[Register ("setDropDownBackgroundColor", "(I)V", "")]
+			set {
+				const string __id = "setDropDownBackgroundColor.(I)V";
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			}
+		}
+
+		public unsafe ComboBoxEdit.IFormatter Formatter {
+			[Register ("getFormatter", "()Lcom/devexpress/editors/ComboBoxEdit$Formatter;", "")]
+			get {
+				const string __id = "getFormatter.()Lcom/devexpress/editors/ComboBoxEdit$Formatter;";
+				return global::Java.Lang.Object.GetObject<ComboBoxEdit.IFormatter> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+			}
+			[Register ("setFormatter", "(Lcom/devexpress/editors/ComboBoxEdit$Formatter;)V", "")]
+			set {
+				const string __id = "setFormatter.(Lcom/devexpress/editors/ComboBoxEdit$Formatter;)V";
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+					_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+				} finally {
+					global::System.GC.KeepAlive (value);
+				}
+			}
+		}
+
+		public unsafe bool KeepFocusOnItemSelection {
+			[Register ("getKeepFocusOnItemSelection", "()Z", "")]
+			get {
+				const string __id = "getKeepFocusOnItemSelection.()Z";
+				return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, null);
+			}
+			[Register ("setKeepFocusOnItemSelection", "(Z)V", "")]
+			set {
+				const string __id = "setKeepFocusOnItemSelection.(Z)V";
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			}
+		}
+
+		public unsafe IDropDownStateChangedListener DropDownStateChangedListener {
+			[Register ("getDropDownStateChangedListener", "()Lcom/devexpress/editors/DropDownStateChangedListener;", "")]
+			get {
+				const string __id = "getDropDownStateChangedListener.()Lcom/devexpress/editors/DropDownStateChangedListener;";
+				return global::Java.Lang.Object.GetObject<IDropDownStateChangedListener> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+			}
+			[Register ("setDropDownStateChangedListener", "(Lcom/devexpress/editors/DropDownStateChangedListener;)V", "")]
+			set {
+				const string __id = "setDropDownStateChangedListener.(Lcom/devexpress/editors/DropDownStateChangedListener;)V";
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+					_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+				} finally {
+					global::System.GC.KeepAlive (value);
+				}
+			}
+		}
+
+		public unsafe int DisabledDropDownIconColor {
+			[Register ("getDisabledDropDownIconColor", "()I", "")]
+			get {
+				const string __id = "getDisabledDropDownIconColor.()I";
+				return _members.InstanceMethods.InvokeNonvirtualInt32Method (__id, this, null);
+			}
+			[Register ("setDisabledDropDownIconColor", "(I)V", "")]
+			set {
+				const string __id = "setDisabledDropDownIconColor.(I)V";
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			}
+		}
+
+		public unsafe global::Android.Graphics.Drawables.Drawable DropDownIcon {
+			[Register ("getDropDownIcon", "()Landroid/graphics/drawable/Drawable;", "")]
+			get {
+				const string __id = "getDropDownIcon.()Landroid/graphics/drawable/Drawable;";
+				return global::Java.Lang.Object.GetObject<global::Android.Graphics.Drawables.Drawable> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+			}
+			[Register ("setDropDownIcon", "(Landroid/graphics/drawable/Drawable;)V", "")]
+			set {
+				const string __id = "setDropDownIcon.(Landroid/graphics/drawable/Drawable;)V";
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+					_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+				} finally {
+					global::System.GC.KeepAlive (value);
+				}
+			}
+		}
+
+		public unsafe int DropDownIconColor {
+			[Register ("getDropDownIconColor", "()I", "")]
+			get {
+				const string __id = "getDropDownIconColor.()I";
+				return _members.InstanceMethods.InvokeNonvirtualInt32Method (__id, this, null);
+			}
+			[Register ("setDropDownIconColor", "(I)V", "")]
+			set {
+				const string __id = "setDropDownIconColor.(I)V";
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			}
+		}
+
+		public unsafe bool DropDownIconVisible {
+			[Register ("getDropDownIconVisible", "()Z", "")]
+			get {
+				const string __id = "getDropDownIconVisible.()Z";
+				return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, null);
+			}
+			[Register ("setDropDownIconVisible", "(Z)V", "")]
+			set {
+				const string __id = "setDropDownIconVisible.(Z)V";
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			}
+		}
+
+		public unsafe bool FilterEnabled {
+			[Register ("getFilterEnabled", "()Z", "")]
+			get {
+				const string __id = "getFilterEnabled.()Z";
+				return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, null);
+			}
+			[Register ("setFilterEnabled", "(Z)V", "")]
+			set {
+				const string __id = "setFilterEnabled.(Z)V";
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			}
+		}
+
+		[Register ("showDropDown", "()V", "")]
+		public unsafe void ShowDropDown ()
+		{
+			const string __id = "showDropDown.()V";
+			_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, null);
+		}
+
+		[Register ("dismissDropDown", "()V", "")]
+		public unsafe void DismissDropDown ()
+		{
+			const string __id = "dismissDropDown.()V";
+			_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, null);
+		}
+
+		[Register ("refreshDisplayText", "()V", "")]
+		public unsafe void RefreshDisplayText ()
+		{
+			const string __id = "refreshDisplayText.()V";
+			_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, null);
+		}
+
+		[Register ("selectedItemUpdated", "()V", "")]
+		public unsafe void SelectedItemUpdated ()
+		{
+			const string __id = "selectedItemUpdated.()V";
+			_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, null);
+		}
+
+		WeakReference weak_implementor_DropDownStateChangedListener;
+		
+		IDropDownStateChangedListenerImplementor __CreateIDropDownStateChangedListenerImplementor ()
+		{
+			return new IDropDownStateChangedListenerImplementor (this);
+		}
+		
+		public event EventHandler<DropDownStateChangedEventArgs> DropDownStateChanged {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<IDropDownStateChangedListener, IDropDownStateChangedListenerImplementor> (
+						ref weak_implementor_DropDownStateChangedListener,
+						__CreateIDropDownStateChangedListenerImplementor,
+						(__v) => DropDownStateChangedListener = __v,
+						(__h) => __h.Handler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<IDropDownStateChangedListener, IDropDownStateChangedListenerImplementor> (
+						ref weak_implementor_DropDownStateChangedListener,
+						IDropDownStateChangedListenerImplementor.__IsEmpty,
+						(__v) => DropDownStateChangedListener = null,
+						(__h) => __h.Handler -= value);
+			}
+		}
+
+		public event EventHandler<SelectedItemChangedEventArgs> SelectedItemChanged;
+		
+		public event EventHandler<FilterTextChangedEventArgs> FilterTextChanged;
+
+		[Register ("com/devexpress/editors/ComboBoxEdit$Formatter", "", "DevExpress.Xamarin.Android.Editors.ComboBoxEdit/IFormatterInvoker")]
+		public interface IFormatter : IJavaObject, IDisposable, IJavaPeerable {
+			[Register ("format", "(Ljava/lang/Object;)Ljava/lang/String;", "GetFormat_Ljava_lang_Object_Handler:DevExpress.Xamarin.Android.Editors.ComboBoxEdit/IFormatterInvoker, DevExpress.Xamarin.Android.Editors")]
+			string Format (global::Java.Lang.Object item);
+		}
+
+		public class SelectedItemChangedEventArgs : EventArgs {
+			public SelectedItemChangedEventArgs (int selectedIndex) {
+				SelectedIndex = selectedIndex;
+			}
+			public int SelectedIndex { get; }
+		}
+
+		public class FilterTextChangedEventArgs : EventArgs {
+			public FilterTextChangedEventArgs (global::Java.Lang.ICharSequence filterText) {
+				FilterText = filterText;
+			}
+			public global::Java.Lang.ICharSequence FilterText { get; }
+		}
 	}
 }

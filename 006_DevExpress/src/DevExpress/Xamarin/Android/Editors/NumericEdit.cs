@@ -51,5 +51,264 @@ namespace DevExpress.Xamarin.Android.Editors {
 				return global::Java.Lang.Object.GetObject<global::Com.Devexpress.Editors.Style.TextEditStyle> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
+
+		public unsafe char DecimalSeparator {
+			[Register ("getDecimalSeparator", "()C", "")]
+			get {
+				const string __id = "getDecimalSeparator.()C";
+				return _members.InstanceMethods.InvokeNonvirtualCharMethod (__id, this, null);
+			}
+		}
+
+		public unsafe IDisplayTextFormatter DisplayTextFormatter {
+			[Register ("getDisplayTextFormatter", "()Lcom/devexpress/editors/DisplayTextFormatter;", "")]
+			get {
+				const string __id = "getDisplayTextFormatter.()Lcom/devexpress/editors/DisplayTextFormatter;";
+				return global::Java.Lang.Object.GetObject<IDisplayTextFormatter> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+			}
+			[Register ("setDisplayTextFormatter", "(Lcom/devexpress/editors/DisplayTextFormatter;)V", "")]
+			set {
+				const string __id = "setDisplayTextFormatter.(Lcom/devexpress/editors/DisplayTextFormatter;)V";
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+					_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+				} finally {
+					global::System.GC.KeepAlive (value);
+				}
+			}
+		}
+
+		public unsafe string Format {
+			[Register ("getFormat", "()Ljava/lang/String;", "")]
+			get {
+				const string __id = "getFormat.()Ljava/lang/String;";
+				return JNIEnv.GetString (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+			}
+			[Register ("setFormat", "(Ljava/lang/String;)V", "")]
+			set {
+				const string __id = "setFormat.(Ljava/lang/String;)V";
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue (native_value);
+					_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
+		}
+
+		public unsafe int MaxDecimalDigitCount {
+			[Register ("getMaxDecimalDigitCount", "()I", "")]
+			get {
+				const string __id = "getMaxDecimalDigitCount.()I";
+				return _members.InstanceMethods.InvokeNonvirtualInt32Method (__id, this, null);
+			}
+			[Register ("setMaxDecimalDigitCount", "(I)V", "")]
+			set {
+				const string __id = "setMaxDecimalDigitCount.(I)V";
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			}
+		}
+
+		public unsafe global::Android.Graphics.Drawables.Drawable UpIcon {
+			[Register ("getUpIcon", "()Landroid/graphics/drawable/Drawable;", "")]
+			get {
+				const string __id = "getUpIcon.()Landroid/graphics/drawable/Drawable;";
+				return global::Java.Lang.Object.GetObject<global::Android.Graphics.Drawables.Drawable> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+			}
+			[Register ("setUpIcon", "(Landroid/graphics/drawable/Drawable;)V", "")]
+			set {
+				const string __id = "setUpIcon.(Landroid/graphics/drawable/Drawable;)V";
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+					_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+				} finally {
+					global::System.GC.KeepAlive (value);
+				}
+			}
+		}
+
+		public unsafe global::Android.Graphics.Drawables.Drawable DownIcon {
+			[Register ("getDownIcon", "()Landroid/graphics/drawable/Drawable;", "")]
+			get {
+				const string __id = "getDownIcon.()Landroid/graphics/drawable/Drawable;";
+				return global::Java.Lang.Object.GetObject<global::Android.Graphics.Drawables.Drawable> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+			}
+			[Register ("setDownIcon", "(Landroid/graphics/drawable/Drawable;)V", "")]
+			set {
+				const string __id = "setDownIcon.(Landroid/graphics/drawable/Drawable;)V";
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+					_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+				} finally {
+					global::System.GC.KeepAlive (value);
+				}
+			}
+		}
+
+		public unsafe int UpIconColor {
+			[Register ("getUpIconColor", "()I", "")]
+			get {
+				const string __id = "getUpIconColor.()I";
+				return _members.InstanceMethods.InvokeNonvirtualInt32Method (__id, this, null);
+			}
+			[Register ("setUpIconColor", "(I)V", "")]
+			set {
+				const string __id = "setUpIconColor.(I)V";
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			}
+		}
+
+		public unsafe int DownIconColor {
+			[Register ("getDownIconColor", "()I", "")]
+			get {
+				const string __id = "getDownIconColor.()I";
+				return _members.InstanceMethods.InvokeNonvirtualInt32Method (__id, this, null);
+			}
+			[Register ("setDownIconColor", "(I)V", "")]
+			set {
+				const string __id = "setDownIconColor.(I)V";
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			}
+		}
+
+		public unsafe int DisabledUpIconColor {
+			[Register ("getDisabledUpIconColor", "()I", "")]
+			get {
+				const string __id = "getDisabledUpIconColor.()I";
+				return _members.InstanceMethods.InvokeNonvirtualInt32Method (__id, this, null);
+			}
+			[Register ("setDisabledUpIconColor", "(I)V", "")]
+			set {
+				const string __id = "setDisabledUpIconColor.(I)V";
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			}
+		}
+
+		public unsafe int DisabledDownIconColor {
+			[Register ("getDisabledDownIconColor", "()I", "")]
+			get {
+				const string __id = "getDisabledDownIconColor.()I";
+				return _members.InstanceMethods.InvokeNonvirtualInt32Method (__id, this, null);
+			}
+			[Register ("setDisabledDownIconColor", "(I)V", "")]
+			set {
+				const string __id = "setDisabledDownIconColor.(I)V";
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			}
+		}
+
+		public unsafe bool UpIconVisible {
+			[Register ("getUpIconVisible", "()Z", "")]
+			get {
+				const string __id = "getUpIconVisible.()Z";
+				return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, null);
+			}
+			[Register ("setUpIconVisible", "(Z)V", "")]
+			set {
+				const string __id = "setUpIconVisible.(Z)V";
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			}
+		}
+
+		public unsafe bool DownIconVisible {
+			[Register ("getDownIconVisible", "()Z", "")]
+			get {
+				const string __id = "getDownIconVisible.()Z";
+				return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, null);
+			}
+			[Register ("setDownIconVisible", "(Z)V", "")]
+			set {
+				const string __id = "setDownIconVisible.(Z)V";
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			}
+		}
+
+		public unsafe bool UpImageEnabled {
+			[Register ("getUpImageEnabled", "()Z", "")]
+			get {
+				const string __id = "getUpImageEnabled.()Z";
+				return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, null);
+			}
+			[Register ("setUpImageEnabled", "(Z)V", "")]
+			set {
+				const string __id = "setUpImageEnabled.(Z)V";
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			}
+		}
+
+		public unsafe bool DownImageEnabled {
+			[Register ("getDownImageEnabled", "()Z", "")]
+			get {
+				const string __id = "getDownImageEnabled.()Z";
+				return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, null);
+			}
+			[Register ("setDownImageEnabled", "(Z)V", "")]
+			set {
+				const string __id = "setDownImageEnabled.(Z)V";
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			}
+		}
+
+		public unsafe NumericEditIconPositon UpDownIconPosition {
+			[Register ("getUpDownIconPosition", "()I", "")]
+			get {
+				const string __id = "getUpDownIconPosition.()I";
+				return (NumericEditIconPositon) _members.InstanceMethods.InvokeNonvirtualInt32Method (__id, this, null);
+			}
+			[Register ("setUpDownIconPosition", "(I)V", "")]
+			set {
+				const string __id = "setUpDownIconPosition.(I)V";
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue ((int) value);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			}
+		}
+
+		[Register ("setSelectAllOnFocus", "(Z)V", "")]
+		public unsafe void SetSelectAllOnFocus (bool selectAllOnFocus)
+		{
+			const string __id = "setSelectAllOnFocus.(Z)V";
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (selectAllOnFocus);
+			_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+		}
+
+		[Register ("setSelection", "(I)V", "")]
+		public unsafe void SetSelection (int index)
+		{
+			const string __id = "setSelection.(I)V";
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue (index);
+			_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+		}
+
+		public event EventHandler UpClicked;
+		
+		public event EventHandler DownClicked;
+		
+		public event EventHandler ClearClicked;
 	}
 }

@@ -51,5 +51,79 @@ namespace DevExpress.Xamarin.Android.Editors {
 				return global::Java.Lang.Object.GetObject<global::Com.Devexpress.Editors.Style.TextEditStyle> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
+
+		public unsafe IDisplayTextFormatter DisplayTextFormatter {
+			[Register ("getDisplayTextFormatter", "()Lcom/devexpress/editors/DisplayTextFormatter;", "")]
+			get {
+				const string __id = "getDisplayTextFormatter.()Lcom/devexpress/editors/DisplayTextFormatter;";
+				return global::Java.Lang.Object.GetObject<IDisplayTextFormatter> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+			}
+			[Register ("setDisplayTextFormatter", "(Lcom/devexpress/editors/DisplayTextFormatter;)V", "")]
+			set {
+				const string __id = "setDisplayTextFormatter.(Lcom/devexpress/editors/DisplayTextFormatter;)V";
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+					_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+				} finally {
+					global::System.GC.KeepAlive (value);
+				}
+			}
+		}
+
+		public unsafe string Format {
+			[Register ("getFormat", "()Ljava/lang/String;", "")]
+			get {
+				const string __id = "getFormat.()Ljava/lang/String;";
+				return JNIEnv.GetString (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+			}
+			[Register ("setFormat", "(Ljava/lang/String;)V", "")]
+			set {
+				const string __id = "setFormat.(Ljava/lang/String;)V";
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue (native_value);
+					_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
+		}
+
+		public unsafe string Mask {
+			[Register ("getMask", "()Ljava/lang/String;", "")]
+			get {
+				const string __id = "getMask.()Ljava/lang/String;";
+				return JNIEnv.GetString (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+			}
+			[Register ("setMask", "(Ljava/lang/String;)V", "")]
+			set {
+				const string __id = "setMask.(Ljava/lang/String;)V";
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue (native_value);
+					_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
+		}
+
+		public unsafe char MaskPlaceholderChar {
+			[Register ("getMaskPlaceholderChar", "()C", "")]
+			get {
+				const string __id = "getMaskPlaceholderChar.()C";
+				return _members.InstanceMethods.InvokeNonvirtualCharMethod (__id, this, null);
+			}
+			[Register ("setMaskPlaceholderChar", "(C)V", "")]
+			set {
+				const string __id = "setMaskPlaceholderChar.(C)V";
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue (value);
+				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+			}
+		}
 	}
 }
