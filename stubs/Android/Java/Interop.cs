@@ -45,7 +45,7 @@ namespace Java.Interop
             'I' => (int)bits,
             'J' => bits,
             'F' => BitConverter.Int32BitsToSingle((int)bits),
-            _ => JavaPeers.Find(new IntPtr(bits)),
+            _ => JavaPeers.Value(new IntPtr(bits)),
         };
     }
 
@@ -164,7 +164,7 @@ namespace Java.Interop
             public void SetValue(string encodedMember, IJavaPeerable self, JniObjectReference value)
             {
                 var values = ValuesOf(self);
-                lock (values) values[Field(encodedMember)] = JavaPeers.Find(value.Handle);
+                lock (values) values[Field(encodedMember)] = JavaPeers.Value(value.Handle);
             }
         }
 
@@ -264,6 +264,10 @@ namespace Java.Interop
             if (handle == IntPtr.Zero) return null;
             lock (peers) return locals.TryGetValue(handle, out var local) ? local : peers.TryGetValue(handle, out var peer) ? peer.Target : null;
         }
+
+        // What the Java side keeps of a passed reference: a string is a value (the managed String may be disposed at
+        // once), any other object is the peer itself.
+        internal static object Value(IntPtr handle) => Find(handle) is Java.Lang.String s ? s.ToString() : Find(handle);
 
         internal static object Take(IntPtr handle, Android.Runtime.JniHandleOwnership transfer)
         {
