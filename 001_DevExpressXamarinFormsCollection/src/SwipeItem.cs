@@ -83,7 +83,7 @@ namespace DevExpress.XamarinForms.CollectionView {
             set { SetValue(FontFamilyProperty, value); }
         }
 
-        [TypeConverter(typeof(FontSizeConverter))]
+        [Xamarin.Forms.TypeConverter(typeof(FontSizeConverter))]
         public double FontSize {
             get { return (double)GetValue(FontSizeProperty); }
             set { SetValue(FontSizeProperty, value); }

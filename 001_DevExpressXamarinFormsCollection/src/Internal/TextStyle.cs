@@ -42,7 +42,7 @@ namespace DevExpress.XamarinForms.CollectionView.Internal {
         /// <summary>
         /// Lets XAML give the size as a named size as well as a number.
         /// </summary>
-        [TypeConverter(typeof(FontSizeConverter))]
+        [Xamarin.Forms.TypeConverter(typeof(FontSizeConverter))]
         public double FontSize {
             get { return (double)GetValue(FontSizeProperty); }
             set { SetValue(FontSizeProperty, value); }

@@ -231,7 +231,7 @@ namespace DevExpress.XamarinForms.Editors {
             set { SetValue(ChipFontFamilyProperty, value); }
         }
 
-        [TypeConverter(typeof(FontSizeConverter))]
+        [Xamarin.Forms.TypeConverter(typeof(FontSizeConverter))]
         public double ChipFontSize {
             get { return (double)GetValue(ChipFontSizeProperty); }
             set { SetValue(ChipFontSizeProperty, value); }

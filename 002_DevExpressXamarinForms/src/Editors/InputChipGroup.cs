@@ -90,7 +90,7 @@ namespace DevExpress.XamarinForms.Editors {
             get { return (FontAttributes)GetValue(EditorFontAttributesProperty); }
             set { SetValue(EditorFontAttributesProperty, value); }
         }
-        [TypeConverter(typeof(FontSizeConverter))]
+        [Xamarin.Forms.TypeConverter(typeof(FontSizeConverter))]
         public double EditorFontSize {
             get { return (double)GetValue(EditorFontSizeProperty); }
             set { SetValue(EditorFontSizeProperty, value); }

@@ -277,7 +277,7 @@ namespace DevExpress.XamarinForms.Editors {
             set { SetValue(FontFamilyProperty, value); }
         }
 
-        [TypeConverter(typeof(FontSizeConverter))]
+        [Xamarin.Forms.TypeConverter(typeof(FontSizeConverter))]
         public double FontSize {
             get { return (double)GetValue(FontSizeProperty); }
             set { SetValue(FontSizeProperty, value); }

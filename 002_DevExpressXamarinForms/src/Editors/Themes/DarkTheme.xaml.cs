@@ -2,7 +2,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace DevExpress.XamarinForms.Editors.Themes {
-    [XamlFilePath("Themes/DarkTheme.xaml")]
 	public partial class DarkTheme : ResourceDictionary {
 		/// <summary>
 		/// Loads the XAML, which merges the shared core styles before these dark colors.

@@ -2,7 +2,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace DevExpress.XamarinForms.Editors.Themes {
-    [XamlFilePath("Themes/LightTheme.xaml")]
     public partial class LightTheme : ResourceDictionary {
         public LightTheme() {
             // Loads the XAML colours; own keys override the merged StylesCore ones.

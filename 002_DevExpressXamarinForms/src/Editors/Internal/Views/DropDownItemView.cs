@@ -2,7 +2,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace DevExpress.XamarinForms.Editors.Internal.Views {
-    [XamlFilePath("Views/DropDownItemView.xaml")]
     public partial class DropDownItemView : DropDownItemViewBase {
         public DropDownItemView() {
             InitializeComponent();

@@ -1,0 +1,73 @@
+using System;
+using DevExpress.XamarinForms.CollectionView;
+using DevExpress.XamarinForms.Core.Internal;
+using DevExpress.XamarinForms.Editors.Internal;
+using DevExpress.XamarinForms.Editors.Themes;
+using Xamarin.Forms;
+
+namespace DevExpress.XamarinForms.Editors {
+    public class AutoCompleteEditTextChangedEventArgs : EventArgs {
+        public AutoCompleteEditTextChangedEventArgs(AutoCompleteEditTextChangeReason reason) { Reason = reason; }
+        public AutoCompleteEditTextChangeReason Reason { get; }
+    }
+
+    /// <summary>
+    /// Text editor that offers suggestions from ItemsSource (which the app refills as the text
+    /// changes). Picking a suggestion in the drop-down makes it SuggestedItem and puts its display
+    /// text in Text; Completed submits the query.
+    /// </summary>
+    public class AutoCompleteEdit : ItemsEditBase, IAutoCompleteEditController {
+        static readonly BindableRegistrar<AutoCompleteEdit> registrar = BindableRegistrar.New<AutoCompleteEdit>();
+        public static readonly BindableProperty TextProperty = registrar.Create(e => e.Text).WithDefaultBinding(BindingMode.TwoWay).AsProperty();
+        public static readonly BindableProperty SuggestedItemProperty = registrar.Create(e => e.SuggestedItem).WithDefaultBinding(BindingMode.TwoWay)
+            .WhenChanged(e => e.SuggestedItemChanged?.Invoke(e, EventArgs.Empty)).AsProperty();
+        public static readonly BindableProperty WaitIndicatorColorProperty = registrar.Create(e => e.WaitIndicatorColor).WithDefaultValue(Color.Default).AsProperty();
+
+        readonly Entry entry = new Entry() { BackgroundColor = Color.Transparent };
+        AutoCompleteEditTextChangeReason nextReason = AutoCompleteEditTextChangeReason.UserInput;
+
+        public AutoCompleteEdit() {
+            entry.SetBinding(Entry.TextProperty, new Binding(nameof(Text), BindingMode.TwoWay, source: this));
+            entry.TextChanged += (s, e) => {
+                var reason = nextReason;
+                nextReason = AutoCompleteEditTextChangeReason.UserInput;
+                ((IAutoCompleteEditController)this).SendTextChanged(reason);
+            };
+            entry.Completed += (s, e) => { ((IAutoCompleteEditController)this).SendQuerySubmited(); RaiseCompleted(); };
+            EditorView = entry;
+        }
+
+        public string Text { get => (string)GetValue(TextProperty); set => SetValue(TextProperty, value); }
+        public object SuggestedItem { get => GetValue(SuggestedItemProperty); set => SetValue(SuggestedItemProperty, value); }
+        public Color WaitIndicatorColor { get => (Color)GetValue(WaitIndicatorColorProperty); set => SetValue(WaitIndicatorColorProperty, value); }
+
+        public new event EventHandler<AutoCompleteEditTextChangedEventArgs> TextChanged;
+        public event EventHandler SuggestionChosen;
+        public event EventHandler QuerySubmitted;
+        internal event EventHandler SuggestedItemChanged;
+
+        internal override Entry InputEntry { get { return entry; } }
+        protected override bool HasValue { get { return !string.IsNullOrEmpty(Text); } }
+        protected override void ClearValue() { Text = string.Empty; }
+
+        protected override void OnCollectionViewSelectionChanged(object sender, CollectionViewSelectionChangedEventArgs e) {
+            if(e.SelectedItems.Count == 0)
+                return;
+            SuggestedItem = e.SelectedItems[0];
+            nextReason = AutoCompleteEditTextChangeReason.SuggestionChosen;
+            Text = ItemFormatter.Format(SuggestedItem);
+            nextReason = AutoCompleteEditTextChangeReason.UserInput;
+            ((IAutoCompleteEditController)this).SendSuggestionChosen();
+            SetValueFromRenderer(IsDropDownOpenProperty, false);
+        }
+        internal override object GetDropDownSelectedItem() { return SuggestedItem; }
+        protected override void CreateAndAssignDataProvider() { DataProvider = new AutocompleteEditDataProvider(this); }
+        protected override EditBaseStyle CreateDefaultThemeStyle() { return new AutoCompleteEditStyle(this); }
+
+        void IAutoCompleteEditController.SendTextChanged(AutoCompleteEditTextChangeReason reason) {
+            TextChanged?.Invoke(this, new AutoCompleteEditTextChangedEventArgs(reason));
+        }
+        void IAutoCompleteEditController.SendSuggestionChosen() { SuggestionChosen?.Invoke(this, EventArgs.Empty); }
+        void IAutoCompleteEditController.SendQuerySubmited() { QuerySubmitted?.Invoke(this, EventArgs.Empty); }
+    }
+}

@@ -1,0 +1,97 @@
+using System;
+using DevExpress.XamarinForms.Core.Internal;
+using DevExpress.XamarinForms.Editors.Themes;
+using Xamarin.Forms;
+
+namespace DevExpress.XamarinForms.Editors {
+    /// <summary>
+    /// A check box with a label, drawn with a Forms CheckBox. IsChecked may be null
+    /// (indeterminate); a tap checks an unchecked or indeterminate box and unchecks a checked one.
+    /// Colours come from the theme (CheckEditStyle) unless set here.
+    /// </summary>
+    public class CheckEdit : ContentView {
+        static readonly BindableRegistrar<CheckEdit> registrar = BindableRegistrar.New<CheckEdit>();
+        public static readonly BindableProperty IsCheckedProperty = registrar.Create(e => e.IsChecked).WithDefaultValue((bool?)false).WithDefaultBinding(BindingMode.TwoWay)
+            .WhenChanged(e => e.OnIsCheckedChanged()).AsProperty();
+        public static readonly BindableProperty LabelProperty = registrar.Create(e => e.Label).WhenChanged(e => e.UpdateView()).AsProperty();
+        public static readonly BindableProperty CheckBoxPositionProperty = registrar.Create(e => e.CheckBoxPosition).WithDefaultValue(CheckBoxPosition.Start).WhenChanged(e => e.UpdateView()).AsProperty();
+        public static readonly BindableProperty CheckBoxColorProperty = registrar.Create(e => e.CheckBoxColor).WhenChanged(e => e.UpdateView()).AsProperty();
+        public static readonly BindableProperty CheckedCheckBoxColorProperty = registrar.Create(e => e.CheckedCheckBoxColor).WhenChanged(e => e.UpdateView()).AsProperty();
+        public static readonly BindableProperty DisabledCheckBoxColorProperty = registrar.Create(e => e.DisabledCheckBoxColor).WhenChanged(e => e.UpdateView()).AsProperty();
+        public static readonly BindableProperty DisabledCheckedCheckBoxColorProperty = registrar.Create(e => e.DisabledCheckedCheckBoxColor).WhenChanged(e => e.UpdateView()).AsProperty();
+        public static readonly BindableProperty LabelColorProperty = registrar.Create(e => e.LabelColor).WhenChanged(e => e.UpdateView()).AsProperty();
+        public static readonly BindableProperty DisabledLabelColorProperty = registrar.Create(e => e.DisabledLabelColor).WhenChanged(e => e.UpdateView()).AsProperty();
+        public static readonly new BindableProperty PaddingProperty = registrar.Create(e => e.Padding).WhenChanged(e => e.UpdateView()).AsProperty();
+
+        readonly CheckBox checkBox = new CheckBox();
+        readonly Label label = new Label() { VerticalOptions = LayoutOptions.Center };
+        readonly StackLayout layout = new StackLayout() { Orientation = StackOrientation.Horizontal };
+        CheckEditStyle defaultThemeStyle;
+
+        public CheckEdit() {
+            Core.Themes.ThemeLoader<StylesCore>.Instance.LoadTheme();
+            checkBox.CheckedChanged += (s, e) => { if(IsChecked != e.Value) IsChecked = e.Value; };
+            var tap = new TapGestureRecognizer();
+            tap.Tapped += (s, e) => Toggle();
+            label.GestureRecognizers.Add(tap);
+            Content = layout;
+            UpdateView();
+        }
+
+        public bool? IsChecked { get => (bool?)GetValue(IsCheckedProperty); set => SetValue(IsCheckedProperty, value); }
+        public string Label { get => (string)GetValue(LabelProperty); set => SetValue(LabelProperty, value); }
+        public CheckBoxPosition CheckBoxPosition { get => (CheckBoxPosition)GetValue(CheckBoxPositionProperty); set => SetValue(CheckBoxPositionProperty, value); }
+        public Color CheckBoxColor { get => (Color)GetValue(CheckBoxColorProperty); set => SetValue(CheckBoxColorProperty, value); }
+        public Color CheckedCheckBoxColor { get => (Color)GetValue(CheckedCheckBoxColorProperty); set => SetValue(CheckedCheckBoxColorProperty, value); }
+        public Color DisabledCheckBoxColor { get => (Color)GetValue(DisabledCheckBoxColorProperty); set => SetValue(DisabledCheckBoxColorProperty, value); }
+        public Color DisabledCheckedCheckBoxColor { get => (Color)GetValue(DisabledCheckedCheckBoxColorProperty); set => SetValue(DisabledCheckedCheckBoxColorProperty, value); }
+        public Color LabelColor { get => (Color)GetValue(LabelColorProperty); set => SetValue(LabelColorProperty, value); }
+        public Color DisabledLabelColor { get => (Color)GetValue(DisabledLabelColorProperty); set => SetValue(DisabledLabelColorProperty, value); }
+        public new Thickness Padding { get => (Thickness)GetValue(PaddingProperty); set => SetValue(PaddingProperty, value); }
+
+        public event EventHandler CheckedChanged;
+
+        internal CheckEditStyle DefaultThemeStyle {
+            get {
+                if(defaultThemeStyle == null) {
+                    defaultThemeStyle = new CheckEditStyle(this);
+                    defaultThemeStyle.PropertyChanged += (s, e) => UpdateView();
+                }
+                return defaultThemeStyle;
+            }
+        }
+
+        /// <summary>What a tap does: checks unless the box is checked.</summary>
+        public void Toggle() {
+            if(IsEnabled)
+                IsChecked = IsChecked != true;
+        }
+
+        void OnIsCheckedChanged() {
+            checkBox.IsChecked = IsChecked == true;
+            UpdateView();
+            CheckedChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void OnPropertyChanged(string propertyName = null) {
+            base.OnPropertyChanged(propertyName);
+            if(propertyName == IsEnabledProperty.PropertyName)
+                UpdateView();
+        }
+
+        void UpdateView() {
+            var style = DefaultThemeStyle;
+            bool isChecked = IsChecked == true;
+            checkBox.Color = IsEnabled ? (isChecked ? style.ActualCheckedCheckBoxColor : style.ActualCheckBoxColor)
+                : (isChecked ? style.ActualDisabledCheckedCheckBoxColor : style.ActualDisabledCheckBoxColor);
+            label.Text = Label;
+            label.TextColor = IsEnabled ? style.ActualLabelColor : style.ActualDisabledLabelColor;
+            layout.Padding = style.ActualPadding;
+            layout.Children.Clear();
+            bool checkBoxFirst = CheckBoxPosition == CheckBoxPosition.Start || CheckBoxPosition == CheckBoxPosition.Top;
+            layout.Orientation = CheckBoxPosition == CheckBoxPosition.Top || CheckBoxPosition == CheckBoxPosition.Bottom ? StackOrientation.Vertical : StackOrientation.Horizontal;
+            layout.Children.Add(checkBoxFirst ? (View)checkBox : label);
+            layout.Children.Add(checkBoxFirst ? (View)label : checkBox);
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+using System.ComponentModel;
+using DevExpress.XamarinForms.Core.Internal;
+using DevExpress.XamarinForms.Editors.Themes;
+using Xamarin.Forms;
+
+namespace DevExpress.XamarinForms.Editors {
+    /// <summary>
+    /// Date editor over a Forms DatePicker. Date is null until a date is picked (or, with
+    /// SetDateOnShowDialog, until the picker is opened); MinDate/MaxDate bound the choice.
+    /// </summary>
+    public class DateEdit : EditBase, IDateEditController {
+        static readonly BindableRegistrar<DateEdit> registrar = BindableRegistrar.New<DateEdit>();
+        public static readonly BindableProperty DateProperty = registrar.Create(e => e.Date).WithDefaultBinding(BindingMode.TwoWay).WhenChanged(e => e.UpdatePicker()).AsProperty();
+        public static readonly BindableProperty MinDateProperty = registrar.Create(e => e.MinDate).WithDefaultValue(new DateTime(1900, 1, 1)).WhenChanged(e => e.UpdatePicker()).AsProperty();
+        public static readonly BindableProperty MaxDateProperty = registrar.Create(e => e.MaxDate).WithDefaultValue(new DateTime(2100, 12, 31)).WhenChanged(e => e.UpdatePicker()).AsProperty();
+        public static readonly BindableProperty DisplayFormatProperty = registrar.Create(e => e.DisplayFormat).WithDefaultValue("d").WhenChanged(e => e.UpdatePicker()).AsProperty();
+
+        readonly DatePicker picker = new DatePicker() { BackgroundColor = Color.Transparent };
+
+        public DateEdit() {
+            picker.DateSelected += (s, e) => Date = e.NewDate;
+            picker.Focused += (s, e) => { if(SetDateOnShowDialog && Date == null) Date = picker.Date; };
+            EditorView = picker;
+            UpdatePicker();
+        }
+
+        public DateTime? Date { get => (DateTime?)GetValue(DateProperty); set => SetValue(DateProperty, value); }
+        public DateTime MinDate { get => (DateTime)GetValue(MinDateProperty); set => SetValue(MinDateProperty, value); }
+        public DateTime MaxDate { get => (DateTime)GetValue(MaxDateProperty); set => SetValue(MaxDateProperty, value); }
+        public string DisplayFormat { get => (string)GetValue(DisplayFormatProperty); set => SetValue(DisplayFormatProperty, value); }
+        /// <summary>When set, opening the picker with no date takes the picker's date at once.</summary>
+        internal bool SetDateOnShowDialog { get; set; }
+
+        /// <summary>A handler that sets Handled keeps the picker from opening.</summary>
+        public event EventHandler<HandledEventArgs> DateIconClicked;
+
+        protected override bool HasValue { get { return Date != null; } }
+        protected override void ClearValue() { Date = null; }
+        protected override EditBaseStyle CreateDefaultThemeStyle() { return new DateEditStyle(this); }
+
+        void UpdatePicker() {
+            picker.MinimumDate = MinDate;
+            picker.MaximumDate = MaxDate;
+            picker.Format = DisplayFormat;
+            if(Date != null)
+                picker.Date = Date.Value;
+            UpdateIcons();
+        }
+
+        bool IDateEditController.SendDateIconClicked() {
+            var args = new HandledEventArgs(false);
+            DateIconClicked?.Invoke(this, args);
+            if(!args.Handled)
+                picker.Focus();
+            return args.Handled;
+        }
+        bool IDateEditController.HasDateIconClickedHandler => DateIconClicked != null;
+    }
+}

@@ -1,0 +1,329 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Input;
+using DevExpress.Utils;
+using DevExpress.XamarinForms.Core.Internal;
+using DevExpress.XamarinForms.Core.Themes;
+using DevExpress.XamarinForms.Editors.Themes;
+using Xamarin.Forms;
+
+namespace DevExpress.XamarinForms.Editors {
+    /// <summary>Tells which icon's click handler was attached or removed.</summary>
+    public class IconClickedEventArgs : EventArgs {
+        internal IconClickedEventArgs(IconType iconType) { IconType = iconType; }
+        internal IconType IconType { get; }
+    }
+    /// <summary>Tells which property of which icon's image source changed.</summary>
+    public class IconPropertyChangedArgs : EventArgs {
+        internal IconPropertyChangedArgs(IconType iconType, string propertyName) {
+            IconType = iconType;
+            PropertyName = propertyName;
+        }
+        internal IconType IconType { get; }
+        public string PropertyName { get; }
+    }
+
+    /// <summary>
+    /// Base of the editors, drawn with Forms views: a box (Frame) around a row of start icon,
+    /// label + editor view (given by the subclass through EditorView) and a clear icon. Values set
+    /// on the editor win over the theme; the theme is read through DefaultThemeStyle.
+    /// </summary>
+    public abstract class EditBase : ContentView, IEditController {
+        static readonly BindableRegistrar<EditBase> registrar = BindableRegistrar.New<EditBase>();
+
+        public static readonly BindableProperty BoxModeProperty = registrar.Create(e => e.BoxMode).WithDefaultValue(BoxMode.Outlined).WhenChanged(e => e.UpdateBox()).AsProperty();
+        public static readonly BindableProperty BoxPaddingProperty = registrar.Create(e => e.BoxPadding).WithDefaultValue(new Thickness(12, 4)).WhenChanged(e => e.UpdateBox()).AsProperty();
+        public static readonly BindableProperty BorderColorProperty = registrar.Create(e => e.BorderColor).WithDefaultValue(DXColor.Default).WhenChanged(e => e.UpdateBox()).AsProperty();
+        public static readonly BindableProperty BorderThicknessProperty = registrar.Create(e => e.BorderThickness).WithDefaultValue(1d).WhenChanged(e => e.UpdateBox()).AsProperty();
+        public static readonly BindableProperty FocusedBorderColorProperty = registrar.Create(e => e.FocusedBorderColor).WithDefaultValue(DXColor.Default).WhenChanged(e => e.UpdateBox()).AsProperty();
+        public static readonly BindableProperty FocusedBorderThicknessProperty = registrar.Create(e => e.FocusedBorderThickness).WithDefaultValue(2d).WhenChanged(e => e.UpdateBox()).AsProperty();
+        public static readonly BindableProperty CornerRadiusProperty = registrar.Create(e => e.CornerRadius).WithDefaultValue(new CornerRadius(4)).WhenChanged(e => e.OnCornerRadiusChanged()).AsProperty();
+        public static readonly BindableProperty TextColorProperty = registrar.Create(e => e.TextColor).WithDefaultValue(DXColor.Default).WhenChanged(e => e.UpdateEditorAppearance()).AsProperty();
+        public static readonly BindableProperty TextFontSizeProperty = registrar.Create(e => e.TextFontSize).WithDefaultValue(16d).WhenChanged(e => e.UpdateEditorAppearance()).AsProperty();
+        public static readonly BindableProperty TextFontAttributesProperty = registrar.Create(e => e.TextFontAttributes).WithDefaultValue(FontAttributes.None).WhenChanged(e => e.UpdateEditorAppearance()).AsProperty();
+        public static readonly BindableProperty TextFontFamilyProperty = registrar.Create(e => e.TextFontFamily).WhenChanged(e => e.UpdateEditorAppearance()).AsProperty();
+        public static readonly BindableProperty HorizontalTextAlignmentProperty = registrar.Create(e => e.HorizontalTextAlignment).WithDefaultValue(TextAlignment.Start).WhenChanged(e => e.UpdateEditorAppearance()).AsProperty();
+        public static readonly BindableProperty VerticalTextAlignmentProperty = registrar.Create(e => e.VerticalTextAlignment).WithDefaultValue(TextAlignment.Center).WhenChanged(e => e.UpdateEditorAppearance()).AsProperty();
+        public static readonly BindableProperty PlaceholderTextProperty = registrar.Create(e => e.PlaceholderText).WhenChanged(e => e.UpdateEditorAppearance()).AsProperty();
+        public static readonly BindableProperty LabelTextProperty = registrar.Create(e => e.LabelText).WhenChanged(e => e.UpdateLabel()).AsProperty();
+        public static readonly BindableProperty IsLabelFloatingProperty = registrar.Create(e => e.IsLabelFloating).WithDefaultValue(true).WhenChanged(e => e.UpdateLabel()).AsProperty();
+        public static readonly BindableProperty IsReadOnlyProperty = registrar.Create(e => e.IsReadOnly).WithDefaultValue(false).WhenChanged(e => e.UpdateEditorAppearance()).AsProperty();
+        public static readonly BindableProperty CharacterCasingProperty = registrar.Create(e => e.CharacterCasing).WithDefaultValue(CharacterCasing.Normal).WhenChanged(e => e.OnCharacterCasingChanged()).AsProperty();
+        public static readonly BindableProperty ReturnTypeProperty = registrar.Create(e => e.ReturnType).WithDefaultValue(ReturnType.Default).WhenChanged(e => e.UpdateEditorAppearance()).AsProperty();
+        public static readonly BindableProperty ClearIconVisibilityProperty = registrar.Create(e => e.ClearIconVisibility).WithDefaultValue(IconVisibility.Auto).WhenChanged(e => e.UpdateIcons()).AsProperty();
+        public static readonly BindableProperty ClearIconCommandProperty = registrar.Create(e => e.ClearIconCommand).AsProperty();
+        public static readonly BindableProperty StartIconProperty = registrar.Create(e => e.StartIcon)
+            .WhenChanged((EditBase e, ImageSource o, ImageSource n) => e.OnIconChanged(o, n, e.OnStartIconPropertyChanged)).AsProperty();
+        public static readonly BindableProperty StartIconColorProperty = registrar.Create(e => e.StartIconColor).WithDefaultValue(DXColor.Default).WhenChanged(e => e.UpdateIcons()).AsProperty();
+        public static readonly BindableProperty EndIconProperty = registrar.Create(e => e.EndIcon)
+            .WhenChanged((EditBase e, ImageSource o, ImageSource n) => e.OnIconChanged(o, n, e.OnEndIconPropertyChanged)).AsProperty();
+
+        readonly Frame box = new Frame() { HasShadow = false };
+        readonly Grid row = new Grid() { ColumnSpacing = 4, RowSpacing = 0 };
+        readonly Label label = new Label() { FontSize = 12 };
+        readonly Image startIconImage = new Image() { IsVisible = false, VerticalOptions = LayoutOptions.Center };
+        readonly Image endIconImage = new Image() { IsVisible = false, VerticalOptions = LayoutOptions.Center };
+        readonly Button clearIconButton = new Button() { Text = "\u00D7", IsVisible = false, BackgroundColor = Color.Transparent, Padding = 0, VerticalOptions = LayoutOptions.Center };
+        readonly StackLayout editorColumn = new StackLayout() { Spacing = 0, VerticalOptions = LayoutOptions.Center };
+        EditBaseStyle defaultThemeStyle;
+        View editorView;
+        event EventHandler startIconClicked, endIconClicked, errorIconClicked;
+        event EventHandler<HandledEventArgs> clearIconClicked;
+
+        public event EventHandler Completed;
+        internal event EventHandler<IconClickedEventArgs> IconClickedHandlerChanged;
+        internal event EventHandler<IconPropertyChangedArgs> IconPropertyChanged;
+
+        protected EditBase() {
+            ThemeLoader<StylesCore>.Instance.LoadTheme();
+            row.ColumnDefinitions.Add(new ColumnDefinition() { Width = GridLength.Auto });
+            row.ColumnDefinitions.Add(new ColumnDefinition() { Width = GridLength.Star });
+            row.ColumnDefinitions.Add(new ColumnDefinition() { Width = GridLength.Auto });
+            row.ColumnDefinitions.Add(new ColumnDefinition() { Width = GridLength.Auto });
+            editorColumn.Children.Add(label);
+            row.Children.Add(startIconImage, 0, 0);
+            row.Children.Add(editorColumn, 1, 0);
+            row.Children.Add(clearIconButton, 2, 0);
+            row.Children.Add(endIconImage, 3, 0);
+            AddTap(startIconImage, () => ((IEditController)this).SendStartIconClicked());
+            AddTap(endIconImage, () => ((IEditController)this).SendEndIconClicked());
+            clearIconButton.Clicked += (s, e) => OnClearIconTapped();
+            box.Content = row;
+            Content = box;
+            FocusChangeRequested += OnFocusChangeRequested;
+            UpdateLabel();
+            UpdateBox();
+            UpdateIcons();
+        }
+
+        public BoxMode BoxMode { get => (BoxMode)GetValue(BoxModeProperty); set => SetValue(BoxModeProperty, value); }
+        public Thickness BoxPadding { get => (Thickness)GetValue(BoxPaddingProperty); set => SetValue(BoxPaddingProperty, value); }
+        public Color BorderColor { get => (Color)GetValue(BorderColorProperty); set => SetValue(BorderColorProperty, value); }
+        public double BorderThickness { get => (double)GetValue(BorderThicknessProperty); set => SetValue(BorderThicknessProperty, value); }
+        public Color FocusedBorderColor { get => (Color)GetValue(FocusedBorderColorProperty); set => SetValue(FocusedBorderColorProperty, value); }
+        public double FocusedBorderThickness { get => (double)GetValue(FocusedBorderThicknessProperty); set => SetValue(FocusedBorderThicknessProperty, value); }
+        public CornerRadius CornerRadius { get => (CornerRadius)GetValue(CornerRadiusProperty); set => SetValue(CornerRadiusProperty, value); }
+        public Color TextColor { get => (Color)GetValue(TextColorProperty); set => SetValue(TextColorProperty, value); }
+        [Xamarin.Forms.TypeConverter(typeof(FontSizeConverter))]
+        public double TextFontSize { get => (double)GetValue(TextFontSizeProperty); set => SetValue(TextFontSizeProperty, value); }
+        public FontAttributes TextFontAttributes { get => (FontAttributes)GetValue(TextFontAttributesProperty); set => SetValue(TextFontAttributesProperty, value); }
+        public string TextFontFamily { get => (string)GetValue(TextFontFamilyProperty); set => SetValue(TextFontFamilyProperty, value); }
+        public TextAlignment HorizontalTextAlignment { get => (TextAlignment)GetValue(HorizontalTextAlignmentProperty); set => SetValue(HorizontalTextAlignmentProperty, value); }
+        public TextAlignment VerticalTextAlignment { get => (TextAlignment)GetValue(VerticalTextAlignmentProperty); set => SetValue(VerticalTextAlignmentProperty, value); }
+        public string PlaceholderText { get => (string)GetValue(PlaceholderTextProperty); set => SetValue(PlaceholderTextProperty, value); }
+        public string LabelText { get => (string)GetValue(LabelTextProperty); set => SetValue(LabelTextProperty, value); }
+        public bool IsLabelFloating { get => (bool)GetValue(IsLabelFloatingProperty); set => SetValue(IsLabelFloatingProperty, value); }
+        public bool IsReadOnly { get => (bool)GetValue(IsReadOnlyProperty); set => SetValue(IsReadOnlyProperty, value); }
+        public CharacterCasing CharacterCasing { get => (CharacterCasing)GetValue(CharacterCasingProperty); set => SetValue(CharacterCasingProperty, value); }
+        public ReturnType ReturnType { get => (ReturnType)GetValue(ReturnTypeProperty); set => SetValue(ReturnTypeProperty, value); }
+        public IconVisibility ClearIconVisibility { get => (IconVisibility)GetValue(ClearIconVisibilityProperty); set => SetValue(ClearIconVisibilityProperty, value); }
+        /// <summary>Executed after a clear-icon tap that no ClearIconClicked handler took over.</summary>
+        public ICommand ClearIconCommand { get => (ICommand)GetValue(ClearIconCommandProperty); set => SetValue(ClearIconCommandProperty, value); }
+        public ImageSource StartIcon { get => (ImageSource)GetValue(StartIconProperty); set => SetValue(StartIconProperty, value); }
+        public Color StartIconColor { get => (Color)GetValue(StartIconColorProperty); set => SetValue(StartIconColorProperty, value); }
+        public ImageSource EndIcon { get => (ImageSource)GetValue(EndIconProperty); set => SetValue(EndIconProperty, value); }
+
+        public event EventHandler StartIconClicked { add { startIconClicked += value; OnIconHandlerChanged(IconType.Start); } remove { startIconClicked -= value; OnIconHandlerChanged(IconType.Start); } }
+        public event EventHandler EndIconClicked { add { endIconClicked += value; OnIconHandlerChanged(IconType.End); } remove { endIconClicked -= value; OnIconHandlerChanged(IconType.End); } }
+        public event EventHandler ErrorIconClicked { add { errorIconClicked += value; OnIconHandlerChanged(IconType.Error); } remove { errorIconClicked -= value; OnIconHandlerChanged(IconType.Error); } }
+        /// <summary>A handler that sets Handled keeps the editor from clearing its value.</summary>
+        public event EventHandler<HandledEventArgs> ClearIconClicked { add { clearIconClicked += value; OnIconHandlerChanged(IconType.Clear); } remove { clearIconClicked -= value; OnIconHandlerChanged(IconType.Clear); } }
+
+        /// <summary>The theme style, made once by CreateDefaultThemeStyle.</summary>
+        internal EditBaseStyle DefaultThemeStyle {
+            get {
+                if(defaultThemeStyle == null) {
+                    defaultThemeStyle = CreateDefaultThemeStyle();
+                    defaultThemeStyle.PropertyChanged += (s, e) => { UpdateBox(); UpdateEditorAppearance(); UpdateLabel(); UpdateIcons(); };
+                }
+                return defaultThemeStyle;
+            }
+        }
+
+        protected virtual EditBaseStyle CreateDefaultThemeStyle() {
+            return new EditBaseStyle(this);
+        }
+
+        /// <summary>The view that takes the input (an Entry for the text editors).</summary>
+        internal View EditorView {
+            get { return editorView; }
+            set {
+                if(editorView != null)
+                    editorColumn.Children.Remove(editorView);
+                editorView = value;
+                if(editorView != null)
+                    editorColumn.Children.Add(editorView);
+                UpdateEditorAppearance();
+            }
+        }
+
+        /// <summary>Whether the clear icon shows now; Auto shows it while there is a value to clear.</summary>
+        internal bool IsClearIconShown {
+            get {
+                if(ClearIconVisibility == IconVisibility.Never || IsReadOnly || !IsEnabled) return false;
+                return ClearIconVisibility == IconVisibility.Always || HasValue;
+            }
+        }
+        protected virtual bool HasValue { get { return false; } }
+        protected virtual void ClearValue() { }
+
+        protected virtual void OnCornerRadiusChanged() {
+            UpdateBox();
+        }
+        protected virtual void OnCharacterCasingChanged() { }
+
+        /// <summary>Ends the edit in progress: the value is committed and focus leaves the editor.</summary>
+        internal virtual void FinishEdit() {
+            Unfocus();
+        }
+
+        protected void ExecuteCommand(ICommand command, object parameter) {
+            if(command != null && command.CanExecute(parameter))
+                command.Execute(parameter);
+        }
+
+        protected void SetInheritedContext(BindableObject bindable) {
+            if(bindable != null)
+                SetInheritedBindingContext(bindable, BindingContext);
+        }
+
+        /// <summary>
+        /// Moves the icon-changed handler from the old image source to the new one, gives the new
+        /// one this editor's binding context and tells the renderer which icon changed.
+        /// </summary>
+        internal void OnIconChanged(ImageSource oldIcon, ImageSource newIcon, PropertyChangedEventHandler iconPropertyChanged) {
+            if(oldIcon != null)
+                oldIcon.PropertyChanged -= iconPropertyChanged;
+            if(newIcon != null) {
+                newIcon.PropertyChanged += iconPropertyChanged;
+                SetInheritedContext(newIcon);
+            }
+            iconPropertyChanged?.Invoke(newIcon, new PropertyChangedEventArgs(null));
+            UpdateIcons();
+        }
+
+        internal void RaiseIconPropertyChanged(IconType iconType, string propertyName) {
+            IconPropertyChanged?.Invoke(this, new IconPropertyChangedArgs(iconType, propertyName));
+        }
+
+        protected override void OnBindingContextChanged() {
+            base.OnBindingContextChanged();
+            SetInheritedContext(StartIcon);
+            SetInheritedContext(EndIcon);
+        }
+
+        protected override void OnPropertyChanged(string propertyName = null) {
+            base.OnPropertyChanged(propertyName);
+            if(propertyName == IsEnabledProperty.PropertyName || propertyName == IsFocusedProperty.PropertyName) {
+                UpdateBox();
+                UpdateEditorAppearance();
+                UpdateIcons();
+            }
+        }
+
+        protected void RaiseCompleted() {
+            Completed?.Invoke(this, EventArgs.Empty);
+        }
+
+        void OnStartIconPropertyChanged(object sender, PropertyChangedEventArgs e) {
+            RaiseIconPropertyChanged(IconType.Start, e.PropertyName);
+        }
+        void OnEndIconPropertyChanged(object sender, PropertyChangedEventArgs e) {
+            RaiseIconPropertyChanged(IconType.End, e.PropertyName);
+        }
+        void OnIconHandlerChanged(IconType iconType) {
+            IconClickedHandlerChanged?.Invoke(this, new IconClickedEventArgs(iconType));
+        }
+
+        void OnClearIconTapped() {
+            if(((IEditController)this).SendClearIconClicked())
+                return;
+            ClearValue();
+            ExecuteCommand(ClearIconCommand, null);
+        }
+
+        void OnFocusChangeRequested(object sender, FocusRequestArgs e) {
+            View target = (View)InputEntry ?? editorView;
+            if(target == null)
+                return;
+            if(e.Focus)
+                e.Result = target.Focus();
+            else
+                target.Unfocus();
+        }
+
+        static void AddTap(View view, Action action) {
+            var tap = new TapGestureRecognizer();
+            tap.Tapped += (s, e) => action();
+            view.GestureRecognizers.Add(tap);
+        }
+
+        bool IsEditorFocused { get { return IsFocused || (InputEntry?.IsFocused ?? false); } }
+
+        internal void UpdateBox() {
+            var style = DefaultThemeStyle;
+            bool filled = BoxMode == BoxMode.Filled;
+            bool focused = IsEditorFocused;
+            Color border = !IsEnabled ? style.ActualDisabledBorderColor : focused ? style.ActualFocusedBorderColor : style.ActualBorderColor;
+            double thickness = focused ? FocusedBorderThickness : BorderThickness;
+            box.BorderColor = filled || thickness <= 0 ? Color.Transparent : border;
+            box.CornerRadius = (float)CornerRadius.TopLeft;
+            box.Padding = BoxPadding;
+            box.BackgroundColor = IsSet(BackgroundColorProperty) ? Color.Transparent
+                : (!IsEnabled ? (filled ? style.DisabledFilledBackgroundColor : style.DisabledOutlinedBackgroundColor)
+                    : (filled ? style.FilledBackgroundColor : style.OutlinedBackgroundColor));
+        }
+
+        /// <summary>The entry that takes the typing, if the editor has one.</summary>
+        internal virtual Entry InputEntry { get { return editorView as Entry; } }
+
+        internal virtual void UpdateEditorAppearance() {
+            if(InputEntry is Entry entry) {
+                entry.TextColor = DefaultThemeStyle.ActualTextColor;
+                entry.FontSize = TextFontSize;
+                entry.FontAttributes = TextFontAttributes;
+                entry.FontFamily = TextFontFamily;
+                entry.HorizontalTextAlignment = HorizontalTextAlignment;
+                entry.VerticalTextAlignment = VerticalTextAlignment;
+                entry.Placeholder = PlaceholderText;
+                entry.PlaceholderColor = DefaultThemeStyle.PlaceholderColor;
+                entry.IsReadOnly = IsReadOnly;
+                entry.ReturnType = ReturnType;
+            }
+        }
+
+        void UpdateLabel() {
+            label.Text = LabelText;
+            label.IsVisible = !string.IsNullOrEmpty(LabelText);
+            label.TextColor = IsEditorFocused ? DefaultThemeStyle.FocusedLabelColor : DefaultThemeStyle.LabelColor;
+        }
+
+        internal void UpdateIcons() {
+            startIconImage.Source = StartIcon;
+            startIconImage.IsVisible = StartIcon != null;
+            endIconImage.Source = EndIcon;
+            endIconImage.IsVisible = EndIcon != null;
+            clearIconButton.IsVisible = IsClearIconShown;
+            clearIconButton.TextColor = DefaultThemeStyle.ActualIconColor;
+            if(StartIcon is FontImageSource font && IsSet(StartIconColorProperty))
+                font.Color = StartIconColor;
+        }
+
+        void IEditController.SendStartIconClicked() { startIconClicked?.Invoke(this, EventArgs.Empty); }
+        void IEditController.SendEndIconClicked() { endIconClicked?.Invoke(this, EventArgs.Empty); }
+        void IEditController.SendErrorIconClicked() { errorIconClicked?.Invoke(this, EventArgs.Empty); }
+        /// <summary>Returns true when a handler took the tap over (Handled).</summary>
+        bool IEditController.SendClearIconClicked() {
+            var args = new HandledEventArgs(false);
+            clearIconClicked?.Invoke(this, args);
+            return args.Handled;
+        }
+        void IEditController.SendCompleted() { RaiseCompleted(); }
+        bool IEditController.HasStartIconClickedHandler => startIconClicked != null;
+        bool IEditController.HasEndIconClickedHandler => endIconClicked != null;
+        bool IEditController.HasErrorIconClickedHandler => errorIconClicked != null;
+        bool IEditController.HasClearIconClickedHandler => clearIconClicked != null;
+        event EventHandler<IconClickedEventArgs> IEditController.IconClickedHandlerChanged { add { IconClickedHandlerChanged += value; } remove { IconClickedHandlerChanged -= value; } }
+        event EventHandler<IconPropertyChangedArgs> IEditController.IconPropertyChanged { add { IconPropertyChanged += value; } remove { IconPropertyChanged -= value; } }
+    }
+}

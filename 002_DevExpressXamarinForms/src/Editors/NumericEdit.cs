@@ -1,0 +1,117 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using DevExpress.XamarinForms.Core.Internal;
+using DevExpress.XamarinForms.Editors.Internal;
+using Xamarin.Forms;
+
+namespace DevExpress.XamarinForms.Editors {
+    /// <summary>
+    /// Number editor. The entry shows Value formatted (DisplayFormat or MaxDecimalDigitCount)
+    /// between Prefix and Suffix; typed text is parsed when the edit completes. The up and down
+    /// icons step the value by StepValue within MinValue..MaxValue (wrapping when AllowLooping).
+    /// </summary>
+    public class NumericEdit : EditBase, INumericEditController {
+        static readonly BindableRegistrar<NumericEdit> registrar = BindableRegistrar.New<NumericEdit>();
+        public static readonly BindableProperty ValueProperty = registrar.Create(e => e.Value).WithDefaultValue((decimal?)0m).WithDefaultBinding(BindingMode.TwoWay)
+            .WhenChanged(e => e.OnValueChanged()).AsProperty();
+        public static readonly BindableProperty MinValueProperty = registrar.Create(e => e.MinValue).WithDefaultValue(decimal.MinValue).WhenChanged(e => e.Value = e.Coerce(e.Value)).AsProperty();
+        public static readonly BindableProperty MaxValueProperty = registrar.Create(e => e.MaxValue).WithDefaultValue(decimal.MaxValue).WhenChanged(e => e.Value = e.Coerce(e.Value)).AsProperty();
+        public static readonly BindableProperty StepValueProperty = registrar.Create(e => e.StepValue).WithDefaultValue(1m).AsProperty();
+        public static readonly BindableProperty AllowLoopingProperty = registrar.Create(e => e.AllowLooping).AsProperty();
+        public static readonly BindableProperty AllowNullValueProperty = registrar.Create(e => e.AllowNullValue).WithDefaultValue(true).AsProperty();
+        public static readonly BindableProperty MaxDecimalDigitCountProperty = registrar.Create(e => e.MaxDecimalDigitCount).WithDefaultValue(-1).WhenChanged(e => e.UpdateDisplayText()).AsProperty();
+        public static readonly BindableProperty DisplayFormatProperty = registrar.Create(e => e.DisplayFormat).WhenChanged(e => e.UpdateDisplayText()).AsProperty();
+        public static readonly BindableProperty PrefixProperty = registrar.Create(e => e.Prefix).WhenChanged(e => e.UpdateDisplayText()).AsProperty();
+        public static readonly BindableProperty SuffixProperty = registrar.Create(e => e.Suffix).WhenChanged(e => e.UpdateDisplayText()).AsProperty();
+
+        readonly Entry entry = new Entry() { Keyboard = Keyboard.Numeric, BackgroundColor = Color.Transparent };
+
+        public NumericEdit() {
+            entry.Completed += (s, e) => { CommitText(); RaiseCompleted(); };
+            entry.Unfocused += (s, e) => CommitText();
+            EditorView = entry;
+            UpdateDisplayText();
+        }
+
+        public decimal? Value { get => (decimal?)GetValue(ValueProperty); set => SetValue(ValueProperty, value); }
+        public decimal MinValue { get => (decimal)GetValue(MinValueProperty); set => SetValue(MinValueProperty, value); }
+        public decimal MaxValue { get => (decimal)GetValue(MaxValueProperty); set => SetValue(MaxValueProperty, value); }
+        public decimal StepValue { get => (decimal)GetValue(StepValueProperty); set => SetValue(StepValueProperty, value); }
+        public bool AllowLooping { get => (bool)GetValue(AllowLoopingProperty); set => SetValue(AllowLoopingProperty, value); }
+        public bool AllowNullValue { get => (bool)GetValue(AllowNullValueProperty); set => SetValue(AllowNullValueProperty, value); }
+        public int MaxDecimalDigitCount { get => (int)GetValue(MaxDecimalDigitCountProperty); set => SetValue(MaxDecimalDigitCountProperty, value); }
+        public string DisplayFormat { get => (string)GetValue(DisplayFormatProperty); set => SetValue(DisplayFormatProperty, value); }
+        public string Prefix { get => (string)GetValue(PrefixProperty); set => SetValue(PrefixProperty, value); }
+        public string Suffix { get => (string)GetValue(SuffixProperty); set => SetValue(SuffixProperty, value); }
+
+        /// <summary>Handlers that set Handled keep the value from stepping.</summary>
+        public event EventHandler<HandledEventArgs> UpIconClicked;
+        public event EventHandler<HandledEventArgs> DownIconClicked;
+
+        internal override Entry InputEntry { get { return entry; } }
+        protected override bool HasValue { get { return Value != null; } }
+        protected override void ClearValue() {
+            Value = AllowNullValue ? (decimal?)null : Coerce(0m);
+        }
+
+        decimal? Coerce(decimal? value) {
+            if(value == null) return null;
+            return Math.Min(MaxValue, Math.Max(MinValue, value.Value));
+        }
+
+        void OnValueChanged() {
+            var coerced = Coerce(Value);
+            if(coerced != Value) {
+                Value = coerced;
+                return;
+            }
+            UpdateDisplayText();
+            UpdateIcons();
+        }
+
+        void Step(decimal delta) {
+            decimal next = (Value ?? 0m) + delta;
+            if(AllowLooping && next > MaxValue) next = MinValue;
+            else if(AllowLooping && next < MinValue) next = MaxValue;
+            Value = Coerce(next);
+        }
+
+        void CommitText() {
+            string text = entry.Text ?? string.Empty;
+            if(!string.IsNullOrEmpty(Prefix) && text.StartsWith(Prefix)) text = text.Substring(Prefix.Length);
+            if(!string.IsNullOrEmpty(Suffix) && text.EndsWith(Suffix)) text = text.Substring(0, text.Length - Suffix.Length);
+            text = text.Trim();
+            if(text.Length == 0 && AllowNullValue)
+                Value = null;
+            else if(decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out decimal parsed))
+                Value = parsed;
+            UpdateDisplayText();
+        }
+
+        void UpdateDisplayText() {
+            string text = NumericEditFormatter.GetDisplayText(Value, MaxDecimalDigitCount, DisplayFormat);
+            entry.Text = Value == null ? string.Empty : Prefix + text + Suffix;
+        }
+
+        internal override void FinishEdit() {
+            CommitText();
+            base.FinishEdit();
+        }
+
+        bool INumericEditController.SendUpIconClicked() {
+            var args = new HandledEventArgs(false);
+            UpIconClicked?.Invoke(this, args);
+            if(!args.Handled)
+                Step(StepValue);
+            return args.Handled;
+        }
+        bool INumericEditController.SendDownIconClicked() {
+            var args = new HandledEventArgs(false);
+            DownIconClicked?.Invoke(this, args);
+            if(!args.Handled)
+                Step(-StepValue);
+            return args.Handled;
+        }
+    }
+}

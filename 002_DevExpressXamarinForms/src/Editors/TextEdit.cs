@@ -1,0 +1,134 @@
+using System.Windows.Input;
+using DevExpress.XamarinForms.Core.Internal;
+using DevExpress.XamarinForms.Editors.Themes;
+using Xamarin.Forms;
+
+namespace DevExpress.XamarinForms.Editors {
+    /// <summary>
+    /// Single-line text editor with optional prefix and suffix labels beside the entry and a
+    /// limit on the characters typed (MaxCharacterCount with OverflowMode.LimitInput).
+    /// </summary>
+    public class TextEdit : TextEditBase {
+        static readonly BindableRegistrar<TextEdit> registrar = BindableRegistrar.New<TextEdit>();
+        public static readonly BindableProperty AffixColorProperty = registrar.Create(e => e.AffixColor).WithDefaultValue(Color.Default).WhenChanged(e => e.UpdateAffixes()).AsProperty();
+        public static readonly BindableProperty DisabledAffixColorProperty = registrar.Create(e => e.DisabledAffixColor).WithDefaultValue(Color.Default).WhenChanged(e => e.UpdateAffixes()).AsProperty();
+        public static readonly BindableProperty AffixIndentProperty = registrar.Create(e => e.AffixIndent).WithDefaultValue(4d).WhenChanged(e => e.UpdateAffixes()).AsProperty();
+        public static readonly BindableProperty AffixFontSizeProperty = registrar.Create(e => e.AffixFontSize).WithDefaultValue(16d).WhenChanged(e => e.UpdateAffixes()).AsProperty();
+        public static readonly BindableProperty PrefixProperty = registrar.Create(e => e.Prefix).WhenChanged(e => e.UpdateAffixes()).AsProperty();
+        public static readonly BindableProperty SuffixProperty = registrar.Create(e => e.Suffix).WhenChanged(e => e.UpdateAffixes()).AsProperty();
+        public static readonly BindableProperty DisplayFormatProperty = registrar.Create(e => e.DisplayFormat).AsProperty();
+        public static readonly BindableProperty AutofillContentTypeProperty = registrar.Create(e => e.AutofillContentType).WithDefaultValue(AutofillContentType.None).AsProperty();
+        public static readonly BindableProperty MaxCharacterCountProperty = registrar.Create(e => e.MaxCharacterCount).WithDefaultValue(int.MaxValue).WhenChanged(e => e.UpdateMaxLength()).AsProperty();
+        public static readonly BindableProperty MaxCharacterCountOverflowModeProperty = registrar.Create(e => e.MaxCharacterCountOverflowMode).WithDefaultValue(OverflowMode.None).WhenChanged(e => e.UpdateMaxLength()).AsProperty();
+        public static readonly BindableProperty TextChangedCommandProperty = registrar.Create(e => e.TextChangedCommand).AsProperty();
+        public static readonly BindableProperty TextChangedCommandParameterProperty = registrar.Create(e => e.TextChangedCommandParameter).AsProperty();
+
+        readonly Label prefixLabel = new Label() { IsVisible = false, VerticalOptions = LayoutOptions.Center };
+        readonly Label suffixLabel = new Label() { IsVisible = false, VerticalOptions = LayoutOptions.Center };
+
+        public TextEdit() {
+            EditorView = null;
+            var affixRow = new StackLayout() { Orientation = StackOrientation.Horizontal, Spacing = 0 };
+            affixRow.Children.Add(prefixLabel);
+            Entry.HorizontalOptions = LayoutOptions.FillAndExpand;
+            affixRow.Children.Add(Entry);
+            affixRow.Children.Add(suffixLabel);
+            EditorView = affixRow;
+            UpdateAffixes();
+        }
+
+        public Color AffixColor { get => (Color)GetValue(AffixColorProperty); set => SetValue(AffixColorProperty, value); }
+        public Color DisabledAffixColor { get => (Color)GetValue(DisabledAffixColorProperty); set => SetValue(DisabledAffixColorProperty, value); }
+        public double AffixIndent { get => (double)GetValue(AffixIndentProperty); set => SetValue(AffixIndentProperty, value); }
+        [Xamarin.Forms.TypeConverter(typeof(FontSizeConverter))]
+        public double AffixFontSize { get => (double)GetValue(AffixFontSizeProperty); set => SetValue(AffixFontSizeProperty, value); }
+        public string Prefix { get => (string)GetValue(PrefixProperty); set => SetValue(PrefixProperty, value); }
+        public string Suffix { get => (string)GetValue(SuffixProperty); set => SetValue(SuffixProperty, value); }
+        public string DisplayFormat { get => (string)GetValue(DisplayFormatProperty); set => SetValue(DisplayFormatProperty, value); }
+        public AutofillContentType AutofillContentType { get => (AutofillContentType)GetValue(AutofillContentTypeProperty); set => SetValue(AutofillContentTypeProperty, value); }
+        public int MaxCharacterCount { get => (int)GetValue(MaxCharacterCountProperty); set => SetValue(MaxCharacterCountProperty, value); }
+        public OverflowMode MaxCharacterCountOverflowMode { get => (OverflowMode)GetValue(MaxCharacterCountOverflowModeProperty); set => SetValue(MaxCharacterCountOverflowModeProperty, value); }
+        /// <summary>Executed with TextChangedCommandParameter after every text change.</summary>
+        public ICommand TextChangedCommand { get => (ICommand)GetValue(TextChangedCommandProperty); set => SetValue(TextChangedCommandProperty, value); }
+        public object TextChangedCommandParameter { get => GetValue(TextChangedCommandParameterProperty); set => SetValue(TextChangedCommandParameterProperty, value); }
+
+        protected override EditBaseStyle CreateDefaultThemeStyle() {
+            return new TextEditStyle(this);
+        }
+
+        protected override void OnTextChanged(string oldValue, string newValue) {
+            if(MaxCharacterCountOverflowMode == OverflowMode.LimitInput && newValue != null && newValue.Length > MaxCharacterCount) {
+                Text = newValue.Substring(0, MaxCharacterCount);
+                return;
+            }
+            base.OnTextChanged(oldValue, newValue);
+            if(Text == newValue)
+                ExecuteCommand(TextChangedCommand, TextChangedCommandParameter);
+        }
+
+        void UpdateMaxLength() {
+            Entry.MaxLength = MaxCharacterCountOverflowMode == OverflowMode.LimitInput ? MaxCharacterCount : int.MaxValue;
+        }
+
+        void UpdateAffixes() {
+            var style = (TextEditStyle)DefaultThemeStyle;
+            Color color = IsEnabled ? style.ActualAffixColor : style.ActualDisabledAffixColor;
+            foreach(var label in new[] { prefixLabel, suffixLabel }) {
+                label.TextColor = color;
+                label.FontSize = style.ActualAffixFontSize;
+            }
+            prefixLabel.Text = Prefix;
+            prefixLabel.IsVisible = !string.IsNullOrEmpty(Prefix);
+            prefixLabel.Margin = new Thickness(0, 0, style.ActualAffixIndent, 0);
+            suffixLabel.Text = Suffix;
+            suffixLabel.IsVisible = !string.IsNullOrEmpty(Suffix);
+            suffixLabel.Margin = new Thickness(style.ActualAffixIndent, 0, 0, 0);
+        }
+    }
+
+    /// <summary>
+    /// A text editor that acts as a button: a tap on it executes Command with CommandParameter.
+    /// </summary>
+    public class ButtonEdit : TextEdit {
+        static readonly BindableRegistrar<ButtonEdit> registrar = BindableRegistrar.New<ButtonEdit>();
+        public static readonly BindableProperty CommandProperty = registrar.Create(e => e.Command).AsProperty();
+        public static readonly BindableProperty CommandParameterProperty = registrar.Create(e => e.CommandParameter).AsProperty();
+
+        public ButtonEdit() {
+            var tap = new TapGestureRecognizer();
+            tap.Tapped += (s, e) => SendClick();
+            GestureRecognizers.Add(tap);
+        }
+
+        public ICommand Command { get => (ICommand)GetValue(CommandProperty); set => SetValue(CommandProperty, value); }
+        public object CommandParameter { get => GetValue(CommandParameterProperty); set => SetValue(CommandParameterProperty, value); }
+
+        /// <summary>What a tap does: runs Command when the editor is enabled.</summary>
+        public void SendClick() {
+            if(IsEnabled)
+                ExecuteCommand(Command, CommandParameter);
+        }
+    }
+
+    /// <summary>Text editor that hides the characters typed.</summary>
+    public class PasswordEdit : TextEditBase {
+        static readonly BindableRegistrar<PasswordEdit> registrar = BindableRegistrar.New<PasswordEdit>();
+        public static readonly BindableProperty AutofillContentTypeProperty = registrar.Create(e => e.AutofillContentType).WithDefaultValue(PasswordAutofillContentType.None).AsProperty();
+        public static readonly BindableProperty MaxCharacterCountProperty = registrar.Create(e => e.MaxCharacterCount).WithDefaultValue(int.MaxValue).WhenChanged(e => e.UpdateMaxLength()).AsProperty();
+        public static readonly BindableProperty MaxCharacterCountOverflowModeProperty = registrar.Create(e => e.MaxCharacterCountOverflowMode).WithDefaultValue(OverflowMode.None).WhenChanged(e => e.UpdateMaxLength()).AsProperty();
+
+        public PasswordAutofillContentType AutofillContentType { get => (PasswordAutofillContentType)GetValue(AutofillContentTypeProperty); set => SetValue(AutofillContentTypeProperty, value); }
+        public int MaxCharacterCount { get => (int)GetValue(MaxCharacterCountProperty); set => SetValue(MaxCharacterCountProperty, value); }
+        public OverflowMode MaxCharacterCountOverflowMode { get => (OverflowMode)GetValue(MaxCharacterCountOverflowModeProperty); set => SetValue(MaxCharacterCountOverflowModeProperty, value); }
+
+        protected override Entry CreateEntry() {
+            var entry = base.CreateEntry();
+            entry.IsPassword = true;
+            return entry;
+        }
+
+        void UpdateMaxLength() {
+            Entry.MaxLength = MaxCharacterCountOverflowMode == OverflowMode.LimitInput ? MaxCharacterCount : int.MaxValue;
+        }
+    }
+}
