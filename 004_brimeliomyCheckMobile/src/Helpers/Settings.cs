@@ -2,6 +2,7 @@ using brimelio.myCheckMobile.Services;
 using Plugin.Settings;
 using Plugin.Settings.Abstractions;
 using System;
+using Xamarin.Forms;
 
 namespace brimelio.myCheckMobile.Helpers
 {
@@ -43,6 +44,16 @@ namespace brimelio.myCheckMobile.Helpers
         private static readonly string deviceIdDefault = Guid.Empty.ToString();
 
         private const string userAcknowledgesKey = "user_acknowledges_key";
+
+        /// <summary>
+        /// The background of a letter button that jumps through the product list.
+        /// </summary>
+        public static Color ColorAlphabetEnabled => (Color)Application.Current.Resources["windowsBackground"];
+
+        /// <summary>
+        /// The input state in which a letter button starts the typed text.
+        /// </summary>
+        public const string KEY_STATE_xc2e = nameof(KEY_STATE_xc2e);
 
         private static ISettings AppSettings
         {

@@ -10,6 +10,7 @@ namespace brimelio.myCheckMobile.Models
         Retry = 3,
         Settings = 4,
         Yes = 5,
-        No = 6
+        No = 6,
+        Return = 7
     }
 }

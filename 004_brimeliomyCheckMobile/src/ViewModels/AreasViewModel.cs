@@ -2,6 +2,7 @@ using brimelio.myCheckMobile.Helpers;
 using brimelio.myCheckMobile.Services;
 using brimelio.myCheckMobile.Shared.Models;
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 

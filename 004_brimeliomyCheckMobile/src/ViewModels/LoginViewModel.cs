@@ -75,7 +75,7 @@ namespace brimelio.myCheckMobile.ViewModels
         {
             // Errors are reported, not rethrown. A failed token request sends the user to
             // settings, and an empty session key stops before the lists load.
-            _ = Static.BeginInvokeOnMainThreadSafeAsync(() => ExecuteAsync(async () =>
+            Static.BeginInvokeOnMainThreadSafeAsync(() => ExecuteAsync(async () =>
               {
                   try
                   {
@@ -127,7 +127,7 @@ namespace brimelio.myCheckMobile.ViewModels
                 Static.AccountInquireFeatureActive = response.AccountInquireFeatureActive;
 
                 // The title change and navigation go through the main thread and are not awaited.
-                _ = Static.BeginInvokeOnMainThreadSafeAsync(() =>
+                Static.BeginInvokeOnMainThreadSafeAsync(() =>
                 {
                     App.RootPage.Title = Static.CurrentUser.FullName;
                     Static.NavigationService.NavigateToAreas();

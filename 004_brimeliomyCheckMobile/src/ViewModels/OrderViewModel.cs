@@ -357,12 +357,12 @@ namespace brimelio.myCheckMobile.ViewModels
             ShowOrderProductViewNew = XAsyncCommand<object>(OnShowOrderProductViewNewCommandExecute);
             SearchProductCommand = new Command(param => Static.ExecuteSafe(async () => await OnSearchProductCommandExecute(param)));
             ClearSearchProductCommand = XAsyncCommand(TryCleanInputSearch);
-            OnClickQuantityCommand = XAsyncCommand<object>(OnClickQuantityCommandExecute);
+            OnClickQuantityCommand = XAsyncCommand(OnClickQuantityCommandExecute);
             VoidCommand = XAsyncCommand<object>(OnVoidCommandExecute);
-            ChairCommand = XAsyncCommand<object>(OnChairCommandExecute);
-            ChangeSelectedChairCommand = XAsyncCommand<object>(OnChangeSelectedChairCommandExecute);
-            ChangeCourseCommand = XAsyncCommand<object>(OnChangeCourseCommandExecute);
-            AddProductCommand = XAsyncCommand<object>(OnAddProductCommandExecute);
+            ChairCommand = XAsyncCommand(OnChairCommandExecute);
+            ChangeSelectedChairCommand = XAsyncCommand(OnChangeSelectedChairCommandExecute);
+            ChangeCourseCommand = XAsyncCommand(OnChangeCourseCommandExecute);
+            AddProductCommand = XAsyncCommand(OnAddProductCommandExecute);
             PaymentCommand = XAsyncCommand<object>(OnPaymentCommandExecute);
             ChangeToppingsCommand = XAsyncCommand(OnChangeToppingsCommandExecute);
             HoldOrdersCommand = XAsyncCommand(OnHoldOrdersCommandExecute);
@@ -376,7 +376,7 @@ namespace brimelio.myCheckMobile.ViewModels
                     OnScrollUp();
                 });
 
-            ProductCategorySelected = XAsyncCommand<object>(c =>
+            ProductCategorySelected = XAsyncCommand(c =>
             {
                 // A parameter that is not a category is ignored.
                 if (!(c is ProductCategoryDto productCategory))
@@ -2081,6 +2081,40 @@ namespace brimelio.myCheckMobile.ViewModels
                 VisualOrderItems();
             }
         }
+
+        #region Product cells and letters
+
+        public const string EVENT_PRODUCTITEMCELL_COMPLETED = nameof(EVENT_PRODUCTITEMCELL_COMPLETED);
+        public const string EVENT_PRODUCTITEMCELL_TEXT_CHANGED = nameof(EVENT_PRODUCTITEMCELL_TEXT_CHANGED);
+        public const string EVENT_PRODUCTITEMCELL_FOCUS = nameof(EVENT_PRODUCTITEMCELL_FOCUS);
+
+        /// <summary>
+        /// Whether codes typed on the letter buttons are EAN-8 barcodes; this catalogue has none, so it stays off.
+        /// </summary>
+        public bool IsEAN8 { get; set; }
+
+        public string InputStateKey { get; set; }
+
+        string inputText;
+        /// <summary>
+        /// Text typed through the letter buttons; it searches the catalogue as the search box does.
+        /// </summary>
+        public string InputText
+        {
+            get => inputText;
+            set
+            {
+                SetProperty(ref inputText, value);
+                SearchProductCommand.Execute(value);
+            }
+        }
+
+        /// <summary>
+        /// The row of the first product starting with the letter, or -1.
+        /// </summary>
+        public int GetFilteredByCategoryPlaceholders(char character) => FirstProductHavingCharacterIndex(character.ToString()).index;
+
+        #endregion
 
         #region Views and loading
 

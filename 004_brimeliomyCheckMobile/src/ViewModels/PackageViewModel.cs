@@ -72,7 +72,7 @@ namespace brimelio.myCheckMobile.ViewModels
 
         protected override void InitializeCommands()
         {
-            this.ChangeSelectedChairCommand = this.XAsyncCommand(OnChangeSelectedChairCommandExecute);
+            this.ChangeSelectedChairCommand = this.XAsyncCommand<object>(OnChangeSelectedChairCommandExecute);
 
             MinusCommand = XAsyncCommand(item =>
             {
@@ -98,7 +98,7 @@ namespace brimelio.myCheckMobile.ViewModels
                 }
             });
 
-            ChangeCourseCommand = this.XAsyncCommand(OnChangeCourseCommandExecute);
+            ChangeCourseCommand = this.XAsyncCommand<object>(OnChangeCourseCommandExecute);
 
             base.InitializeCommands();
         }

@@ -2,6 +2,7 @@ using brimelio.myCheckMobile.DemoData;
 using brimelio.myCheckMobile.Helpers;
 using brimelio.myCheckMobile.Models;
 using brimelio.myCheckMobile.Services;
+using brimelio.myCheckMobile.Views;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -33,12 +33,12 @@ namespace brimelio.myCheckMobile.ViewModels
 
         protected override void InitializeCommands()
         {
-            MinusCommand = XAsyncCommand<object>(item =>
+            MinusCommand = XAsyncCommand(item =>
             {
                 if (item is ToppingItemDto topping && topping.Quantity > 0)
                     topping.Quantity--;
             });
-            PlusCommand = XAsyncCommand<object>(item =>
+            PlusCommand = XAsyncCommand(item =>
             {
                 if (item is ToppingItemDto topping)
                     topping.Quantity++;

@@ -70,7 +70,7 @@ namespace brimelio.myCheckMobile.Views
         {
             // Always returns true so the platform never pops the page itself; going back is left
             // to the content or to OnReturnAsync, run later on the main thread.
-            _ = Static.BeginInvokeOnMainThreadSafeAsync(() =>
+            Static.BeginInvokeOnMainThreadSafeAsync(() =>
             {
                 return viewModel.ExecuteAsync(async () =>
                 {

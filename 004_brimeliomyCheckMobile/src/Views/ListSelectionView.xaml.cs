@@ -13,7 +13,6 @@ using brimelio.myCheckMobile.ViewModels;
 namespace brimelio.myCheckMobile.Views {
   /// <inheritdoc cref="IContentPage" />
   [SuppressMessage("ReSharper", "RedundantExtendsListEntry")]
-  [XamlFilePath("Views\\ListSelectionView.xaml")]
   public partial class ListSelectionView : ContentView, IContentPage, IDisposable {
     private BaseView parent;
 

@@ -93,7 +93,7 @@ namespace brimelio.myCheckMobile.Views
 
         private void btnTest_Clicked(object sender, EventArgs e)
         {
-            brimelio.myCheckMobile.MessageBox.ShowError(new Exception("teste"));
+            brimelio.myCheckMobile.Views.MessageBox.ShowError(new Exception("teste"));
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using brimelio.myCheckMobile.Shared.Models;
 using brimelio.myCheckMobile.ViewModels;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 

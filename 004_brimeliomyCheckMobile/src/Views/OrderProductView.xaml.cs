@@ -21,6 +21,8 @@ namespace brimelio.myCheckMobile.Views
         public OrderProductView (OrderViewModel viewModel)
 		{
 			InitializeComponent();
+            // The rows' template is built in code by dt, which looks resources and names up from this view.
+            Resources["OrderProductListViewTemplate"] = new DataTemplate(() => new dt { parentValues = new object[] { this } }.LoadDataTemplate());
             this.viewModel = viewModel;
             BindingContext = this.viewModel;
 
@@ -154,6 +156,8 @@ namespace brimelio.myCheckMobile.Views
 
         private sealed partial class dt
         {
+            internal object[] parentValues;
+
             /// <summary>
             /// Builds one row cell: a six-column grid with the switch, saved mark, name, quantity,
             /// "+" button and seat number, all bound to the row's item.

@@ -52,19 +52,19 @@ namespace brimelio.myCheckMobile.Views {
 
         #region Private
         private void ProductItemCell_Completed(object sender, EventArgs e) {
-            if (BindingContext is Product p) {
+            if (BindingContext is ProductDto p) {
                 MessagingCenter.Send(this, ViewModels.OrderViewModel.EVENT_PRODUCTITEMCELL_COMPLETED, p);
             }
         }
 
         private void ProductItemCell_TextChanged(object sender, EventArgs e) {
-            if (BindingContext is Product p) {
+            if (BindingContext is ProductDto p) {
                 MessagingCenter.Send(this, ViewModels.OrderViewModel.EVENT_PRODUCTITEMCELL_TEXT_CHANGED, p);
             }
         }
 
         private void ProductItemCell_Focused(object sender, FocusEventArgs e) {
-            if (BindingContext is Product p) {
+            if (BindingContext is ProductDto p) {
 
                 // On iOS the whole quantity is selected so typing replaces it; elsewhere the
                 // cursor goes to the end with nothing selected.
@@ -79,9 +79,14 @@ namespace brimelio.myCheckMobile.Views {
             }
         }
 
+        private void SelectAll() {
+            CursorPosition = 0;
+            SelectionLength = Text?.Length ?? 0;
+        }
+
         private void ProductItemCell_Unfocused(object sender, FocusEventArgs e) {
             // A null product is sent on unfocus so listeners can clear the focused item.
-            MessagingCenter.Send(this, ViewModels.OrderViewModel.EVENT_PRODUCTITEMCELL_FOCUS, null as Product);
+            MessagingCenter.Send(this, ViewModels.OrderViewModel.EVENT_PRODUCTITEMCELL_FOCUS, null as ProductDto);
         }
         #endregion
     }
@@ -113,7 +118,7 @@ namespace brimelio.myCheckMobile.Views {
         private void btnSearch_Clicked(object sender, EventArgs e) {
             // Focusing must run on the main thread, so the call is marshalled there and not
             // awaited.
-            _ = Static.BeginInvokeOnMainThreadSafeAsync(async () => {
+            Static.BeginInvokeOnMainThreadSafeAsync(async () => {
                 InputText.Focus();
                 await Task.CompletedTask;
             });
@@ -201,6 +206,26 @@ namespace brimelio.myCheckMobile.Views {
                     }
                 }
             });
+        }
+
+        private void ScrollToFirstPlaceholder(int index) {
+            if (index >= 0)
+                VisibleItemsCollection.ScrollTo(index);
+        }
+
+        /// <summary>
+        /// Asks for a whole quantity; a cancelled or unreadable answer gives 0.
+        /// </summary>
+        private async Task<int> DisplayQuantity(string title, int sender) {
+            var answer = await Application.Current.MainPage.DisplayPromptAsync(title, Translator.GetTranslation("Quantity"), keyboard: Keyboard.Numeric);
+            return int.TryParse(answer, out var quantity) ? quantity : 0;
+        }
+
+        private Task DisplayAlert(string title, string message, string cancel) => Application.Current.MainPage.DisplayAlert(title, message, cancel);
+
+        private Task GoActiveOrders() {
+            viewModel.ShowOrderProductViewNew.Execute(null);
+            return Task.CompletedTask;
         }
 
         private void DXCollectionView_SizeChanged(object sender, EventArgs e) {
@@ -541,6 +566,9 @@ namespace brimelio.myCheckMobile.Views {
 
         private sealed partial class ek
         {
+            internal object[] parentValues;
+            internal ProductView root;
+
             /// <summary>
             /// Builds the alphabet filter button in code; the text binds one-way to
             /// ViewModel.AlphabetButtonText, so the button only shows the value and never writes it
