@@ -100,6 +100,13 @@ namespace brimelio.myCheckMobile.Views {
 
             this.viewModel = viewModel;
 
+            // Category lines and product lines are horizontal strips of category and product tiles.
+            var selector = (ProductItemTemplate)Resources["ProductItemTemplateSelector"];
+            selector.ProductCategoryLineTemplate = CreateLargeItemsTemplate();
+            selector.ProductLineTemplate = CreateSmallItemsTemplate();
+            selector.ProductCategoryDataTemplate = new DataTemplate(CreateProductCategoryItem);
+            selector.ProductDataTemplate = new DataTemplate(LoadDataTemplate);
+
             SetCategoriesColumnCount();
 
             // Commands
