@@ -240,7 +240,7 @@ namespace brimelio.myCheckMobile.DemoData
                     BillOrderStatusTypeID = Shared.Helpers.Enums.BillOrderStatusType.OrdersMadeNonZeroAmount,
                     BillPaymentStatusTypeID = Shared.Helpers.Enums.BillPaymentStatusType.NoPay,
                     UserBillCount = 1,
-                    FirstBillIndex = 1,
+                    FirstBillIndex = billIndex,
                 };
                 this.AreaTablesState.Add(stateToAdd);
                 this.SaveAreaTablesState();

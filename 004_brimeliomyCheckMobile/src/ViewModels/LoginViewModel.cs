@@ -62,7 +62,7 @@ namespace brimelio.myCheckMobile.ViewModels
             {
                 await DataService.DeviceCheckOut();
                 // The stored business day key is cleared after checkout.
-                Settings.BusinessDayKey = "";
+                Settings.BusinessDayKey = Guid.Empty.ToString();
                 await MessageBox.ShowOnCurrentTask(Translator.GetTranslation("OperationSucceeded"));
             });
 

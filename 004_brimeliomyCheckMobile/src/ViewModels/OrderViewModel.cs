@@ -764,7 +764,7 @@ namespace brimelio.myCheckMobile.ViewModels
                 {
                     if (order.IsNew)
                     {
-                        var db = orderProductList.FirstOrDefault(x => x.PublicKey == order.PublicKey && !order.IsHidden);
+                        var db = orderProductList.FirstOrDefault(x => x.PublicKey == order.PublicKey && !x.IsHidden);
 
                         if (db != null)
                         {

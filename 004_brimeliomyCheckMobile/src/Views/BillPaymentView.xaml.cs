@@ -112,10 +112,9 @@ namespace brimelio.myCheckMobile.Views
       // Makes sure the card info layout is in fact visible.
       if (layoutCardInfo.IsVisible)
       {
-        // Same check as the popup's Ok action, but it returns through the parent's cancel path,
-        // not OnOkAsync.
+        // Same check and return as the popup's Ok action.
         if (await ViewModel.OnGetCardInfo())
-          await OnReturnAsync();
+          await ViewModel.OnReturnAsync(true);
       }
     }
 
