@@ -2,6 +2,8 @@ using System;
 using Android.OS;
 using brimelio.myCheckMobile.Interfaces;
 
+[assembly: Xamarin.Forms.Dependency(typeof(brimelio.myCheckMobile.Droid.Services.DeviceInfo))]
+
 namespace brimelio.myCheckMobile.Droid.Services
 {
     public class DeviceInfo : IDevice

@@ -3,6 +3,8 @@ using Java.Interop;
 using brimelio.myCheckMobile.Droid;
 using brimelio.myCheckMobile.Interfaces;
 
+[assembly: Xamarin.Forms.Dependency(typeof(brimelio.myCheckMobile.Droid.Services.DeviceOrientationService))]
+
 namespace brimelio.myCheckMobile.Droid.Services
 {
     public class DeviceOrientationService : IDeviceOrientation

@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using brimelio.myCheckMobile.Interfaces;
 
+[assembly: Xamarin.Forms.Dependency(typeof(brimelio.myCheckMobile.Droid.Services.FileOperationService))]
+
 namespace brimelio.myCheckMobile.Droid.Services
 {
     public class FileOperationService: IFileOperation
