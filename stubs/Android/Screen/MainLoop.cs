@@ -101,7 +101,7 @@ namespace Android.Screen
         }
 
         // An exception left on the main thread goes to the runtime's hook; if nothing handles it, the app crashes.
-        static void Execute(Action work)
+        internal static void Execute(Action work)
         {
             try
             {

@@ -188,30 +188,59 @@ namespace Android.Screen
             return null;
         }
 
-        // Runs the app until idle; pages that came on screen get Appearing, pages that left get Disappearing,
-        // as the Android platform sends them, and what they start runs too.
+        // Runs the app until idle; pages that came on screen get Appearing, pages that left get Disappearing, and the
+        // pages on screen are laid out over it, as the Android platform does, and what that starts runs too.
         static void Settle()
         {
             for (int round = 0; round < 10; round++)
             {
                 MainLoop.RunUntilIdle();
                 var now = ShownPages();
-                if (now.SequenceEqual(shownPages))
-                    return;
                 var gone = shownPages.Except(now).Reverse().ToList();
                 var come = now.Except(shownPages).ToList();
                 shownPages = now;
-                MainLoop.Post(() =>
+                bool laidOut = false;
+                MainLoop.Execute(() =>
                 {
-                    // A page on screen has a platform: its alerts and action sheets are shown from then on.
-                    foreach (var page in come)
-                        page.IsPlatformEnabled = true;
                     foreach (IPageController page in gone)
                         page.SendDisappearing();
                     foreach (IPageController page in come)
                         page.SendAppearing();
+                    laidOut = LayOut();
                 });
+                if (gone.Count + come.Count == 0 && !laidOut)
+                    return;
             }
+        }
+
+        // The pages on screen and all in them get a platform (their alerts show, their views measure), and each page
+        // fills the screen below the status bar and the navigation bar; true when a page got new bounds.
+        static bool LayOut()
+        {
+            foreach (var page in shownPages)
+                page.IsPlatformEnabled = true;
+            var metrics = DisplayMetrics.Device;
+            double width = metrics.WidthPixels / metrics.Density, height = metrics.HeightPixels / metrics.Density - 24;
+            bool changed = false;
+            foreach (var page in ScreenPages())
+            {
+                Enable(page);
+                var bounds = new Rectangle(0, 0, width, height - (page.Parent is NavigationPage && NavigationPage.GetHasNavigationBar(page) ? 56 : 0));
+                if (page.Bounds != bounds)
+                {
+                    page.Layout(bounds);
+                    changed = true;
+                }
+            }
+            return changed;
+        }
+
+        static void Enable(Element element)
+        {
+            if (element is VisualElement visual)
+                visual.IsPlatformEnabled = true;
+            foreach (var child in ((IElementController)element).LogicalChildren)
+                Enable(child);
         }
 
         static List<Page> ShownPages()
