@@ -4,7 +4,6 @@
 // Commands come one a line: tap N, type N TEXT, pick N I, toggle N, swipe N left|right, choose I, back, menu,
 // wait MS, quit. After each command the main loop runs until the app is idle.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -60,6 +59,7 @@ namespace Android.Screen
         static readonly ConditionalWeakTable<Element, Dictionary<object, View>> itemViews = new ConditionalWeakTable<Element, Dictionary<object, View>>();
         static List<Page> shownPages = new List<Page>();
         static List<Line> lines;
+        static VisualElement focused;
 
         // The device is a tablet (landscape, 1280 x 800 dp) instead of a phone (portrait, 393 x 851 dp).
         public static bool Tablet { get; set; }
@@ -76,6 +76,11 @@ namespace Android.Screen
         // What Android does when the app's icon is tapped: starts the activity marked MainLauncher in the app's assembly.
         public static void Launch(Assembly app, bool tablet)
         {
+            // A fresh start: no activity, dialog or page from an earlier run in this process stays.
+            Activity.KillAll();
+            AlertDialog.Showing.Clear();
+            shownPages.Clear();
+            focused = null;
             Tablet = tablet;
             DisplayMetrics.ResetDevice();
             Activity.AppAssembly = app;
@@ -167,7 +172,11 @@ namespace Android.Screen
                     break;
                 case "type":
                     if (target.Type != null)
-                        act = () => target.Type(parts.Length > 2 ? parts[2] : "");
+                        act = () =>
+                        {
+                            SetFocus(target.Element);
+                            target.Type(parts.Length > 2 ? parts[2] : "");
+                        };
                     break;
                 case "pick":
                     int index = parts.Length > 2 && int.TryParse(parts[2], out var i) ? i : -1;
@@ -202,6 +211,8 @@ namespace Android.Screen
                 bool laidOut = false;
                 MainLoop.Execute(() =>
                 {
+                    foreach (var page in now)
+                        Enable(page);
                     foreach (IPageController page in gone)
                         page.SendDisappearing();
                     foreach (IPageController page in come)
@@ -213,18 +224,14 @@ namespace Android.Screen
             }
         }
 
-        // The pages on screen and all in them get a platform (their alerts show, their views measure), and each page
-        // fills the screen below the status bar and the navigation bar; true when a page got new bounds.
+        // Each page on screen fills it below the status bar and the navigation bar; true when a page got new bounds.
         static bool LayOut()
         {
-            foreach (var page in shownPages)
-                page.IsPlatformEnabled = true;
             var metrics = DisplayMetrics.Device;
             double width = metrics.WidthPixels / metrics.Density, height = metrics.HeightPixels / metrics.Density - 24;
             bool changed = false;
             foreach (var page in ScreenPages())
             {
-                Enable(page);
                 var bounds = new Rectangle(0, 0, width, height - (page.Parent is NavigationPage && NavigationPage.GetHasNavigationBar(page) ? 56 : 0));
                 if (page.Bounds != bounds)
                 {
@@ -235,12 +242,35 @@ namespace Android.Screen
             return changed;
         }
 
+        // The pages on screen and all in them get a platform, as renderers give them: their alerts show, their views
+        // measure, and Focus() moves the focus.
         static void Enable(Element element)
         {
-            if (element is VisualElement visual)
+            if (element is VisualElement visual && !visual.IsPlatformEnabled)
+            {
                 visual.IsPlatformEnabled = true;
+                visual.FocusChangeRequested += (sender, e) =>
+                {
+                    if (e.Focus)
+                        SetFocus(visual);
+                    else if (focused == visual)
+                        SetFocus(null);
+                    e.Result = true;
+                };
+            }
             foreach (var child in ((IElementController)element).LogicalChildren)
                 Enable(child);
+        }
+
+        // Moves the focus as the platform does: the element that had it gets Unfocused, the new one Focused.
+        static void SetFocus(VisualElement element)
+        {
+            if (focused == element)
+                return;
+            var before = focused;
+            focused = element;
+            ((IElementController)before)?.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
+            ((IElementController)element)?.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
         }
 
         static List<Page> ShownPages()
@@ -388,16 +418,18 @@ namespace Android.Screen
                     Put("entry: \"" + (entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text) + "\"" + Hint(entry.Placeholder), new Target
                     {
                         Element = entry,
+                        Tap = () => SetFocus(entry),
                         Type = t => { entry.Text = t; entry.SendCompleted(); },
                     });
                     return;
                 case Editor editor:
-                    Put("editor: \"" + editor.Text + "\"" + Hint(editor.Placeholder), new Target { Element = editor, Type = t => { editor.Text = t; editor.SendCompleted(); } });
+                    Put("editor: \"" + editor.Text + "\"" + Hint(editor.Placeholder), new Target { Element = editor, Tap = () => SetFocus(editor), Type = t => { editor.Text = t; editor.SendCompleted(); } });
                     return;
                 case SearchBar searchBar:
                     Put("search: \"" + searchBar.Text + "\"" + Hint(searchBar.Placeholder), new Target
                     {
                         Element = searchBar,
+                        Tap = () => SetFocus(searchBar),
                         Type = t => { searchBar.Text = t; ((ISearchBarController)searchBar).OnSearchButtonPressed(); },
                     });
                     return;
