@@ -84,6 +84,8 @@ namespace Android.Screen
             Tablet = tablet;
             DisplayMetrics.ResetDevice();
             Activity.AppAssembly = app;
+            // The app's files folder (Environment.SpecialFolder.Personal) exists on a device from the install on.
+            Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create);
             MainLoop.Attach();
             Type[] types;
             try
@@ -353,7 +355,7 @@ namespace Android.Screen
             {
                 Add(0, "-- dialog: " + dialog.Title, null);
                 if (!string.IsNullOrEmpty(dialog.Message))
-                    Add(1, dialog.Message, null);
+                    Add(1, dialog.Message.Replace("\r\n", "\n").Replace("\n", "\n  "), null);
                 int n = 0;
                 foreach (var choice in dialog.Choices)
                     Add(1, "(" + ++n + ") " + choice, null);
