@@ -107,7 +107,7 @@ namespace Xamarin.Forms
         // No renderer measures on the text screen: a line of the element's text at 14 dp, or 40 x 40.
         public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint)
         {
-            var text = (view as Label)?.Text ?? (view as Button)?.Text ?? (view as InputView as Entry)?.Text;
+            var text = (view as Label)?.Text ?? (view as Button)?.Text ?? (view as Entry)?.Text;
             var size = text == null ? new Size(40, 40) : new Size(Math.Min(text.Length * 8, widthConstraint), 19);
             return new SizeRequest(size);
         }
