@@ -112,16 +112,16 @@ namespace DevExpress.XamarinForms.DataForm {
             // Both the public IsReadOnly and the internal ImplicitIsReadOnly drive the same editor
             // IsReadOnly, so they are registered together as one multi-mapping instead of as two
             // separate mappings on one target.
-            result.RegisterMultiMapping(
-                result.CreateMapping(IsReadOnlyProperty, (e, v) => e.IsReadOnly = v),
-                result.CreateMapping(ImplicitIsReadOnlyProperty, (e, v) => e.IsReadOnly = v)
+            result.RegisterMultiMapping<bool>(
+                result.CreateMapping<bool>(IsReadOnlyProperty, (e, v) => e.IsReadOnly = v),
+                result.CreateMapping<bool>(ImplicitIsReadOnlyProperty, (e, v) => e.IsReadOnly = v)
             );
-            result.RegisterMapping(PlaceholderProperty, (e, v) => e.PlaceholderText = v);
-            result.RegisterMapping(CharacterCasingProperty, (e, v) => e.CharacterCasing = v);
-            result.RegisterMapping(IsInplaceLabelFloatingProperty, (e, v) => e.IsLabelFloating = v);
-            result.RegisterMapping(InplaceLabelTextProperty, (e, v) => e.LabelText = v);
-            result.RegisterMapping(ReturnTypeProperty, (e, v) => e.ReturnType = v);
-            result.RegisterMapping(ClearIconVisibilityProperty, (e, v) => e.ClearIconVisibility = v);
+            result.RegisterMapping<string>(PlaceholderProperty, (e, v) => e.PlaceholderText = v);
+            result.RegisterMapping<Editors.CharacterCasing>(CharacterCasingProperty, (e, v) => e.CharacterCasing = v);
+            result.RegisterMapping<bool>(IsInplaceLabelFloatingProperty, (e, v) => e.IsLabelFloating = v);
+            result.RegisterMapping<string>(InplaceLabelTextProperty, (e, v) => e.LabelText = v);
+            result.RegisterMapping<ReturnType>(ReturnTypeProperty, (e, v) => e.ReturnType = v);
+            result.RegisterMapping<Editors.IconVisibility>(ClearIconVisibilityProperty, (e, v) => e.ClearIconVisibility = v);
             // Keyboard is mapped only for editors derived from TextEditBase or ItemsEditBase. Any
             // other EditBase editor gets the common mappings but ignores Keyboard. TextEditBase is
             // tested first, so an editor matching it takes that branch.
@@ -129,12 +129,12 @@ namespace DevExpress.XamarinForms.DataForm {
                 // The new mapper wraps the common mapper built above, so the placeholder, casing,
                 // label and read-only mappings stay in effect.
                 var resultTextEdit = PropertyMapper.Create(this, editBase, result);
-                resultTextEdit.RegisterMapping(KeyboardProperty, (e, v) => e.Keyboard = v);
+                resultTextEdit.RegisterMapping<Xamarin.Forms.Keyboard>(KeyboardProperty, (e, v) => e.Keyboard = v);
                 return resultTextEdit;
             }
             if(editor is Editors.ItemsEditBase itemsEditBase) {
                 var resultItemsEdit = PropertyMapper.Create(this, itemsEditBase, result);
-                resultItemsEdit.RegisterMapping(KeyboardProperty, (e, v) => e.Keyboard = v);
+                resultItemsEdit.RegisterMapping<Xamarin.Forms.Keyboard>(KeyboardProperty, (e, v) => e.Keyboard = v);
                 return resultItemsEdit;
             }
             return result;
@@ -174,14 +174,14 @@ namespace DevExpress.XamarinForms.DataForm {
                     // The base mapper is created inside each case, so the base mappings apply only
                     // to supported editors.
                     var result = PropertyMapper.Create(this, textEditor, base.RegisterMapper(editor));
-                    result.RegisterMapping(PrefixProperty, (e, v) => e.Prefix = v);
-                    result.RegisterMapping(SuffixProperty, (e, v) => e.Suffix = v);
+                    result.RegisterMapping<string>(PrefixProperty, (e, v) => e.Prefix = v);
+                    result.RegisterMapping<string>(SuffixProperty, (e, v) => e.Suffix = v);
                     return result;
                 }
                 case Editors.NumericEdit numericEditor: {
                     var result = PropertyMapper.Create(this, numericEditor, base.RegisterMapper(editor));
-                    result.RegisterMapping(PrefixProperty, (e, v) => e.Prefix = v);
-                    result.RegisterMapping(SuffixProperty, (e, v) => e.Suffix = v);
+                    result.RegisterMapping<string>(PrefixProperty, (e, v) => e.Prefix = v);
+                    result.RegisterMapping<string>(SuffixProperty, (e, v) => e.Suffix = v);
                     return result;
                 }
                 default:
@@ -251,9 +251,9 @@ namespace DevExpress.XamarinForms.DataForm {
             // The cast needs the editor to be a TextEdit. Any other editor throws
             // InvalidCastException before any mapping is registered.
             var result = PropertyMapper.Create(this, (Editors.TextEdit)editor, base.RegisterMapper(editor));
-            result.RegisterMapping(AutofillContentTypeProperty, (e, v) => e.AutofillContentType = v);
-            result.RegisterMapping(MaxCharacterCountProperty, (e, v) => e.MaxCharacterCount = v);
-            result.RegisterMapping(MaxCharacterCountOverflowModeProperty, (e, v) => e.MaxCharacterCountOverflowMode = v);
+            result.RegisterMapping<Editors.AutofillContentType>(AutofillContentTypeProperty, (e, v) => e.AutofillContentType = v);
+            result.RegisterMapping<int>(MaxCharacterCountProperty, (e, v) => e.MaxCharacterCount = v);
+            result.RegisterMapping<Editors.OverflowMode>(MaxCharacterCountOverflowModeProperty, (e, v) => e.MaxCharacterCountOverflowMode = v);
             return result;
         }
     }
@@ -319,9 +319,9 @@ namespace DevExpress.XamarinForms.DataForm {
             // The base mapper sees a PasswordEdit. Keyboard is mapped only if PasswordEdit derives
             // from TextEditBase or ItemsEditBase.
             var result = PropertyMapper.Create(this, (Editors.PasswordEdit)editor, base.RegisterMapper(editor));
-            result.RegisterMapping(AutofillContentTypeProperty, (e, v) => e.AutofillContentType = v);
-            result.RegisterMapping(MaxCharacterCountProperty, (e, v) => e.MaxCharacterCount = v);
-            result.RegisterMapping(MaxCharacterCountOverflowModeProperty, (e, v) => e.MaxCharacterCountOverflowMode = v);
+            result.RegisterMapping<Editors.PasswordAutofillContentType>(AutofillContentTypeProperty, (e, v) => e.AutofillContentType = v);
+            result.RegisterMapping<int>(MaxCharacterCountProperty, (e, v) => e.MaxCharacterCount = v);
+            result.RegisterMapping<Editors.OverflowMode>(MaxCharacterCountOverflowModeProperty, (e, v) => e.MaxCharacterCountOverflowMode = v);
             return result;
         }
     }

@@ -41,7 +41,7 @@ namespace DevExpress.XamarinForms.Editors {
         public object SuggestedItem { get => GetValue(SuggestedItemProperty); set => SetValue(SuggestedItemProperty, value); }
         public Color WaitIndicatorColor { get => (Color)GetValue(WaitIndicatorColorProperty); set => SetValue(WaitIndicatorColorProperty, value); }
 
-        public new event EventHandler<AutoCompleteEditTextChangedEventArgs> TextChanged;
+        public event EventHandler<AutoCompleteEditTextChangedEventArgs> TextChanged;
         public event EventHandler SuggestionChosen;
         public event EventHandler QuerySubmitted;
         internal event EventHandler SuggestedItemChanged;
