@@ -112,22 +112,11 @@ namespace DevExpress.XamarinForms.CollectionView {
             return items.IndexOf(item);
         }
 
-        public object GetItem(int itemHandle) {
-            return itemHandle >= 0 && itemHandle < items.Count ? items[itemHandle] : null;
-        }
-
         /// <summary>Brings the row of the handle into view; an unknown handle does nothing.</summary>
         public void ScrollTo(int itemHandle) {
             if(itemHandle < 0 || itemHandle >= itemsPanel.Children.Count)
                 return;
             _ = scrollView.ScrollToAsync(itemsPanel.Children[itemHandle], ScrollToPosition.MakeVisible, false);
-        }
-
-        /// <summary>Acts as a tap on the row of the handle would: selects according to SelectionMode.</summary>
-        public void SelectItem(int itemHandle) {
-            if(itemHandle < 0 || itemHandle >= items.Count)
-                throw new ArgumentOutOfRangeException(nameof(itemHandle));
-            OnItemTapped(items[itemHandle]);
         }
 
         internal void CollapseGroup(int itemHandle) {

@@ -61,8 +61,8 @@ namespace DevExpress.XamarinForms.Editors {
             }
         }
 
-        /// <summary>What a tap does: checks unless the box is checked.</summary>
-        public void Toggle() {
+        /// <summary>A tap on the label checks unless the box is checked.</summary>
+        void Toggle() {
             if(IsEnabled)
                 IsChecked = IsChecked != true;
         }

@@ -6,7 +6,7 @@ using Xamarin.Forms;
 namespace DevExpress.XamarinForms.Editors {
     /// <summary>
     /// A chip drawn with Forms views: a rounded Frame around icon, check icon, text and remove
-    /// icon. A tap raises Tap, a tap on the remove icon raises RemoveIconClicked, and a change of
+    /// icon. A tap raises Tap (LongPress comes from a renderer), a tap on the remove icon raises RemoveIconClicked, and a change of
     /// IsSelected raises SelectionChanged. Colours follow the state (disabled, selected); an unset
     /// state colour (DXColor.Default) falls back to the normal one.
     /// </summary>
@@ -144,7 +144,7 @@ namespace DevExpress.XamarinForms.Editors {
         public Color SelectedDisabledRemoveIconColor { get => (Color)GetValue(SelectedDisabledRemoveIconColorProperty); set => SetValue(SelectedDisabledRemoveIconColorProperty, value); }
 
         /// <summary>What a tap does: raises Tap, and DoubleTap when it follows another within 300 ms.</summary>
-        public void SendTap() {
+        void SendTap() {
             if(!IsEnabled) return;
             var now = DateTime.UtcNow;
             bool isDouble = (now - lastTap).TotalMilliseconds < 300;
@@ -153,10 +153,7 @@ namespace DevExpress.XamarinForms.Editors {
             if(isDouble)
                 DoubleTap?.Invoke(this, EventArgs.Empty);
         }
-        public void SendLongPress() {
-            if(IsEnabled) LongPress?.Invoke(this, EventArgs.Empty);
-        }
-        public void SendRemoveIconClicked() {
+        void SendRemoveIconClicked() {
             if(IsEnabled && IsRemoveIconVisible) RemoveIconClicked?.Invoke(this, EventArgs.Empty);
         }
 

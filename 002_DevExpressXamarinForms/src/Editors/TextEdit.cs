@@ -96,15 +96,14 @@ namespace DevExpress.XamarinForms.Editors {
 
         public ButtonEdit() {
             var tap = new TapGestureRecognizer();
-            tap.Tapped += (s, e) => SendClick();
+            tap.Tapped += (s, e) => OnTapped();
             GestureRecognizers.Add(tap);
         }
 
         public ICommand Command { get => (ICommand)GetValue(CommandProperty); set => SetValue(CommandProperty, value); }
         public object CommandParameter { get => GetValue(CommandParameterProperty); set => SetValue(CommandParameterProperty, value); }
 
-        /// <summary>What a tap does: runs Command when the editor is enabled.</summary>
-        public void SendClick() {
+        void OnTapped() {
             if(IsEnabled)
                 ExecuteCommand(Command, CommandParameter);
         }

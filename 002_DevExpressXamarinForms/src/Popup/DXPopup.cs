@@ -8,7 +8,7 @@ namespace DevExpress.XamarinForms.Popup {
     /// <summary>
     /// Content shown over the page while IsOpen is true, placed against PlacementTarget (or
     /// aligned in the page without one). Opening and Closing may be cancelled; Opened and Closed
-    /// follow. A tap on the scrim (the area around the popup) closes it when AllowScrim is set.
+    /// follow.
     /// </summary>
     public class DXPopup : ContentView {
         static readonly BindableRegistrar<DXPopup> registrar = BindableRegistrar.New<DXPopup>();
@@ -47,12 +47,6 @@ namespace DevExpress.XamarinForms.Popup {
         public event EventHandler Opened;
         public event EventHandler<CancelEventArgs> Closing;
         public event EventHandler Closed;
-
-        /// <summary>What a tap outside the popup does: closes it when AllowScrim is set.</summary>
-        public void SendScrimTap() {
-            if(IsOpen && AllowScrim)
-                IsOpen = false;
-        }
 
         bool reverting;
 

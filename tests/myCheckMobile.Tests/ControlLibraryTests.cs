@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.XamarinForms.CollectionView;
+using DevExpress.XamarinForms.Editors;
+using Xamarin.Forms;
+using Xunit;
+
+namespace myCheckMobile.Tests
+{
+    // The control library's own jobs: the list control keeps a selection made by a tap and
+    // reports it; the combo box narrows its drop-down list to the items that match the typed text.
+    public class ControlLibraryTests
+    {
+        static void Tap(View itemView) =>
+            itemView.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(itemView);
+
+        static DXCollectionView List(SelectionMode mode, params string[] items) => new DXCollectionView
+        {
+            SelectionMode = mode,
+            ItemsSource = items.ToList(),
+            ItemTemplate = new DataTemplate(() => { var label = new Label(); label.SetBinding(Label.TextProperty, "."); return label; }),
+        };
+
+        [Fact]
+        public void ListSelectsTappedItemAndRaisesSelectionChanged()
+        {
+            var list = List(SelectionMode.Single, "Soup", "Steak", "Cake");
+            var events = new List<CollectionViewSelectionChangedEventArgs>();
+            list.SelectionChanged += (s, e) => events.Add(e);
+
+            Assert.Equal(new[] { "Soup", "Steak", "Cake" }, list.ItemViews.Select(v => ((Label)v).Text));
+            Tap(list.ItemViews[1]);
+            Tap(list.ItemViews[2]);
+
+            Assert.Equal("Cake", list.SelectedItem);
+            Assert.Equal(new object[] { "Cake" }, list.SelectedItems);
+            Assert.Equal(2, events.Count);
+            Assert.Equal(new object[] { "Steak" }, events[0].SelectedItems);
+            Assert.Empty(events[0].DeselectedItems);
+            Assert.Equal(new object[] { "Cake" }, events[1].SelectedItems);
+            Assert.Equal(new object[] { "Steak" }, events[1].DeselectedItems);
+        }
+
+        [Fact]
+        public void TapOnSelectedItemDeselectsIt()
+        {
+            var list = List(SelectionMode.Single, "Soup", "Steak");
+            Tap(list.ItemViews[0]);
+            CollectionViewSelectionChangedEventArgs last = null;
+            list.SelectionChanged += (s, e) => last = e;
+
+            Tap(list.ItemViews[0]);
+
+            Assert.Null(list.SelectedItem);
+            Assert.Empty(list.SelectedItems);
+            Assert.Equal(new object[] { "Soup" }, last.DeselectedItems);
+        }
+
+        [Fact]
+        public void ListWithoutSelectionModeIgnoresTaps()
+        {
+            var list = List(SelectionMode.None, "Soup", "Steak");
+            var raised = false;
+            list.SelectionChanged += (s, e) => raised = true;
+
+            Tap(list.ItemViews[1]);
+
+            Assert.Null(list.SelectedItem);
+            Assert.False(raised);
+        }
+
+        [Fact]
+        public void SelectedItemsListAddsToSelectionInMultipleMode()
+        {
+            var list = List(SelectionMode.Multiple, "Soup", "Steak", "Cake");
+            Tap(list.ItemViews[0]);
+            list.SelectedItems.Add("Cake");
+
+            Assert.Equal(new object[] { "Soup", "Cake" }, list.SelectedItems);
+            Assert.Equal(2, list.FindItemHandle("Cake"));
+            Assert.Equal(-1, list.FindItemHandle("Tea"));
+        }
+
+        static ComboBoxEdit Combo(bool filterEnabled) => new ComboBoxEdit
+        {
+            IsFilterEnabled = filterEnabled,
+            FilterMode = FilterMode.Contains,
+            ItemsSource = new List<string> { "Espresso", "Latte", "Tea", "Lemonade" },
+        };
+
+        [Fact]
+        public void ComboBoxFiltersItsDropDownList()
+        {
+            var combo = Combo(filterEnabled: true);
+            combo.EnsureCollectionView();
+
+            combo.DataProvider.ApplyFilterText("TE");
+
+            Assert.Equal(new object[] { "Latte", "Tea" }, combo.CollectionView.ItemsSource as IEnumerable<object>);
+            Assert.Equal(2, combo.CollectionView.ItemViews.Count);
+            combo.DataProvider.ApplyFilterText("");
+            Assert.Equal(4, combo.CollectionView.ItemViews.Count);
+        }
+
+        [Fact]
+        public void ComboBoxWithFilterOffKeepsEveryItem()
+        {
+            var combo = Combo(filterEnabled: false);
+            combo.EnsureCollectionView();
+
+            combo.DataProvider.ApplyFilterText("LE");
+
+            Assert.Equal(4, combo.CollectionView.ItemViews.Count);
+        }
+
+        [Fact]
+        public void ComboBoxPickFromFilteredListSetsSelection()
+        {
+            var combo = Combo(filterEnabled: true);
+            combo.EnsureCollectionView();
+            combo.DataProvider.ApplyFilterText("tea");
+            var changed = 0;
+            combo.SelectionChanged += (s, e) => changed++;
+
+            Tap(combo.CollectionView.ItemViews.Single());
+
+            Assert.Equal("Tea", combo.SelectedItem);
+            Assert.Equal(2, combo.SelectedIndex);
+            Assert.Equal(1, changed);
+        }
+    }
+}
