@@ -189,13 +189,16 @@ namespace DevExpress.XamarinForms.CollectionView {
             return style;
         }
 
+        /// <summary>A positive ItemSize fixes each row's extent along the list; otherwise the template's size stands.</summary>
         void UpdateItemSizes() {
+            if(ItemSize <= 0)
+                return;
             bool horizontal = Orientation == LayoutOrientation.Horizontal;
             foreach(var view in itemsPanel.Children) {
                 if(horizontal)
                     view.WidthRequest = ItemSize;
                 else
-                    view.HeightRequest = ItemSize > 0 ? ItemSize : view.HeightRequest;
+                    view.HeightRequest = ItemSize;
             }
         }
 

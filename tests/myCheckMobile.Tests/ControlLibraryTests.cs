@@ -93,7 +93,7 @@ namespace myCheckMobile.Tests
         public void ComboBoxFiltersItsDropDownList()
         {
             var combo = Combo(filterEnabled: true);
-            combo.EnsureCollectionView();
+            combo.IsDropDownOpen = true;
 
             combo.DataProvider.ApplyFilterText("TE");
 
@@ -107,7 +107,7 @@ namespace myCheckMobile.Tests
         public void ComboBoxWithFilterOffKeepsEveryItem()
         {
             var combo = Combo(filterEnabled: false);
-            combo.EnsureCollectionView();
+            combo.IsDropDownOpen = true;
 
             combo.DataProvider.ApplyFilterText("LE");
 
@@ -118,7 +118,7 @@ namespace myCheckMobile.Tests
         public void ComboBoxPickFromFilteredListSetsSelection()
         {
             var combo = Combo(filterEnabled: true);
-            combo.EnsureCollectionView();
+            combo.IsDropDownOpen = true;
             combo.DataProvider.ApplyFilterText("tea");
             var changed = 0;
             combo.SelectionChanged += (s, e) => changed++;
@@ -128,6 +128,7 @@ namespace myCheckMobile.Tests
             Assert.Equal("Tea", combo.SelectedItem);
             Assert.Equal(2, combo.SelectedIndex);
             Assert.Equal(1, changed);
+            Assert.False(combo.IsDropDownOpen);
         }
     }
 }

@@ -57,8 +57,22 @@ namespace DevExpress.XamarinForms.Core.Themes {
                 return themeType;
             foreach(var old in merged.Where(d => d.GetType() == previousThemeType || d.GetType() == themeType).ToList())
                 merged.Remove(old);
-            merged.Add((ResourceDictionary)Activator.CreateInstance(themeType));
+            var theme = (ResourceDictionary)Activator.CreateInstance(themeType);
+            merged.Add(theme);
+            AttachThemeElements(theme, Application.Current);
             return themeType;
+        }
+
+        /// <summary>
+        /// Style objects defined in a theme (e.g. a text style shared by item styles) take their
+        /// own values from dynamic resources; with the application as parent those resolve, and
+        /// follow later resource changes.
+        /// </summary>
+        static void AttachThemeElements(ResourceDictionary dictionary, Application application) {
+            foreach(var value in dictionary.Values.OfType<Element>().Where(e => e.Parent == null))
+                value.Parent = application;
+            foreach(var inner in dictionary.MergedDictionaries)
+                AttachThemeElements(inner, application);
         }
 
         /// <summary>

@@ -67,6 +67,8 @@ namespace DevExpress.XamarinForms.Editors {
         readonly StackLayout editorColumn = new StackLayout() { Spacing = 0, VerticalOptions = LayoutOptions.Center };
         EditBaseStyle defaultThemeStyle;
         View editorView;
+        ContentView dropDownHost;
+        readonly Label selectionLabel = new Label() { VerticalOptions = LayoutOptions.Center };
         event EventHandler startIconClicked, endIconClicked, errorIconClicked;
         event EventHandler<HandledEventArgs> clearIconClicked;
 
@@ -90,6 +92,8 @@ namespace DevExpress.XamarinForms.Editors {
             clearIconButton.Clicked += (s, e) => OnClearIconTapped();
             box.Content = row;
             Content = box;
+            if(this is ItemsEditBase)
+                SetUpDropDown();
             FocusChangeRequested += OnFocusChangeRequested;
             UpdateLabel();
             UpdateBox();
@@ -214,6 +218,8 @@ namespace DevExpress.XamarinForms.Editors {
 
         protected override void OnPropertyChanged(string propertyName = null) {
             base.OnPropertyChanged(propertyName);
+            if(dropDownHost != null)
+                OnItemsEditPropertyChanged(propertyName);
             if(propertyName == IsEnabledProperty.PropertyName || propertyName == IsFocusedProperty.PropertyName) {
                 UpdateBox();
                 UpdateEditorAppearance();
@@ -223,6 +229,35 @@ namespace DevExpress.XamarinForms.Editors {
 
         protected void RaiseCompleted() {
             Completed?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// A drop-down editor shows its list under the box while IsDropDownOpen is set. Without an
+        /// editor view of its own (a combo box) the box shows the selected item's text, and a tap
+        /// on it opens or closes the list.
+        /// </summary>
+        void SetUpDropDown() {
+            dropDownHost = new ContentView() { IsVisible = false };
+            Content = new StackLayout() { Spacing = 0, Children = { box, dropDownHost } };
+            EditorView = selectionLabel;
+            AddTap(box, () => {
+                if(EditorView == selectionLabel && IsEnabled && !IsReadOnly)
+                    SetValue(ItemsEditBase.IsDropDownOpenProperty, !((ItemsEditBase)this).IsDropDownOpen);
+            });
+        }
+
+        void OnItemsEditPropertyChanged(string propertyName) {
+            var itemsEdit = (ItemsEditBase)this;
+            if(propertyName == nameof(ItemsEditBase.IsDropDownOpen)) {
+                if(itemsEdit.IsDropDownOpen) {
+                    itemsEdit.EnsureCollectionView();
+                    dropDownHost.Content = itemsEdit.CollectionView;
+                    itemsEdit.EnsureSelectionVisible();
+                }
+                dropDownHost.IsVisible = itemsEdit.IsDropDownOpen;
+            }
+            if(EditorView == selectionLabel)
+                selectionLabel.Text = itemsEdit.DataProvider?.RequestDisplayText();
         }
 
         void OnStartIconPropertyChanged(object sender, PropertyChangedEventArgs e) {
@@ -278,6 +313,10 @@ namespace DevExpress.XamarinForms.Editors {
         internal virtual Entry InputEntry { get { return editorView as Entry; } }
 
         internal virtual void UpdateEditorAppearance() {
+            selectionLabel.TextColor = DefaultThemeStyle.ActualTextColor;
+            selectionLabel.FontSize = TextFontSize;
+            selectionLabel.FontAttributes = TextFontAttributes;
+            selectionLabel.FontFamily = TextFontFamily;
             if(InputEntry is Entry entry) {
                 entry.TextColor = DefaultThemeStyle.ActualTextColor;
                 entry.FontSize = TextFontSize;
