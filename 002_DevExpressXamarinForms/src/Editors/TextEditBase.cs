@@ -65,7 +65,7 @@ namespace DevExpress.XamarinForms.Editors {
         }
 
         void OnEntryFocusChanged(bool focused) {
-            ((IElementController)this).SetValueFromRenderer(IsFocusedProperty, focused);
+            ((IElementController)this).SetValueFromRenderer(IsFocusedPropertyKey, focused);
             UpdateBox();
             UpdateIcons();
         }
