@@ -1,8 +1,8 @@
 // The device's display and touch, as text: after the start and after each command it prints the page on top (a popup
 // page, else the top modal page, else the flyout's detail or the navigation's current page), its title and toolbar,
 // then each visible element that shows text or takes input, numbered where it can be used, and the dialogs on top.
-// Commands come one a line: tap N, type N TEXT, pick N I, toggle N, swipe N left|right, choose I, back, menu,
-// wait MS, quit. After each command the main loop runs until the app is idle.
+// A tabbed page lists its tabs, each can be tapped. Commands come one a line: tap N, type N TEXT, pick N I, toggle N,
+// swipe N left|right, choose I, back, menu, push JSON (a push notification's payload), wait MS, quit. After each command the main loop runs until the app is idle.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -145,6 +145,12 @@ namespace Android.Screen
                     if (flyout == null)
                         return "no menu on this page";
                     MainLoop.Post(() => flyout.IsPresented = true);
+                    return null;
+                case "push":
+                    // A push notification arrives: the payload's JSON (notificationID, title, body, additionalData) goes
+                    // to the handler the app registered with OneSignal.
+                    var payload = Newtonsoft.Json.JsonConvert.DeserializeObject<Com.OneSignal.Abstractions.OSNotificationPayload>(string.Join(" ", parts.Skip(1)));
+                    MainLoop.Post(() => Com.OneSignal.OneSignal.Current.ReceiveNotification(new Com.OneSignal.Abstractions.OSNotification { payload = payload }));
                     return null;
                 case "choose":
                     int choice = Number(1);
@@ -350,6 +356,10 @@ namespace Android.Screen
                                 Add(1, "toolbar: " + item.Text, new Target { Tap = ((IMenuItemController)item).Activate });
                 foreach (var child in ((IElementController)page).LogicalChildren)
                     Walk(child, 1, lines);
+                // A tabbed page's tab bar, below the page: each tab by its title, the current one marked; tapping one selects it.
+                if (page.Parent is TabbedPage tabbed)
+                    foreach (var tab in tabbed.Children)
+                        Add(1, "tab: " + tab.Title + (tab == tabbed.CurrentPage ? " *" : ""), new Target { Tap = () => tabbed.CurrentPage = tab });
             }
             foreach (var dialog in AlertDialog.Showing)
             {
@@ -447,7 +457,8 @@ namespace Android.Screen
                         new Target { Element = picker, Pick = i => picker.SelectedIndex = i });
                     return;
                 case Image image:
-                    if (target != null)
+                    // An image shows when it can be tapped, or when the app sets whether it is visible (a bell, a check mark).
+                    if (target != null || image.IsSet(VisualElement.IsVisibleProperty))
                         Put("image " + Describe(image.Source), target);
                     return;
                 case TextCell cell:
@@ -507,6 +518,8 @@ namespace Android.Screen
             }
             if (view is ListView listView)
                 return ListViewRows(listView);
+            if (view is TableView tableView)
+                return TableViewRows(tableView);
             if (view is ItemsView itemsView)
                 return ItemsViewRows(itemsView);
             return null;
@@ -539,6 +552,18 @@ namespace Android.Screen
                 }
             if (listView.Footer is View footer)
                 yield return new ListRow(null, footer, null);
+        }
+
+        // TableView rows are the cells of its sections; tapping one taps the cell.
+        static IEnumerable<ListRow> TableViewRows(TableView tableView)
+        {
+            var model = ((ITableViewController)tableView).Model;
+            for (int s = 0; s < tableView.Root.Count; s++)
+                for (int r = 0; r < tableView.Root[s].Count; r++)
+                {
+                    int section = s, row = r;
+                    yield return new ListRow(null, tableView.Root[s][r], () => model.RowSelected(section, row));
+                }
         }
 
         // CollectionView rows are made from ItemsSource and ItemTemplate; tapping one selects it.
