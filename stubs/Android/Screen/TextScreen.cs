@@ -2,7 +2,7 @@
 // page, else the top modal page, else the flyout's detail or the navigation's current page), its title and toolbar,
 // then each visible element that shows text or takes input, numbered where it can be used, and the dialogs on top.
 // A tabbed page lists its tabs, each can be tapped. Commands come one a line: tap N, type N TEXT, pick N I, toggle N,
-// swipe N left|right, choose I, back, menu, push JSON (a push notification's payload), wait MS, quit. After each command the main loop runs until the app is idle.
+// swipe N left|right|down, choose I, back, menu, push JSON (a push notification's payload), wait MS, quit. After each command the main loop runs until the app is idle.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -192,7 +192,7 @@ namespace Android.Screen
                         act = () => target.Pick(index - 1);
                     break;
                 case "swipe":
-                    var direction = parts.ElementAtOrDefault(2) == "left" ? SwipeDirection.Left : parts.ElementAtOrDefault(2) == "right" ? SwipeDirection.Right : (SwipeDirection?)null;
+                    var direction = parts.ElementAtOrDefault(2) switch { "left" => SwipeDirection.Left, "right" => SwipeDirection.Right, "down" => SwipeDirection.Down, _ => (SwipeDirection?)null };
                     if (target.Swipe != null && direction != null)
                         act = () => target.Swipe(direction.Value);
                     break;
@@ -398,14 +398,16 @@ namespace Android.Screen
             if (rows != null)
             {
                 var list = rows.ToList();
-                Put("list" + (list.Count == 0 ? " (empty)" + (view is ItemsView iv && iv.EmptyView is string empty ? ": " + empty : "") : ":"));
+                // A list that refreshes when pulled down shows while it is refreshing; "swipe N down" on a row pulls it.
+                var pull = view is ListView lv && lv.IsPullToRefreshEnabled ? lv : null;
+                Put("list" + (pull?.IsRefreshing ?? false ? " (refreshing)" : "") + (list.Count == 0 ? " (empty)" + (view is ItemsView iv && iv.EmptyView is string empty ? ": " + empty : "") : ":"));
                 foreach (var row in list)
                 {
                     // The row's texts on its line; what can be used inside it below.
                     var inner = new List<Line>();
                     Walk(row.Content, depth + 2, inner);
                     var texts = string.Join(" | ", inner.Where(l => l.Target == null && !string.IsNullOrWhiteSpace(l.Text)).Select(l => l.Text.Trim()));
-                    into.Add(new Line { Depth = depth + 1, Text = "- " + texts, Target = row.Tap == null ? null : new Target { Element = view, Tap = row.Tap } });
+                    into.Add(new Line { Depth = depth + 1, Text = "- " + texts, Target = row.Tap == null ? null : new Target { Element = view, Tap = row.Tap, Swipe = pull == null ? null : d => { if (d == SwipeDirection.Down) pull.BeginRefresh(); } } });
                     into.AddRange(inner.Where(l => l.Target != null));
                 }
                 if (view is ItemsView items && list.Count == 0 && items.EmptyView is View emptyView)
