@@ -115,7 +115,7 @@ namespace brimelio.myCheckMobile.Services
         return null;
 
       if (Static.IsDemo)
-        return DemoDataManager.Instance.AreaTablesState;
+        return DemoDataManager.Instance.AreaTablesState.FindAll(x => tableNo == null || x.TableNo == tableNo);
 
       return await DependencyService.Get<HttpConnector>().RequestResponseAsync<IEnumerable<RestaurantTableStateDto>>("Fetch area tables state", "/api/business/GetAreaTablesState", HttpMethod.Get,
         requestParams: new Dictionary<string, string>
