@@ -55,6 +55,9 @@ namespace DevExpress.XamarinForms.Editors {
         public static readonly BindableProperty StartIconProperty = registrar.Create(e => e.StartIcon)
             .WhenChanged((EditBase e, ImageSource o, ImageSource n) => e.OnIconChanged(o, n, e.OnStartIconPropertyChanged)).AsProperty();
         public static readonly BindableProperty StartIconColorProperty = registrar.Create(e => e.StartIconColor).WithDefaultValue(DXColor.Default).WhenChanged(e => e.UpdateIcons()).AsProperty();
+        static readonly BindablePropertyKey DisplayTextPropertyKey = registrar.Create(e => e.DisplayText).AsReadOnlyProperty();
+        public static readonly BindableProperty DisplayTextProperty = DisplayTextPropertyKey.BindableProperty;
+        public static readonly BindableProperty BoxMarginProperty = registrar.Create(e => e.BoxMargin).AsProperty();
         public static readonly BindableProperty EndIconProperty = registrar.Create(e => e.EndIcon)
             .WhenChanged((EditBase e, ImageSource o, ImageSource n) => e.OnIconChanged(o, n, e.OnEndIconPropertyChanged)).AsProperty();
 
@@ -126,6 +129,10 @@ namespace DevExpress.XamarinForms.Editors {
         public ImageSource StartIcon { get => (ImageSource)GetValue(StartIconProperty); set => SetValue(StartIconProperty, value); }
         public Color StartIconColor { get => (Color)GetValue(StartIconColorProperty); set => SetValue(StartIconColorProperty, value); }
         public ImageSource EndIcon { get => (ImageSource)GetValue(EndIconProperty); set => SetValue(EndIconProperty, value); }
+        /// <summary>The text the native editor shows for the value (formatted, masked); set by the renderer.</summary>
+        public string DisplayText { get => (string)GetValue(DisplayTextProperty); internal set => SetValue(DisplayTextPropertyKey, value); }
+        /// <summary>The space around the native editor's box, in dp; set by the renderer.</summary>
+        public Thickness BoxMargin { get => (Thickness)GetValue(BoxMarginProperty); internal set => SetValue(BoxMarginProperty, value); }
 
         public event EventHandler StartIconClicked { add { startIconClicked += value; OnIconHandlerChanged(IconType.Start); } remove { startIconClicked -= value; OnIconHandlerChanged(IconType.Start); } }
         public event EventHandler EndIconClicked { add { endIconClicked += value; OnIconHandlerChanged(IconType.End); } remove { endIconClicked -= value; OnIconHandlerChanged(IconType.End); } }

@@ -14,6 +14,10 @@ namespace DevExpress.XamarinForms.Editors {
         public static readonly BindableProperty DisabledAffixColorProperty = registrar.Create(e => e.DisabledAffixColor).WithDefaultValue(Color.Default).WhenChanged(e => e.UpdateAffixes()).AsProperty();
         public static readonly BindableProperty AffixIndentProperty = registrar.Create(e => e.AffixIndent).WithDefaultValue(4d).WhenChanged(e => e.UpdateAffixes()).AsProperty();
         public static readonly BindableProperty AffixFontSizeProperty = registrar.Create(e => e.AffixFontSize).WithDefaultValue(16d).WhenChanged(e => e.UpdateAffixes()).AsProperty();
+        public static readonly BindableProperty AffixFontAttributesProperty = registrar.Create(e => e.AffixFontAttributes).WithDefaultValue(FontAttributes.None).WhenChanged(e => e.UpdateAffixes()).AsProperty();
+        public static readonly BindableProperty AffixFontFamilyProperty = registrar.Create(e => e.AffixFontFamily).WhenChanged(e => e.UpdateAffixes()).AsProperty();
+        public static readonly BindableProperty MaskProperty = registrar.Create(e => e.Mask).AsProperty();
+        public static readonly BindableProperty MaskPlaceholderCharProperty = registrar.Create(e => e.MaskPlaceholderChar).WithDefaultValue('_').AsProperty();
         public static readonly BindableProperty PrefixProperty = registrar.Create(e => e.Prefix).WhenChanged(e => e.UpdateAffixes()).AsProperty();
         public static readonly BindableProperty SuffixProperty = registrar.Create(e => e.Suffix).WhenChanged(e => e.UpdateAffixes()).AsProperty();
         public static readonly BindableProperty DisplayFormatProperty = registrar.Create(e => e.DisplayFormat).AsProperty();
@@ -42,8 +46,14 @@ namespace DevExpress.XamarinForms.Editors {
         public double AffixIndent { get => (double)GetValue(AffixIndentProperty); set => SetValue(AffixIndentProperty, value); }
         [Xamarin.Forms.TypeConverter(typeof(FontSizeConverter))]
         public double AffixFontSize { get => (double)GetValue(AffixFontSizeProperty); set => SetValue(AffixFontSizeProperty, value); }
+        public FontAttributes AffixFontAttributes { get => (FontAttributes)GetValue(AffixFontAttributesProperty); set => SetValue(AffixFontAttributesProperty, value); }
+        public string AffixFontFamily { get => (string)GetValue(AffixFontFamilyProperty); set => SetValue(AffixFontFamilyProperty, value); }
+        /// <summary>The input mask the native editor applies to what is typed.</summary>
+        public string Mask { get => (string)GetValue(MaskProperty); set => SetValue(MaskProperty, value); }
+        public char MaskPlaceholderChar { get => (char)GetValue(MaskPlaceholderCharProperty); set => SetValue(MaskPlaceholderCharProperty, value); }
         public string Prefix { get => (string)GetValue(PrefixProperty); set => SetValue(PrefixProperty, value); }
         public string Suffix { get => (string)GetValue(SuffixProperty); set => SetValue(SuffixProperty, value); }
+        internal new TextEditStyle DefaultThemeStyle { get { return (TextEditStyle)base.DefaultThemeStyle; } }
         public string DisplayFormat { get => (string)GetValue(DisplayFormatProperty); set => SetValue(DisplayFormatProperty, value); }
         public AutofillContentType AutofillContentType { get => (AutofillContentType)GetValue(AutofillContentTypeProperty); set => SetValue(AutofillContentTypeProperty, value); }
         public int MaxCharacterCount { get => (int)GetValue(MaxCharacterCountProperty); set => SetValue(MaxCharacterCountProperty, value); }
@@ -76,6 +86,8 @@ namespace DevExpress.XamarinForms.Editors {
             foreach(var label in new[] { prefixLabel, suffixLabel }) {
                 label.TextColor = color;
                 label.FontSize = style.ActualAffixFontSize;
+                label.FontAttributes = AffixFontAttributes;
+                label.FontFamily = AffixFontFamily;
             }
             prefixLabel.Text = Prefix;
             prefixLabel.IsVisible = !string.IsNullOrEmpty(Prefix);

@@ -14,71 +14,71 @@ namespace DevExpress.XamarinForms.Editors.Android {
                     return emptyHint;
                 case AutofillContentType.Username:
                     return "username";
-                case AutofillContentType.Email:
+                case AutofillContentType.EmailAddress:
                     return "emailAddress";
-                case AutofillContentType.PaymentCardNumber:
+                case AutofillContentType.CreditCardNumber:
                     return "creditCardNumber";
                 case AutofillContentType.Name:
                     return "personName";
                 case AutofillContentType.MiddleName:
                     return "personMiddleName";
-                case AutofillContentType.LastName:
+                case AutofillContentType.FamilyName:
                     return "personFamilyName";
-                case AutofillContentType.FirstName:
+                case AutofillContentType.GivenName:
                     return "personGivenName";
-                case AutofillContentType.Prefix:
+                case AutofillContentType.NamePrefix:
                     return "personNamePrefix";
-                case AutofillContentType.Suffix:
+                case AutofillContentType.NameSuffix:
                     return "personNameSuffix";
-                case AutofillContentType.Telephone:
+                case AutofillContentType.PhoneNumber:
                     return "phoneNumber";
-                case AutofillContentType.SmsOtpCode:
+                case AutofillContentType.OneTimeCode:
                     return "smsOTPCode";
                 case AutofillContentType.PostalCode:
                     return "postalCode";
-                case AutofillContentType.Address:
+                case AutofillContentType.AddressStreet:
                     return "streetAddress";
-                case AutofillContentType.AddressLocality:
+                case AutofillContentType.AddressCity:
                     return "addressLocality";
-                case AutofillContentType.AddressRegion:
+                case AutofillContentType.AddressState:
                     return "addressRegion";
                 case AutofillContentType.AddressCountry:
                     return "addressCountry";
-                case AutofillContentType.BirthDayFull:
+                case AutofillContentType.AndroidBirthDate:
                     return "birthDateFull";
-                case AutofillContentType.BirthDay:
+                case AutofillContentType.AndroidBirthDay:
                     return "birthDateDay";
-                case AutofillContentType.BirthMonth:
+                case AutofillContentType.AndroidBirthMonth:
                     return "birthDateMonth";
-                case AutofillContentType.BirthYear:
+                case AutofillContentType.AndroidBirthYear:
                     return "birthDateYear";
-                case AutofillContentType.ExpirationDateFull:
+                case AutofillContentType.AndroidCreditCardExpirationDate:
                     return "creditCardExpirationDate";
-                case AutofillContentType.ExpirationDay:
+                case AutofillContentType.AndroidCreditCardExpirationDay:
                     return "creditCardExpirationDay";
-                case AutofillContentType.ExpirationMonth:
+                case AutofillContentType.AndroidCreditCardExpirationMonth:
                     return "creditCardExpirationMonth";
-                case AutofillContentType.ExpirationYear:
+                case AutofillContentType.AndroidCreditCardExpirationYear:
                     return "creditCardExpirationYear";
-                case AutofillContentType.CVV:
+                case AutofillContentType.AndroidCreditCardSecurityCode:
                     return "creditCardSecurityCode";
-                case AutofillContentType.Gender:
+                case AutofillContentType.AndroidGender:
                     return "gender";
-                case AutofillContentType.NewUsername:
+                case AutofillContentType.AndroidNewUsername:
                     return "newUsername";
-                case AutofillContentType.MiddleInitial:
+                case AutofillContentType.AndroidMiddleNameInitial:
                     return "personMiddleInitial";
-                case AutofillContentType.PhoneCountryCode:
+                case AutofillContentType.AndroidPhoneCountryCode:
                     return "phoneCountryCode";
-                case AutofillContentType.PhoneNational:
+                case AutofillContentType.AndroidPhoneNational:
                     return "phoneNational";
-                case AutofillContentType.TelephoneDevice:
+                case AutofillContentType.AndroidPhoneNumberDevice:
                     return "phoneNumberDevice";
-                case AutofillContentType.PostalAddress:
+                case AutofillContentType.AndroidAddress:
                     return "postalAddress";
-                case AutofillContentType.ExtendedAddress:
+                case AutofillContentType.AndroidAddressExtendedAddress:
                     return "extendedAddress";
-                case AutofillContentType.ExtendedPostalCode:
+                case AutofillContentType.AndroidAddressExtendedPostalCode:
                     return "extendedPostalCode";
                 default:
                     return emptyHint;
@@ -109,9 +109,9 @@ namespace DevExpress.XamarinForms.Editors.Android {
             switch(contentType) {
                 case DateAutofillContentType.None:
                     return emptyHint;
-                case DateAutofillContentType.BirthDay:
+                case DateAutofillContentType.AndroidBirthDate:
                     return "birthDateFull";
-                case DateAutofillContentType.ExpirationDate:
+                case DateAutofillContentType.AndroidCreditCardExpirationDate:
                     return "creditCardExpirationDate";
                 default:
                     return emptyHint;

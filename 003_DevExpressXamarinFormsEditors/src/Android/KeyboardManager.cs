@@ -6,7 +6,6 @@ using Android.Text.Format;
 using Android.Views;
 using Android.Views.InputMethods;
 using AndroidX.AppCompat.App;
-using DevExpress.Xamarin.Android.Core;
 
 namespace DevExpress.XamarinForms.Editors.Android {
     static class KeyboardManager {

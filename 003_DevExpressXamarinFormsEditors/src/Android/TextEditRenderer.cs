@@ -5,6 +5,8 @@ using DevExpress.XamarinForms.Editors;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
 
+[assembly: ExportRenderer(typeof(TextEdit), typeof(DevExpress.XamarinForms.Editors.Android.TextEditRenderer))]
+
 namespace DevExpress.XamarinForms.Editors.Android {
     /// <summary>
     /// All text editor behaviour comes from the wrapper given to the base renderer.

@@ -8,8 +8,8 @@ namespace DevExpress.XamarinForms.Editors.Android {
         /// </summary>
         public static DevExpress.Xamarin.Android.Editors.CornerMode ToAndroid(this DevExpress.XamarinForms.Editors.CornerMode mode) {
             switch(mode) {
-                case XamarinForms.Editors.CornerMode.Standard:
-                    return DevExpress.Xamarin.Android.Editors.CornerMode.Standard;
+                case XamarinForms.Editors.CornerMode.Round:
+                    return DevExpress.Xamarin.Android.Editors.CornerMode.Round;
                 case XamarinForms.Editors.CornerMode.Cut:
                     return DevExpress.Xamarin.Android.Editors.CornerMode.Cut;
                 default:
@@ -20,10 +20,10 @@ namespace DevExpress.XamarinForms.Editors.Android {
             switch(visibility) {
                 case DevExpress.XamarinForms.Editors.IconVisibility.Auto:
                     return DevExpress.Xamarin.Android.Editors.IconVisibility.Auto;
-                case DevExpress.XamarinForms.Editors.IconVisibility.Hidden:
-                    return DevExpress.Xamarin.Android.Editors.IconVisibility.Hidden;
-                case DevExpress.XamarinForms.Editors.IconVisibility.Visible:
-                    return DevExpress.Xamarin.Android.Editors.IconVisibility.Visible;
+                case DevExpress.XamarinForms.Editors.IconVisibility.Never:
+                    return DevExpress.Xamarin.Android.Editors.IconVisibility.Never;
+                case DevExpress.XamarinForms.Editors.IconVisibility.Always:
+                    return DevExpress.Xamarin.Android.Editors.IconVisibility.Always;
                 default:
                     throw new System.ComponentModel.InvalidEnumArgumentException("Cannot convert the specified 'visibility value'.");
             }

@@ -12,7 +12,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
         }
         protected override void ApplyPropertyChange(string propertyName) {
             switch(propertyName) {
-                case nameof(ChipGroup.EditorMinimumWidth): {
+                case nameof(InputChipGroup.EditorMinimumWidth): {
                     // The editor sits one past the last chip, at index Chips.Count. Its layout
                     // params are replaced with MatchParent in both directions before the minimum
                     // width is applied, using ToPixels rather than DXToPixels.
@@ -21,7 +21,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
                     inputEditorView.SetMinimumWidth((int)Context.ToPixels(Element.DefaultThemeStyle.ActualEditorMinimumWidth));
                     break;
                 }
-                case nameof(ChipGroup.EditorMinimumHeight): {
+                case nameof(InputChipGroup.EditorMinimumHeight): {
                     var inputEditorView = viewProvider.GetViewByIndex(Element.Chips.Count);
                     inputEditorView.LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
                     inputEditorView.SetMinimumHeight((int)Context.ToPixels(Element.DefaultThemeStyle.ActualEditorMinimumHeight));

@@ -3,5 +3,6 @@ namespace Android.Content
 {
     public abstract class Context : Java.Lang.Object
     {
+        public const string InputMethodService = "input_method";
     }
 }

@@ -5,12 +5,84 @@ using Android.Runtime;
 
 namespace Android.Graphics
 {
+    public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
+
     public sealed class Typeface : Java.Lang.Object
     {
+        public string FamilyName { get; private set; }
+
+        public TypefaceStyle Style { get; private set; }
+
+        public static Typeface Create(string familyName, TypefaceStyle style) => new Typeface { FamilyName = familyName, Style = style };
     }
 
     public sealed class Rect : Java.Lang.Object
     {
+        public Rect() { }
+
+        public Rect(int left, int top, int right, int bottom)
+        {
+            Left = left;
+            Top = top;
+            Right = right;
+            Bottom = bottom;
+        }
+
+        public int Left { get; set; }
+
+        public int Top { get; set; }
+
+        public int Right { get; set; }
+
+        public int Bottom { get; set; }
+    }
+
+    public sealed class RectF : Java.Lang.Object
+    {
+    }
+
+    // An ARGB colour, packed as Android packs it.
+    public readonly struct Color
+    {
+        readonly int argb;
+
+        public Color(int argb) => this.argb = argb;
+
+        public Color(byte r, byte g, byte b, byte a) => argb = (a << 24) | (r << 16) | (g << 8) | b;
+
+        public byte A => (byte)(argb >> 24);
+
+        public byte R => (byte)(argb >> 16);
+
+        public byte G => (byte)(argb >> 8);
+
+        public byte B => (byte)argb;
+
+        public static Color Transparent => new Color(0);
+
+        public static implicit operator int(Color c) => c.argb;
+
+        public override string ToString() => "#" + ((uint)argb).ToString("X8");
+    }
+
+    public sealed class Bitmap : Java.Lang.Object
+    {
+        internal byte[] Data;
+    }
+
+    // Keeps the bytes it decodes; nothing draws them here.
+    public static class BitmapFactory
+    {
+        public static Bitmap DecodeFile(string pathName) => System.IO.File.Exists(pathName) ? new Bitmap { Data = System.IO.File.ReadAllBytes(pathName) } : null;
+
+        public static Bitmap DecodeStream(System.IO.Stream stream)
+        {
+            if (stream == null)
+                return null;
+            var copy = new System.IO.MemoryStream();
+            stream.CopyTo(copy);
+            return new Bitmap { Data = copy.ToArray() };
+        }
     }
 
     [Flags]
@@ -33,12 +105,38 @@ namespace Android.Graphics.Drawables
     public abstract class Drawable : Java.Lang.Object
     {
     }
+
+    public class BitmapDrawable : Drawable
+    {
+        public BitmapDrawable(Android.Content.Res.Resources res, Bitmap bitmap) => Bitmap = bitmap;
+
+        public Bitmap Bitmap { get; }
+    }
+
+    // A drawable per state set, in the order added.
+    public class StateListDrawable : Drawable
+    {
+        public readonly System.Collections.Generic.List<(int[] States, Drawable Drawable)> States = new System.Collections.Generic.List<(int[] States, Drawable Drawable)>();
+
+        public void AddState(int[] stateSet, Drawable drawable) => States.Add((stateSet, drawable));
+    }
 }
 
 namespace Android.Content.Res
 {
     public class ColorStateList : Java.Lang.Object
     {
+        public ColorStateList() { }
+
+        public ColorStateList(int[][] states, int[] colors)
+        {
+            States = states;
+            Colors = colors;
+        }
+
+        public int[][] States { get; }
+
+        public int[] Colors { get; }
     }
 }
 
@@ -75,5 +173,15 @@ namespace Android.Text
         {
             TruncateAt(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         }
+    }
+}
+
+namespace Android.Text.Format
+{
+    public static class DateFormat
+    {
+        // The device's clock setting follows its locale: 24-hour unless the culture's short time shows AM/PM.
+        public static bool Is24HourFormat(Android.Content.Context context)
+            => !System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern.Contains("t");
     }
 }

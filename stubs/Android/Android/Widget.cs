@@ -63,6 +63,18 @@ namespace AndroidX.Fragment.App
     public abstract class FragmentManager : Java.Lang.Object
     {
     }
+
+    public class FragmentActivity : Android.App.Activity
+    {
+        public virtual FragmentManager SupportFragmentManager => null;
+    }
+}
+
+namespace AndroidX.AppCompat.App
+{
+    public class AppCompatActivity : AndroidX.Fragment.App.FragmentActivity
+    {
+    }
 }
 
 namespace AndroidX.RecyclerView.Widget

@@ -250,8 +250,16 @@ namespace Android.OS
     {
     }
 
+    public enum BuildVersionCodes { O = 26, P = 28, Q = 29, R = 30, S = 31, Tiramisu = 33 }
+
     public static class Build
     {
+        public static class VERSION
+        {
+            // The device runs Android 13.
+            public static BuildVersionCodes SdkInt => BuildVersionCodes.Tiramisu;
+        }
+
         public static string Fingerprint => TextScreen.Tablet ? "textscreen/tablet/tablet:13/TQ3A/1:user/release-keys" : "textscreen/phone/phone:13/TQ3A/1:user/release-keys";
     }
 

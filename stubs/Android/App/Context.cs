@@ -20,7 +20,8 @@ namespace Android.Content
 
         public virtual string PackageName => PackageManager.AppPackageName;
 
-        public virtual Java.Lang.Object GetSystemService(string name) => name == "window" ? Android.Views.WindowManager.Default : null;
+        public virtual Java.Lang.Object GetSystemService(string name) => name == "window" ? Android.Views.WindowManager.Default
+            : name == InputMethodService ? Android.Views.InputMethods.InputMethodManager.Default : null;
 
         public virtual Context CreateConfigurationContext(Configuration overrideConfiguration)
         {

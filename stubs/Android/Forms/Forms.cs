@@ -3,6 +3,7 @@
 // styles, screen size and idiom), so that the app's Application and pages work. Called members only.
 using System;
 using System.IO;
+using System.Linq;
 using System.Net.Http;
 using System.Reflection;
 using System.Security.Cryptography;
@@ -35,6 +36,29 @@ namespace Xamarin.Forms
             Device.SetFlowDirection(FlowDirection.LeftToRight);
             Ticker.SetDefault(new MainLoopTicker());
             DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
+            // The app's assemblies (those beside it, as in its package) are loaded at the start, as Xamarin.Android
+            // preloads them, and the renderers and services they export ([assembly: ExportRenderer],
+            // [assembly: Dependency]) are registered.
+            LoadPackage(Path.GetDirectoryName((global::Android.App.Activity.AppAssembly ?? Assembly.GetEntryAssembly()).Location));
+            Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
+        }
+
+        static void LoadPackage(string folder)
+        {
+            var loaded = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetName().Name).ToHashSet();
+            foreach (var file in Directory.GetFiles(folder, "*.dll"))
+            {
+                if (loaded.Contains(Path.GetFileNameWithoutExtension(file)))
+                    continue;
+                try
+                {
+                    Assembly.Load(AssemblyName.GetAssemblyName(file));
+                }
+                catch (BadImageFormatException)
+                {
+                    // A native library, not an assembly.
+                }
+            }
         }
     }
 

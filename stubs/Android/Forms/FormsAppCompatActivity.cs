@@ -8,7 +8,7 @@ using Xamarin.Forms.Internals;
 
 namespace Xamarin.Forms.Platform.Android
 {
-    public class FormsAppCompatActivity : Activity
+    public class FormsAppCompatActivity : AndroidX.AppCompat.App.AppCompatActivity
     {
         Application application;
         bool startSent;

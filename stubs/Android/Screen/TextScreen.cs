@@ -259,6 +259,8 @@ namespace Android.Screen
                         SetFocus(null);
                     e.Result = true;
                 };
+                // As the platform does, an element whose type has a registered renderer gets it (SetElement included).
+                Xamarin.Forms.Platform.Android.Platform.CreateRendererWithContext(visual, Activity.Top);
             }
             foreach (var child in ((IElementController)element).LogicalChildren)
                 Enable(child);
@@ -402,6 +404,10 @@ namespace Android.Screen
                     Walk(emptyView, depth + 1, into);
                 return;
             }
+            // An element drawn by a renderer: the text its native view holds.
+            if (view != null && Xamarin.Forms.Platform.Android.Platform.GetRenderer(view)?.View is Android.Views.ViewGroup rendered
+                && rendered.GetChildAt(0) is Java.Lang.Object native && native.JavaValues.TryGetValue("Text", out var nativeText))
+                Put("native " + native.GetType().Name + ": \"" + nativeText + "\"");
             var target = view == null ? null : Gestures(view);
             switch (element)
             {

@@ -1,0 +1,220 @@
+using System;
+using System.Threading.Tasks;
+using Android.Graphics.Drawables;
+using DevExpress.XamarinForms.Core.Android;
+using DevExpress.XamarinForms.Editors.Android;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+namespace DevExpress.XamarinForms.Editors.Wrappers {
+    /// <summary>
+    /// Maps what every editor has (placeholder, label, read-only and enabled state, text and icon
+    /// colours, start and end icons, the clear icon and its tap, the return key) onto the native
+    /// editor, and reports the native focus back to the element.
+    /// </summary>
+    internal abstract class EditBaseWrapper<TEditElement, TEditControl, TController> : BaseWrapper<TEditElement, TEditControl>
+        where TEditElement : EditBase
+        where TEditControl : DevExpress.Xamarin.Android.Editors.EditBase
+        where TController : class, IEditController {
+        public TController Controller { get { return Element as TController; } }
+
+        /// <summary>Editors whose input type follows their value kind set it again after each change.</summary>
+        protected virtual bool RequiresInputModeChange { get { return false; } }
+        protected virtual global::Android.Views.InputMethods.ImeAction DefaultImeOptions { get { return global::Android.Views.InputMethods.ImeAction.Done; } }
+
+        public override void Connect() {
+            base.Connect();
+            UpdateAll();
+            Controller.IconPropertyChanged += OnIconPropertyChanged;
+        }
+
+        public override void Disconnect() {
+            base.Disconnect();
+            if(Element == null)
+                return;
+            Controller.IconPropertyChanged -= OnIconPropertyChanged;
+        }
+
+        public override void UpdateAll() {
+            base.UpdateAll();
+            UpdatePlaceholder();
+            UpdateLabel();
+            UpdateReadOnly();
+            UpdateTextColor();
+            UpdateClearIconVisibility();
+            UpdateImeOptions();
+            UpdateIcon(IconType.Start);
+            UpdateIcon(IconType.End);
+            UpdateIconsColors();
+            UpdateDisabledIconsColor();
+        }
+
+        public override void UpdateValue(string property) {
+            switch(property) {
+                case nameof(EditBase.PlaceholderText):
+                    UpdatePlaceholder();
+                    break;
+                case nameof(EditBase.LabelText):
+                    UpdateLabel();
+                    break;
+                case nameof(EditBase.IsReadOnly):
+                case nameof(VisualElement.IsEnabled):
+                    UpdateReadOnly();
+                    UpdateClearIconVisibility();
+                    break;
+                case nameof(EditBase.TextColor):
+                    UpdateTextColor();
+                    break;
+                case nameof(EditBase.ClearIconVisibility):
+                    UpdateClearIconVisibility();
+                    break;
+                case nameof(EditBase.ReturnType):
+                    UpdateImeOptions();
+                    break;
+                case nameof(EditBase.StartIconColor):
+                    UpdateIconsColors();
+                    break;
+                case nameof(VisualElement.IsFocused):
+                    HandlePlatformFocusChange(Element.IsFocused);
+                    break;
+                default:
+                    base.UpdateValue(property);
+                    break;
+            }
+        }
+
+        /// <summary>Called when the element's focus changes, as the native editor gains or loses it.</summary>
+        protected virtual void HandlePlatformFocusChange(bool hasFocus) {
+            if(!hasFocus)
+                SetDisplayTextFromNative();
+        }
+
+        protected virtual void OnIconPropertyChanged(object sender, IconPropertyChangedArgs e) {
+            UpdateIcon(e.IconType);
+        }
+
+        void UpdateIcon(IconType iconType) {
+            switch(iconType) {
+                case IconType.Start:
+                    UpdateIconCore(Element.StartIcon, drawable => Control.StartIcon = drawable);
+                    break;
+                case IconType.End:
+                    UpdateIconCore(Element.EndIcon, drawable => Control.EndIcon = drawable);
+                    break;
+            }
+        }
+
+        protected virtual void UpdateIconsColors() {
+            Control.StartIconColor = (int)GetNativeColor(Element.DefaultThemeStyle.ActualIconColor, EditBase.StartIconColorProperty);
+            Control.EndIconColor = (int)GetNativeColor(Element.DefaultThemeStyle.ActualIconColor, null);
+            Control.ClearIconColor = (int)GetNativeColor(Element.DefaultThemeStyle.ActualIconColor, null);
+        }
+
+        protected virtual void UpdateDisabledIconsColor() {
+            Control.DisabledStartIconColor = (int)GetNativeColor(Element.DefaultThemeStyle.ActualIconColor, null);
+            Control.DisabledEndIconColor = (int)GetNativeColor(Element.DefaultThemeStyle.ActualIconColor, null);
+            Control.DisabledClearIconColor = (int)GetNativeColor(Element.DefaultThemeStyle.ActualIconColor, null);
+        }
+
+        /// <summary>A colour set on the element wins over the theme's.</summary>
+        protected global::Android.Graphics.Color GetNativeColor(Color themeColor, BindableProperty property) {
+            if(property != null && Element.IsSet(property))
+                return ((Color)Element.GetValue(property)).ToAndroidIconColorDX();
+            return themeColor.ToAndroidIconColorDX();
+        }
+
+        /// <summary>Loads the image source and hands the drawable (null for no image) to apply.</summary>
+        protected async void UpdateIconCore(ImageSource source, Action<Drawable> apply, Action onApplied = null) {
+            Drawable drawable = source == null ? null : await ImageConverter.ToDrawableAsync(source);
+            if(Control == null)
+                return;
+            apply(drawable);
+            onApplied?.Invoke();
+        }
+
+        protected async void UpdateIconCore(ImageSource first, ImageSource second, Action<Drawable, Drawable> apply) {
+            Drawable firstDrawable = first == null ? null : await ImageConverter.ToDrawableAsync(first);
+            Drawable secondDrawable = second == null ? null : await ImageConverter.ToDrawableAsync(second);
+            if(Control == null)
+                return;
+            apply(firstDrawable, secondDrawable);
+        }
+
+        /// <summary>The element shows what the native editor shows for its value.</summary>
+        protected void SetDisplayTextFromNative() {
+            Controller.SetValueFromRenderer(EditBase.DisplayTextProperty, Control.DisplayText);
+        }
+
+        void UpdatePlaceholder() {
+            Control.Placeholder = Element.PlaceholderText;
+        }
+
+        void UpdateLabel() {
+            Control.LabelText = Element.LabelText;
+        }
+
+        void UpdateReadOnly() {
+            Control.ReadOnly = Element.IsReadOnly || !Element.IsEnabled;
+        }
+
+        void UpdateTextColor() {
+            Control.TextColor = (int)Element.DefaultThemeStyle.ActualTextColor.ToAndroid();
+        }
+
+        void UpdateClearIconVisibility() {
+            Control.ClearIconVisibility = Element.ClearIconVisibility.ToAndroid();
+        }
+
+        void UpdateImeOptions() {
+            Control.ImeActionOptions = Element.ReturnType == ReturnType.Default ? DefaultImeOptions : Element.ReturnType.ToAndroidImeAction();
+        }
+    }
+
+    /// <summary>
+    /// Keeps the text of a text editor in step both ways: the element's text goes to the native
+    /// editor, and what is typed there comes back to the element as from its renderer.
+    /// </summary>
+    internal abstract class TextEditBaseWrapper<TEditElement, TEditControl, TController> : EditBaseWrapper<TEditElement, TEditControl, TController>
+        where TEditElement : TextEditBase
+        where TEditControl : DevExpress.Xamarin.Android.Editors.TextEditBase
+        where TController : class, IEditController {
+
+        public override void Connect() {
+            base.Connect();
+            Control.TextChanged += OnNativeTextChanged;
+        }
+
+        public override void Disconnect() {
+            if(Control != null)
+                Control.TextChanged -= OnNativeTextChanged;
+            base.Disconnect();
+        }
+
+        public override void UpdateAll() {
+            base.UpdateAll();
+            UpdateText();
+        }
+
+        public override void UpdateValue(string property) {
+            switch(property) {
+                case nameof(TextEditBase.Text):
+                    UpdateText();
+                    break;
+                default:
+                    base.UpdateValue(property);
+                    break;
+            }
+        }
+
+        void UpdateText() {
+            if(Control.Text != Element.Text)
+                Control.Text = Element.Text;
+        }
+
+        void OnNativeTextChanged(object sender, DevExpress.Xamarin.Android.Editors.TextChangedEventArgs e) {
+            string text = e.Text?.ToString();
+            if(text != Element.Text)
+                Controller.SetValueFromRenderer(TextEditBase.TextProperty, text);
+        }
+    }
+}
