@@ -22,6 +22,16 @@ namespace DevExpress.XamarinForms.Editors {
         public static readonly BindableProperty SuggestedItemProperty = registrar.Create(e => e.SuggestedItem).WithDefaultBinding(BindingMode.TwoWay)
             .WhenChanged(e => e.SuggestedItemChanged?.Invoke(e, EventArgs.Empty)).AsProperty();
         public static readonly BindableProperty WaitIndicatorColorProperty = registrar.Create(e => e.WaitIndicatorColor).WithDefaultValue(Color.Default).AsProperty();
+        public static readonly BindableProperty NoSuggestionsTextProperty = registrar.Create(e => e.NoSuggestionsText).AsProperty();
+        public static readonly BindableProperty IsLoadingInProgressProperty = registrar.Create(e => e.IsLoadingInProgress).AsProperty();
+        public static readonly BindableProperty LoadingProgressModeProperty = registrar.Create(e => e.LoadingProgressMode).WithDefaultValue(LoadingProgressMode.Auto).AsProperty();
+        public static readonly BindableProperty SubmitIconProperty = registrar.Create(e => e.SubmitIcon)
+            .WhenChanged((AutoCompleteEdit e, ImageSource o, ImageSource n) => e.OnIconChanged(o, n, e.OnSubmitIconPropertyChanged)).AsProperty();
+        public static readonly BindableProperty SubmitIconVisibilityProperty = registrar.Create(e => e.SubmitIconVisibility).WithDefaultValue(IconVisibility.Never).AsProperty();
+        public static readonly BindableProperty SubmitIconColorProperty = registrar.Create(e => e.SubmitIconColor).WithDefaultValue(Color.Default).AsProperty();
+        public static readonly BindableProperty CursorPositionProperty = registrar.Create(e => e.CursorPosition).WithDefaultBinding(BindingMode.TwoWay).AsProperty();
+        public static readonly BindableProperty SelectionStartProperty = registrar.Create(e => e.SelectionStart).WithDefaultBinding(BindingMode.TwoWay).AsProperty();
+        public static readonly BindableProperty SelectionLengthProperty = registrar.Create(e => e.SelectionLength).WithDefaultBinding(BindingMode.TwoWay).AsProperty();
 
         readonly Entry entry = new Entry() { BackgroundColor = Color.Transparent };
         AutoCompleteEditTextChangeReason nextReason = AutoCompleteEditTextChangeReason.UserInput;
@@ -40,6 +50,23 @@ namespace DevExpress.XamarinForms.Editors {
         public string Text { get => (string)GetValue(TextProperty); set => SetValue(TextProperty, value); }
         public object SuggestedItem { get => GetValue(SuggestedItemProperty); set => SetValue(SuggestedItemProperty, value); }
         public Color WaitIndicatorColor { get => (Color)GetValue(WaitIndicatorColorProperty); set => SetValue(WaitIndicatorColorProperty, value); }
+        /// <summary>Shown in the drop-down when no suggestion matches.</summary>
+        public string NoSuggestionsText { get => (string)GetValue(NoSuggestionsTextProperty); set => SetValue(NoSuggestionsTextProperty, value); }
+        /// <summary>Shows the wait indicator while suggestions load (LoadingProgressMode.Manual).</summary>
+        public bool IsLoadingInProgress { get => (bool)GetValue(IsLoadingInProgressProperty); set => SetValue(IsLoadingInProgressProperty, value); }
+        /// <summary>Auto: the indicator shows from a text change until the suggestions arrive.</summary>
+        public LoadingProgressMode LoadingProgressMode { get => (LoadingProgressMode)GetValue(LoadingProgressModeProperty); set => SetValue(LoadingProgressModeProperty, value); }
+        public ImageSource SubmitIcon { get => (ImageSource)GetValue(SubmitIconProperty); set => SetValue(SubmitIconProperty, value); }
+        public IconVisibility SubmitIconVisibility { get => (IconVisibility)GetValue(SubmitIconVisibilityProperty); set => SetValue(SubmitIconVisibilityProperty, value); }
+        public Color SubmitIconColor { get => (Color)GetValue(SubmitIconColorProperty); set => SetValue(SubmitIconColorProperty, value); }
+        public int CursorPosition { get => (int)GetValue(CursorPositionProperty); set => SetValue(CursorPositionProperty, value); }
+        public int SelectionStart { get => (int)GetValue(SelectionStartProperty); set => SetValue(SelectionStartProperty, value); }
+        public int SelectionLength { get => (int)GetValue(SelectionLengthProperty); set => SetValue(SelectionLengthProperty, value); }
+        internal new AutoCompleteEditStyle DefaultThemeStyle { get { return (AutoCompleteEditStyle)base.DefaultThemeStyle; } }
+
+        void OnSubmitIconPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {
+            RaiseIconPropertyChanged(IconType.Submit, e.PropertyName);
+        }
 
         public event EventHandler<AutoCompleteEditTextChangedEventArgs> TextChanged;
         public event EventHandler SuggestionChosen;

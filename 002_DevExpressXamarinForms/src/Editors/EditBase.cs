@@ -55,7 +55,7 @@ namespace DevExpress.XamarinForms.Editors {
         public static readonly BindableProperty StartIconProperty = registrar.Create(e => e.StartIcon)
             .WhenChanged((EditBase e, ImageSource o, ImageSource n) => e.OnIconChanged(o, n, e.OnStartIconPropertyChanged)).AsProperty();
         public static readonly BindableProperty StartIconColorProperty = registrar.Create(e => e.StartIconColor).WithDefaultValue(DXColor.Default).WhenChanged(e => e.UpdateIcons()).AsProperty();
-        static readonly BindablePropertyKey DisplayTextPropertyKey = registrar.Create(e => e.DisplayText).AsReadOnlyProperty();
+        internal static readonly BindablePropertyKey DisplayTextPropertyKey = registrar.Create(e => e.DisplayText).AsReadOnlyProperty();
         public static readonly BindableProperty DisplayTextProperty = DisplayTextPropertyKey.BindableProperty;
         public static readonly BindableProperty BoxMarginProperty = registrar.Create(e => e.BoxMargin).AsProperty();
         public static readonly BindableProperty EndIconProperty = registrar.Create(e => e.EndIcon)

@@ -82,6 +82,18 @@ namespace DevExpress.XamarinForms.Editors {
         public static readonly BindableProperty KeepFocusOnItemSelectionProperty = BindableRegistrar<ItemsEditBase>.Register<bool>(t => t.KeepFocusOnItemSelection)
             .WithDefaultValue(true)
             .AsProperty();
+        public static readonly BindableProperty IsDropDownIconVisibleProperty = BindableRegistrar<ItemsEditBase>.Register<bool>(t => t.IsDropDownIconVisible)
+            .WithDefaultValue(true)
+            .AsProperty();
+        public static readonly BindableProperty DropDownIconProperty = BindableRegistrar<ItemsEditBase>.Register<ImageSource>(t => t.DropDownIcon)
+            .WhenChanged((ItemsEditBase e, ImageSource o, ImageSource n) => e.OnIconChanged(o, n, e.OnDropDownIconPropertyChanged))
+            .AsProperty();
+        public static readonly BindableProperty DropUpIconProperty = BindableRegistrar<ItemsEditBase>.Register<ImageSource>(t => t.DropUpIcon)
+            .WhenChanged((ItemsEditBase e, ImageSource o, ImageSource n) => e.OnIconChanged(o, n, e.OnDropUpIconPropertyChanged))
+            .AsProperty();
+        public static readonly BindableProperty DropDownIconColorProperty = BindableRegistrar<ItemsEditBase>.Register<Color>(t => t.DropDownIconColor)
+            .WithDefaultValue(Color.Default)
+            .AsProperty();
 
 
         public static readonly BindableProperty SuffixProperty = BindingUtils.Instance.CreateBindableProperty<ItemsEditBase, string>(
@@ -201,6 +213,29 @@ namespace DevExpress.XamarinForms.Editors {
         public bool KeepFocusOnItemSelection {
             get { return (bool)GetValue(KeepFocusOnItemSelectionProperty); }
             set { SetValue(KeepFocusOnItemSelectionProperty, value); }
+        }
+        public bool IsDropDownIconVisible {
+            get { return (bool)GetValue(IsDropDownIconVisibleProperty); }
+            set { SetValue(IsDropDownIconVisibleProperty, value); }
+        }
+        /// <summary>The icon shown while the list is closed; DropUpIcon while it is open.</summary>
+        public ImageSource DropDownIcon {
+            get { return (ImageSource)GetValue(DropDownIconProperty); }
+            set { SetValue(DropDownIconProperty, value); }
+        }
+        public ImageSource DropUpIcon {
+            get { return (ImageSource)GetValue(DropUpIconProperty); }
+            set { SetValue(DropUpIconProperty, value); }
+        }
+        public Color DropDownIconColor {
+            get { return (Color)GetValue(DropDownIconColorProperty); }
+            set { SetValue(DropDownIconColorProperty, value); }
+        }
+        void OnDropDownIconPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {
+            RaiseIconPropertyChanged(IconType.DropDown, e.PropertyName);
+        }
+        void OnDropUpIconPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {
+            RaiseIconPropertyChanged(IconType.DropUp, e.PropertyName);
         }
 
         public Color DropDownBackgroundColor {

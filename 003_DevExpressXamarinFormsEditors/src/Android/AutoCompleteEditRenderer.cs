@@ -2,6 +2,8 @@ using Android.Views;
 using Android.Content;
 using DevExpress.XamarinForms.Editors.Wrappers;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(DevExpress.XamarinForms.Editors.AutoCompleteEdit), typeof(DevExpress.XamarinForms.Editors.Android.AutoCompleteEditRenderer))]
+
 namespace DevExpress.XamarinForms.Editors.Android {
     /// <summary>
     /// All behaviour comes from the autocomplete wrapper given to the base renderer.

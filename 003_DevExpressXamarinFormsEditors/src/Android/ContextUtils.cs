@@ -1,7 +1,5 @@
 using Android.Content;
 using AndroidX.AppCompat.App;
-using DevExpress.Xamarin.Android.Core;
-using DevExpress.Xamarin.Android.Utils;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 

@@ -5,6 +5,8 @@ using DevExpress.XamarinForms.Editors;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(DevExpress.XamarinForms.Editors.PasswordEdit), typeof(DevExpress.XamarinForms.Editors.Android.PasswordEditRenderer))]
+
 namespace DevExpress.XamarinForms.Editors.Android {
     /// <summary>
     /// All password-specific behaviour comes from the wrapper given to the base renderer.

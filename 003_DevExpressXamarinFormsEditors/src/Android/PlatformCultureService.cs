@@ -3,6 +3,8 @@ using Android.App;
 using DevExpress.XamarinForms.Editors.Internal;
 using Android.Text.Format;
 
+[assembly: Xamarin.Forms.Dependency(typeof(DevExpress.XamarinForms.Editors.Android.PlatformCultureService))]
+
 namespace DevExpress.XamarinForms.Editors.Android {
     class PlatformCultureService : Java.Lang.Object,IPlatformCultureService {
         #region IPlatformCultureService implementation

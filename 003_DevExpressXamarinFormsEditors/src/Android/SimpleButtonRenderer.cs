@@ -3,6 +3,8 @@ using Android.Content;
 using DevExpress.XamarinForms.Editors.Wrappers;
 using AButton = DevExpress.Xamarin.Android.Editors.SimpleButton;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(DevExpress.XamarinForms.Editors.SimpleButton), typeof(DevExpress.XamarinForms.Editors.Android.SimpleButtonRenderer))]
+
 namespace DevExpress.XamarinForms.Editors.Android {
     public class SimpleButtonRenderer : EditorsRenderer<SimpleButton, AButton> {
         public SimpleButtonRenderer(Context context) : base(context, new SimpleButtonWrapper()) {

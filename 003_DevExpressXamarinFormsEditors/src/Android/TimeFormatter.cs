@@ -19,7 +19,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
                 ? (is24Hour ? "HH:mm" : "hh:mm tt")
                 : FormatString;
             var time = Element.Time.GetValueOrDefault();
-            var dateTime = new DateTime(time.Year,time.Month, time.Day,hour,minute,time.Second,time.Millisecond);
+            var dateTime = DateTime.Today.Add(new TimeSpan(0,hour,minute,time.Seconds,time.Milliseconds));
             var text = DisplayTextHelper.Instance.GetDisplayText(format, dateTime);
             return new Java.Lang.String(text);
         }

@@ -5,6 +5,7 @@ using Android.Graphics.Drawables;
 using Android.Runtime;
 using Android.Util;
 using DevExpress.XamarinForms.Core;
+using DevExpress.XamarinForms.Editors.Internal;
 using DevExpress.XamarinForms.CollectionView;
 using DevExpress.XamarinForms.Editors.Android;
 using DevExpress.XamarinForms.Editors.Themes;
@@ -15,6 +16,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using DevExpress.XamarinForms.Popup.Android;
 using Java.Interop;
+using Constants = DevExpress.XamarinForms.Editors.Android.Constants;
 
 namespace DevExpress.XamarinForms.Editors.Wrappers {
     internal class ComboBoxEditWrapper : ItemsEditBaseWrapper<ComboBoxEdit, DevExpress.Xamarin.Android.Editors.ComboBoxEdit, IComboBoxEditController> {
@@ -32,7 +34,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
             base.Setup();
             Control.Formatter = new ItemFormatterWrapper(Element.ItemFormatter);
             Control.SelectedItemChanged += OnSelectedItemChanged;
-            Control.DropDownStateChange += OnDropDownStateChange;
+            Control.DropDownStateChanged += OnDropDownStateChange;
             Control.FilterTextChanged += OnFilterTextChanged;
             Control.CollectionViewOwner = new ComboBoxCollectionViewOwnerWrapper(Element, Context);
         }
@@ -77,7 +79,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
             base.Disconnect();
             if(Control != null) {
                 Control.SelectedItemChanged -= OnSelectedItemChanged;
-                Control.DropDownStateChange -= OnDropDownStateChange;
+                Control.DropDownStateChanged -= OnDropDownStateChange;
                 Control.FilterTextChanged -= OnFilterTextChanged;
                 // The collection view owner is detached so the native control no longer refers to
                 // it once disconnected.
@@ -115,27 +117,27 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
                 case nameof(ItemsEditBase.DropDownIconColor):
                     UpdateDropDownIconColor();
                     break;
-                case nameof(EditBase.DropDownBackgroundColor):
+                case nameof(ItemsEditBase.DropDownBackgroundColor):
                     UpdateDropDownBackgroundColor();
                     break;
-                case nameof(EditBase.Prefix):
+                case nameof(ItemsEditBase.Prefix):
                     UpdatePrefix();
                     break;
-                case nameof(EditBase.Suffix):
+                case nameof(ItemsEditBase.Suffix):
                     UpdateSuffix();
                     break;
-                case nameof(EditBase.AffixIndent):
+                case nameof(ItemsEditBase.AffixIndent):
                     UpdateAffixIndent();
                     break;
-                case nameof(EditBase.AffixFontAttributes):
-                case nameof(EditBase.AffixFontSize):
-                case nameof(EditBase.AffixFontFamily):
+                case nameof(ItemsEditBase.AffixFontAttributes):
+                case nameof(ItemsEditBase.AffixFontSize):
+                case nameof(ItemsEditBase.AffixFontFamily):
                     UpdateAffixFont();
                     break;
-                case nameof(EditBase.AffixColor):
+                case nameof(ItemsEditBase.AffixColor):
                     UpdateAffixColor();
                     break;
-                case nameof(EditBase.DisabledAffixColor):
+                case nameof(ItemsEditBase.DisabledAffixColor):
                     UpdateDisabledAffixColor();
                     break;
                 default:

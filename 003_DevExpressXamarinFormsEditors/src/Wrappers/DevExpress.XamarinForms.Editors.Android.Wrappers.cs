@@ -10,17 +10,14 @@ using AndroidX.Fragment.App;
 using Android;
 using Android.Views;
 using Android.OS;
-using AndroidX.Core.View;
 using DevExpress.XamarinForms.Core.Android.Utils;
 using Android.Views.InputMethods;
 using DevExpress.XamarinForms.Core;
 using Xamarin.Forms.Internals;
 using System.Collections.Specialized;
-using Com.Devexpress.Editors.Number;
-using Xamarin.Forms.Platform.Android.Converters;
 using Com.Devexpress.Editors;
-using Com.Devexpress.Editors.Number.Model;
 using DevExpress.XamarinForms.CollectionView;
+using Constants = DevExpress.XamarinForms.Editors.Android.Constants;
 namespace DevExpress.XamarinForms.Editors.Wrappers {
     /// <summary>
     /// Reports native box-margin changes back to the cross-platform editor. It holds weak
@@ -289,7 +286,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
         protected override void OnIconPropertyChanged(object sender, IconPropertyChangedArgs e) {
             var type = e.IconType;
             switch(type) {
-            case IconType.SubmitIcon:
+            case IconType.Submit:
                 UpdateSubmitIcon();
                 break;
             default:
@@ -356,14 +353,14 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
                 newReason = AutoCompleteEditTextChangeReason.UserInput;
                 // A new user edit or a chosen suggestion clears ChosenSuggestion. A programmatic
                 // reset leaves it as it is.
-                Controller.SetValueFromRenderer(AutoCompleteEdit.ChosenSuggestionPropertyKey, null);
+                Controller.SetValueFromRenderer(AutoCompleteEdit.SuggestedItemProperty, null);
                 break;
-            case DevExpress.Xamarin.Android.Editors.AutoCompleteTextChangeReason.ProgramaticallyReset:
-                newReason = AutoCompleteEditTextChangeReason.ProgrammaticallyReset;
+            case DevExpress.Xamarin.Android.Editors.AutoCompleteTextChangeReason.ProgrammaticChange:
+                newReason = AutoCompleteEditTextChangeReason.ProgrammaticChange;
                 break;
             case DevExpress.Xamarin.Android.Editors.AutoCompleteTextChangeReason.SuggestionChosen:
                 newReason = AutoCompleteEditTextChangeReason.SuggestionChosen;
-                Controller.SetValueFromRenderer(AutoCompleteEdit.ChosenSuggestionPropertyKey, null);
+                Controller.SetValueFromRenderer(AutoCompleteEdit.SuggestedItemProperty, null);
                 break;
             }
             Controller.SendTextChanged(newReason);
@@ -503,7 +500,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
             Element.NativeSizeChanged();
         }
         void UpdateLoadingProgressMode() {
-            Control.ManageLoadingAutomatically = Element.LoadingProgressMode == LoadingProgressMode.Default;
+            Control.ManageLoadingAutomatically = Element.LoadingProgressMode == LoadingProgressMode.Auto;
         }
         void UpdateDropDownItemFont() {
             Font font = FontBuilder.CreateFont(Element.DropDownItemFontAttributes, Element.DropDownItemFontFamily, Element.DefaultThemeStyle.ActualDropDownItemFontSize);
@@ -586,7 +583,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
         /// <summary>
         /// The custom inner editor is bound to the chosen suggestion, which can be null.
         /// </summary>
-        protected override object GetBindingContextForCustomEditor() { return Element.ChosenSuggestion; }
+        protected override object GetBindingContextForCustomEditor() { return Element.SuggestedItem; }
         protected override void OnItemTemplateChanged() { UpdateAppearance(); }
     }
 }

@@ -15,8 +15,8 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
     internal abstract class EditBaseWrapper<TEditElement, TEditControl, TController> : BaseWrapper<TEditElement, TEditControl>
         where TEditElement : EditBase
         where TEditControl : DevExpress.Xamarin.Android.Editors.EditBase
-        where TController : class, IEditController {
-        public TController Controller { get { return Element as TController; } }
+        where TController : IEditController {
+        public TController Controller { get { return (TController)(object)Element; } }
 
         /// <summary>Editors whose input type follows their value kind set it again after each change.</summary>
         protected virtual bool RequiresInputModeChange { get { return false; } }
@@ -177,7 +177,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
     internal abstract class TextEditBaseWrapper<TEditElement, TEditControl, TController> : EditBaseWrapper<TEditElement, TEditControl, TController>
         where TEditElement : TextEditBase
         where TEditControl : DevExpress.Xamarin.Android.Editors.TextEditBase
-        where TController : class, IEditController {
+        where TController : IEditController {
 
         public override void Connect() {
             base.Connect();

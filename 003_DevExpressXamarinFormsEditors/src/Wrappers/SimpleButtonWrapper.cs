@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using AColor = Android.Graphics.Color;
+using DevExpress.XamarinForms.Editors.Wrappers.Buttons;
 
 
 namespace DevExpress.XamarinForms.Editors.Wrappers {
@@ -126,10 +127,10 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
             // a size change is still reported.
             switch (Element.IconHorizontalPosition) {
                 case IconHorizontalPosition.Left:
-                    Control.IconPosition = SimpleButtonIconPosition.Left;
+                    Control.IconPosition = SimpleButtonIconPosition.Start;
                     break;
                 case IconHorizontalPosition.Right:
-                    Control.IconPosition = SimpleButtonIconPosition.Right;
+                    Control.IconPosition = SimpleButtonIconPosition.End;
                     break;
             }
             Element.NativeSizeChanged();

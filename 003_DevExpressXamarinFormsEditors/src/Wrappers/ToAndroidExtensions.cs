@@ -6,12 +6,12 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
     internal static class ToAndroidExtensions {
         public static DevExpress.Xamarin.Android.Editors.NumericEditIconPositon ToAndroid(this UpDownIconAlignment alignment) {
             switch(alignment) {
-                case UpDownIconAlignment.Center:
-                    return DevExpress.Xamarin.Android.Editors.NumericEditIconPositon.Center;
-                case UpDownIconAlignment.Left:
-                    return DevExpress.Xamarin.Android.Editors.NumericEditIconPositon.Left;
-                case UpDownIconAlignment.Right:
-                    return DevExpress.Xamarin.Android.Editors.NumericEditIconPositon.Right;
+                case UpDownIconAlignment.Both:
+                    return DevExpress.Xamarin.Android.Editors.NumericEditIconPositon.DownStartUpEnd;
+                case UpDownIconAlignment.Start:
+                    return DevExpress.Xamarin.Android.Editors.NumericEditIconPositon.DownStartUpStart;
+                case UpDownIconAlignment.End:
+                    return DevExpress.Xamarin.Android.Editors.NumericEditIconPositon.DownEndUpEnd;
                 default:
                     throw new System.NotImplementedException(string.Format("Unexpected UpDownIconAlignment: {0}", alignment));
             }

@@ -269,3 +269,16 @@ namespace Android.OS
         internal static readonly WindowToken Main = new WindowToken();
     }
 }
+
+namespace Android
+{
+    // The framework's resource ids the code reads (android.R).
+    public static class Resource
+    {
+        public static class Attribute
+        {
+            public const int StateActivated = 16843518;
+            public const int StateChecked = 16842912;
+        }
+    }
+}

@@ -244,3 +244,23 @@ namespace Xamarin.Forms.Platform.Android
         public static Bitmap GetBitmap(this Resources resource, string name) => BitmapFactory.DecodeFile(name);
     }
 }
+
+namespace Xamarin.Forms.Platform.Android
+{
+    // The input type Android gives a Forms keyboard.
+    public static class KeyboardExtensions
+    {
+        public static global::Android.Text.InputTypes ToInputType(this Keyboard self)
+        {
+            if (self == Keyboard.Numeric)
+                return global::Android.Text.InputTypes.ClassNumber | global::Android.Text.InputTypes.NumberFlagDecimal | global::Android.Text.InputTypes.NumberFlagSigned;
+            if (self == Keyboard.Telephone)
+                return global::Android.Text.InputTypes.ClassPhone;
+            if (self == Keyboard.Email)
+                return global::Android.Text.InputTypes.ClassText | global::Android.Text.InputTypes.TextVariationEmailAddress;
+            if (self == Keyboard.Text || self == Keyboard.Chat)
+                return global::Android.Text.InputTypes.ClassText | global::Android.Text.InputTypes.TextFlagCapSentences;
+            return global::Android.Text.InputTypes.ClassText;
+        }
+    }
+}

@@ -57,6 +57,7 @@ namespace DevExpress.XamarinForms.Editors.Themes {
         public Color ActualBorderColor { get { return OwnerEdit.IsSet(EditBase.BorderColorProperty) ? OwnerEdit.BorderColor : BorderColor; } }
         public Color ActualFocusedBorderColor { get { return OwnerEdit.IsSet(EditBase.FocusedBorderColorProperty) ? OwnerEdit.FocusedBorderColor : FocusedBorderColor; } }
         public Color ActualDisabledBorderColor { get { return DisabledBorderColor; } }
+        public Color ActualDisabledIconColor { get { return DisabledIconColor; } }
         public Color ActualIconColor {
             get {
                 if(!OwnerEdit.IsEnabled) return DisabledIconColor;
@@ -94,6 +95,10 @@ namespace DevExpress.XamarinForms.Editors.Themes {
         public Color ActualDropDownSelectedItemTextColor { get { return Pick(ItemsEditBase.DropDownSelectedItemTextColorProperty, DropDownSelectedItemTextColor); } }
         /// <summary>Font and padding have no theme key: the editor's value (or its default) is used.</summary>
         public double ActualDropDownItemFontSize { get { return OwnerEdit.DropDownItemFontSize; } }
+        public double ActualAffixFontSize { get { return OwnerEdit.AffixFontSize; } }
+        public double ActualAffixIndent { get { return OwnerEdit.AffixIndent; } }
+        public Color ActualAffixColor { get { return OwnerEdit.AffixColor; } }
+        public Color ActualDisabledAffixColor { get { return OwnerEdit.DisabledAffixColor; } }
         public FontAttributes ActualDropDownItemFontAttributes { get { return OwnerEdit.DropDownItemFontAttributes; } }
         public string ActualDropDownItemFontFamily { get { return OwnerEdit.DropDownItemFontFamily; } }
         public Thickness ActualDropDownItemPadding {
@@ -113,7 +118,10 @@ namespace DevExpress.XamarinForms.Editors.Themes {
         }
     }
 
-    /// <summary>Theme settings of a SimpleButton (no theme keys of its own yet).</summary>
+    /// <summary>
+    /// Theme settings of a SimpleButton (no theme keys of its own yet), so the Actual values are
+    /// the button's own.
+    /// </summary>
     public class SimpleButtonStyle : Element {
         public SimpleButtonStyle(SimpleButton ownerButton) {
             OwnerButton = ownerButton;
@@ -121,5 +129,22 @@ namespace DevExpress.XamarinForms.Editors.Themes {
             ThemeManager.Initialize(this);
         }
         protected SimpleButton OwnerButton { get; }
+
+        public Color ActualBackgroundColor { get { return OwnerButton.BackgroundColor; } }
+        public Color ActualDisabledBackgroundColor { get { return OwnerButton.DisabledBackgroundColor; } }
+        public Color ActualTextColor { get { return OwnerButton.TextColor; } }
+        public Color ActualPressedTextColor { get { return OwnerButton.PressedTextColor; } }
+        public Color ActualDisabledTextColor { get { return OwnerButton.DisabledTextColor; } }
+        public Color ActualIconColor { get { return OwnerButton.IconColor; } }
+        public Color ActualBorderColor { get { return OwnerButton.BorderColor; } }
+        public Color ActualPressedBorderColor { get { return OwnerButton.PressedBorderColor; } }
+        public Color ActualDisabledBorderColor { get { return OwnerButton.DisabledBorderColor; } }
+        public CornerRadius ActualCornerRadius { get { return OwnerButton.CornerRadius; } }
+        public double ActualBorderThickness { get { return OwnerButton.BorderThickness; } }
+        public Thickness ActualPadding { get { return OwnerButton.Padding; } }
+        public double ActualIconIndent { get { return OwnerButton.IconIndent; } }
+        public string ActualFontFamily { get { return OwnerButton.FontFamily; } }
+        public double ActualFontSize { get { return OwnerButton.FontSize; } }
+        public bool ActualShowShadow { get { return OwnerButton.ShowShadow; } }
     }
 }

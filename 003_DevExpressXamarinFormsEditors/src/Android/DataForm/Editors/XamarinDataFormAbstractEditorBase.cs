@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Android.Views;
-using DevExpress.Xamarin.Android.DataForm;
 using DevExpress.XamarinForms.DataForm;
 using Com.Devexpress.Editors.DataForm.Protocols;
 using DevExpress.XamarinForms.DataForm.Validation;

@@ -1,6 +1,5 @@
 using Android.Content;
 using Com.Devexpress.Editors.DataForm.Protocols;
-using DevExpress.Xamarin.Android.DataForm;
 using DevExpress.Xamarin.Android.Editors;
 using DevExpress.XamarinForms.DataForm;
 using DevExpress.XamarinForms.Editors.Android.DataForm.Editors;

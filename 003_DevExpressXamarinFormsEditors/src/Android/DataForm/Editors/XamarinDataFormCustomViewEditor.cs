@@ -2,7 +2,6 @@ using System.ComponentModel;
 using Android.Views;
 using DevExpress.XamarinForms.Editors;
 using DevExpress.XamarinForms.DataForm;
-using DevExpress.Xamarin.Android.DataForm;
 using Com.Devexpress.Editors.DataForm.Protocols;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
