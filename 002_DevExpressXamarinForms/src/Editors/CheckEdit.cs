@@ -21,6 +21,15 @@ namespace DevExpress.XamarinForms.Editors {
         public static readonly BindableProperty DisabledCheckedCheckBoxColorProperty = registrar.Create(e => e.DisabledCheckedCheckBoxColor).WhenChanged(e => e.UpdateView()).AsProperty();
         public static readonly BindableProperty LabelColorProperty = registrar.Create(e => e.LabelColor).WhenChanged(e => e.UpdateView()).AsProperty();
         public static readonly BindableProperty DisabledLabelColorProperty = registrar.Create(e => e.DisabledLabelColor).WhenChanged(e => e.UpdateView()).AsProperty();
+        public static readonly BindableProperty AllowIndeterminateInputProperty = registrar.Create(e => e.AllowIndeterminateInput).AsProperty();
+        public static readonly BindableProperty CheckBoxIndentProperty = registrar.Create(e => e.CheckBoxIndent).WithDefaultValue(8d).AsProperty();
+        public static readonly BindableProperty LabelTextDecorationsProperty = registrar.Create(e => e.LabelTextDecorations).WithDefaultValue(TextDecorations.None).WhenChanged(e => e.UpdateView()).AsProperty();
+        public static readonly BindableProperty CheckedCheckBoxImageProperty = registrar.Create(e => e.CheckedCheckBoxImage)
+            .WhenChanged(e => e.RaiseIconPropertyChanged(CheckEditIconType.Checked)).AsProperty();
+        public static readonly BindableProperty UncheckedCheckBoxImageProperty = registrar.Create(e => e.UncheckedCheckBoxImage)
+            .WhenChanged(e => e.RaiseIconPropertyChanged(CheckEditIconType.Unchecked)).AsProperty();
+        public static readonly BindableProperty IndeterminateCheckBoxImageProperty = registrar.Create(e => e.IndeterminateCheckBoxImage)
+            .WhenChanged(e => e.RaiseIconPropertyChanged(CheckEditIconType.Indeterminate)).AsProperty();
         public static readonly new BindableProperty PaddingProperty = registrar.Create(e => e.Padding).WhenChanged(e => e.UpdateView()).AsProperty();
 
         readonly CheckBox checkBox = new CheckBox();
@@ -48,6 +57,19 @@ namespace DevExpress.XamarinForms.Editors {
         public Color LabelColor { get => (Color)GetValue(LabelColorProperty); set => SetValue(LabelColorProperty, value); }
         public Color DisabledLabelColor { get => (Color)GetValue(DisabledLabelColorProperty); set => SetValue(DisabledLabelColorProperty, value); }
         public new Thickness Padding { get => (Thickness)GetValue(PaddingProperty); set => SetValue(PaddingProperty, value); }
+        /// <summary>A tap on a checked box goes to the indeterminate state before unchecked.</summary>
+        public bool AllowIndeterminateInput { get => (bool)GetValue(AllowIndeterminateInputProperty); set => SetValue(AllowIndeterminateInputProperty, value); }
+        public double CheckBoxIndent { get => (double)GetValue(CheckBoxIndentProperty); set => SetValue(CheckBoxIndentProperty, value); }
+        public TextDecorations LabelTextDecorations { get => (TextDecorations)GetValue(LabelTextDecorationsProperty); set => SetValue(LabelTextDecorationsProperty, value); }
+        public ImageSource CheckedCheckBoxImage { get => (ImageSource)GetValue(CheckedCheckBoxImageProperty); set => SetValue(CheckedCheckBoxImageProperty, value); }
+        public ImageSource UncheckedCheckBoxImage { get => (ImageSource)GetValue(UncheckedCheckBoxImageProperty); set => SetValue(UncheckedCheckBoxImageProperty, value); }
+        public ImageSource IndeterminateCheckBoxImage { get => (ImageSource)GetValue(IndeterminateCheckBoxImageProperty); set => SetValue(IndeterminateCheckBoxImageProperty, value); }
+
+        internal event EventHandler<CheckEditIconPropertyChangedEventArgs> IconPropertyChanged;
+
+        void RaiseIconPropertyChanged(CheckEditIconType iconType) {
+            IconPropertyChanged?.Invoke(this, new CheckEditIconPropertyChangedEventArgs(iconType));
+        }
 
         public event EventHandler CheckedChanged;
 

@@ -4,4 +4,10 @@ namespace DevExpress.XamarinForms.Editors {
         Unchecked,
         Indeterminate
     }
+
+    /// <summary>Tells which check box image changed.</summary>
+    class CheckEditIconPropertyChangedEventArgs : System.EventArgs {
+        public CheckEditIconPropertyChangedEventArgs(CheckEditIconType iconType) { IconType = iconType; }
+        public CheckEditIconType IconType { get; }
+    }
 }

@@ -24,10 +24,26 @@ namespace DevExpress.XamarinForms.Editors {
         public static readonly BindableProperty DisplayFormatProperty = registrar.Create(e => e.DisplayFormat).WhenChanged(e => e.UpdateDisplayText()).AsProperty();
         public static readonly BindableProperty PrefixProperty = registrar.Create(e => e.Prefix).WhenChanged(e => e.UpdateDisplayText()).AsProperty();
         public static readonly BindableProperty SuffixProperty = registrar.Create(e => e.Suffix).WhenChanged(e => e.UpdateDisplayText()).AsProperty();
+        public static readonly BindableProperty AffixColorProperty = registrar.Create(e => e.AffixColor).WithDefaultValue(Color.Default).AsProperty();
+        public static readonly BindableProperty DisabledAffixColorProperty = registrar.Create(e => e.DisabledAffixColor).WithDefaultValue(Color.Default).AsProperty();
+        public static readonly BindableProperty AffixIndentProperty = registrar.Create(e => e.AffixIndent).WithDefaultValue(4d).AsProperty();
+        public static readonly BindableProperty AffixFontSizeProperty = registrar.Create(e => e.AffixFontSize).WithDefaultValue(16d).AsProperty();
+        public static readonly BindableProperty AffixFontAttributesProperty = registrar.Create(e => e.AffixFontAttributes).WithDefaultValue(FontAttributes.None).AsProperty();
+        public static readonly BindableProperty AffixFontFamilyProperty = registrar.Create(e => e.AffixFontFamily).AsProperty();
+        public static readonly BindableProperty IsUpDownIconVisibleProperty = registrar.Create(e => e.IsUpDownIconVisible).WithDefaultValue(true).AsProperty();
+        public static readonly BindableProperty UpDownIconAlignmentProperty = registrar.Create(e => e.UpDownIconAlignment).WithDefaultValue(UpDownIconAlignment.Both).AsProperty();
+        public static readonly BindableProperty UpIconProperty = registrar.Create(e => e.UpIcon)
+            .WhenChanged((NumericEdit e, ImageSource o, ImageSource n) => e.OnIconChanged(o, n, e.OnUpIconPropertyChanged)).AsProperty();
+        public static readonly BindableProperty DownIconProperty = registrar.Create(e => e.DownIcon)
+            .WhenChanged((NumericEdit e, ImageSource o, ImageSource n) => e.OnIconChanged(o, n, e.OnDownIconPropertyChanged)).AsProperty();
+        public static readonly BindableProperty UpIconColorProperty = registrar.Create(e => e.UpIconColor).WithDefaultValue(Color.Default).AsProperty();
+        public static readonly BindableProperty DownIconColorProperty = registrar.Create(e => e.DownIconColor).WithDefaultValue(Color.Default).AsProperty();
+        public static readonly BindableProperty SelectValueOnFocusProperty = registrar.Create(e => e.SelectValueOnFocus).AsProperty();
 
         readonly Entry entry = new Entry() { Keyboard = Keyboard.Numeric, BackgroundColor = Color.Transparent };
 
         public NumericEdit() {
+            Manager = new NumericEditManager(this);
             entry.Completed += (s, e) => { CommitText(); RaiseCompleted(); };
             entry.Unfocused += (s, e) => CommitText();
             EditorView = entry;
@@ -44,12 +60,39 @@ namespace DevExpress.XamarinForms.Editors {
         public string DisplayFormat { get => (string)GetValue(DisplayFormatProperty); set => SetValue(DisplayFormatProperty, value); }
         public string Prefix { get => (string)GetValue(PrefixProperty); set => SetValue(PrefixProperty, value); }
         public string Suffix { get => (string)GetValue(SuffixProperty); set => SetValue(SuffixProperty, value); }
+        public Color AffixColor { get => (Color)GetValue(AffixColorProperty); set => SetValue(AffixColorProperty, value); }
+        public Color DisabledAffixColor { get => (Color)GetValue(DisabledAffixColorProperty); set => SetValue(DisabledAffixColorProperty, value); }
+        public double AffixIndent { get => (double)GetValue(AffixIndentProperty); set => SetValue(AffixIndentProperty, value); }
+        [Xamarin.Forms.TypeConverter(typeof(FontSizeConverter))]
+        public double AffixFontSize { get => (double)GetValue(AffixFontSizeProperty); set => SetValue(AffixFontSizeProperty, value); }
+        public FontAttributes AffixFontAttributes { get => (FontAttributes)GetValue(AffixFontAttributesProperty); set => SetValue(AffixFontAttributesProperty, value); }
+        public string AffixFontFamily { get => (string)GetValue(AffixFontFamilyProperty); set => SetValue(AffixFontFamilyProperty, value); }
+        public bool IsUpDownIconVisible { get => (bool)GetValue(IsUpDownIconVisibleProperty); set => SetValue(IsUpDownIconVisibleProperty, value); }
+        public UpDownIconAlignment UpDownIconAlignment { get => (UpDownIconAlignment)GetValue(UpDownIconAlignmentProperty); set => SetValue(UpDownIconAlignmentProperty, value); }
+        public ImageSource UpIcon { get => (ImageSource)GetValue(UpIconProperty); set => SetValue(UpIconProperty, value); }
+        public ImageSource DownIcon { get => (ImageSource)GetValue(DownIconProperty); set => SetValue(DownIconProperty, value); }
+        public Color UpIconColor { get => (Color)GetValue(UpIconColorProperty); set => SetValue(UpIconColorProperty, value); }
+        public Color DownIconColor { get => (Color)GetValue(DownIconColorProperty); set => SetValue(DownIconColorProperty, value); }
+        /// <summary>The whole value is selected when the editor takes the focus.</summary>
+        public bool SelectValueOnFocus { get => (bool)GetValue(SelectValueOnFocusProperty); set => SetValue(SelectValueOnFocusProperty, value); }
+        internal new Themes.NumericEditStyle DefaultThemeStyle { get { return (Themes.NumericEditStyle)base.DefaultThemeStyle; } }
+
+        protected override Themes.EditBaseStyle CreateDefaultThemeStyle() {
+            return new Themes.NumericEditStyle(this);
+        }
+        void OnUpIconPropertyChanged(object sender, PropertyChangedEventArgs e) {
+            RaiseIconPropertyChanged(IconType.IncValue, e.PropertyName);
+        }
+        void OnDownIconPropertyChanged(object sender, PropertyChangedEventArgs e) {
+            RaiseIconPropertyChanged(IconType.DecValue, e.PropertyName);
+        }
 
         /// <summary>Handlers that set Handled keep the value from stepping.</summary>
         public event EventHandler<HandledEventArgs> UpIconClicked;
         public event EventHandler<HandledEventArgs> DownIconClicked;
 
         internal override Entry InputEntry { get { return entry; } }
+        internal NumericEditManager Manager { get; }
         protected override bool HasValue { get { return Value != null; } }
         protected override void ClearValue() {
             Value = AllowNullValue ? (decimal?)null : Coerce(0m);

@@ -4,6 +4,8 @@ using DevExpress.XamarinForms.Editors.Wrappers;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(DevExpress.XamarinForms.Editors.NumericEdit), typeof(DevExpress.XamarinForms.Editors.Android.NumericEditRenderer))]
+
 namespace DevExpress.XamarinForms.Editors.Android {
     /// <summary>
     /// All numeric editor behaviour comes from the wrapper given to the base renderer.

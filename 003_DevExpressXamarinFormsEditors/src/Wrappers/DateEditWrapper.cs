@@ -93,7 +93,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
         }
 
         protected override void OnIconPropertyChanged(object sender, IconPropertyChangedArgs e) {
-            if(e.IconType == IconType.DateIcon) UpdateDateIcon();
+            if(e.IconType == IconType.Date) UpdateDateIcon();
             else base.OnIconPropertyChanged(sender, e);
         }
         public override void UpdateAll() {

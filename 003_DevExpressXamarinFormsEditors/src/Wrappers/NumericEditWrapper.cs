@@ -162,10 +162,10 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
         }
         protected override void OnIconPropertyChanged(object sender, IconPropertyChangedArgs e) {
             switch(e.IconType) {
-                case IconType.UpIcon:
+                case IconType.IncValue:
                     UpdateUpIcon();
                     break;
-                case IconType.DownIcon:
+                case IconType.DecValue:
                     UpdateDownIcon();
                     break;
                 default:
