@@ -6,7 +6,7 @@ namespace DevExpress.XamarinForms.Core {
     /// give Font.Default, so a renderer can tell an unset font from a set one.
     /// </summary>
     public static class FontBuilder {
-        public static Font CreateFont(FontAttributes attributes, string family, double size) {
+        public static Font CreateFont(this FontAttributes attributes, string family, double size) {
             if(attributes == FontAttributes.None && string.IsNullOrEmpty(family) && size <= 0)
                 return Font.Default;
             Font font = size > 0 ? Font.OfSize(family, size) : Font.OfSize(family, Font.Default.FontSize);

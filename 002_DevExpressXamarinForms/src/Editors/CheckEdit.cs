@@ -21,6 +21,12 @@ namespace DevExpress.XamarinForms.Editors {
         public static readonly BindableProperty DisabledCheckedCheckBoxColorProperty = registrar.Create(e => e.DisabledCheckedCheckBoxColor).WhenChanged(e => e.UpdateView()).AsProperty();
         public static readonly BindableProperty LabelColorProperty = registrar.Create(e => e.LabelColor).WhenChanged(e => e.UpdateView()).AsProperty();
         public static readonly BindableProperty DisabledLabelColorProperty = registrar.Create(e => e.DisabledLabelColor).WhenChanged(e => e.UpdateView()).AsProperty();
+        public static readonly BindableProperty CheckBoxAlignmentProperty = registrar.Create(e => e.CheckBoxAlignment).WithDefaultValue(TextAlignment.Center).AsProperty();
+        public static readonly BindableProperty LabelHorizontalAlignmentProperty = registrar.Create(e => e.LabelHorizontalAlignment).WithDefaultValue(TextAlignment.Start).AsProperty();
+        public static readonly BindableProperty LabelVerticalAlignmentProperty = registrar.Create(e => e.LabelVerticalAlignment).WithDefaultValue(TextAlignment.Center).AsProperty();
+        public static readonly BindableProperty LabelFontSizeProperty = registrar.Create(e => e.LabelFontSize).WithDefaultValue(-1d).WhenChanged(e => e.UpdateView()).AsProperty();
+        public static readonly BindableProperty LabelFontAttributesProperty = registrar.Create(e => e.LabelFontAttributes).WithDefaultValue(FontAttributes.None).WhenChanged(e => e.UpdateView()).AsProperty();
+        public static readonly BindableProperty LabelFontFamilyProperty = registrar.Create(e => e.LabelFontFamily).WhenChanged(e => e.UpdateView()).AsProperty();
         public static readonly BindableProperty AllowIndeterminateInputProperty = registrar.Create(e => e.AllowIndeterminateInput).AsProperty();
         public static readonly BindableProperty CheckBoxIndentProperty = registrar.Create(e => e.CheckBoxIndent).WithDefaultValue(8d).AsProperty();
         public static readonly BindableProperty LabelTextDecorationsProperty = registrar.Create(e => e.LabelTextDecorations).WithDefaultValue(TextDecorations.None).WhenChanged(e => e.UpdateView()).AsProperty();
@@ -57,6 +63,15 @@ namespace DevExpress.XamarinForms.Editors {
         public Color LabelColor { get => (Color)GetValue(LabelColorProperty); set => SetValue(LabelColorProperty, value); }
         public Color DisabledLabelColor { get => (Color)GetValue(DisabledLabelColorProperty); set => SetValue(DisabledLabelColorProperty, value); }
         public new Thickness Padding { get => (Thickness)GetValue(PaddingProperty); set => SetValue(PaddingProperty, value); }
+        /// <summary>Where the box sits across the label's side (vertically beside it, horizontally above or below).</summary>
+        public TextAlignment CheckBoxAlignment { get => (TextAlignment)GetValue(CheckBoxAlignmentProperty); set => SetValue(CheckBoxAlignmentProperty, value); }
+        public TextAlignment LabelHorizontalAlignment { get => (TextAlignment)GetValue(LabelHorizontalAlignmentProperty); set => SetValue(LabelHorizontalAlignmentProperty, value); }
+        public TextAlignment LabelVerticalAlignment { get => (TextAlignment)GetValue(LabelVerticalAlignmentProperty); set => SetValue(LabelVerticalAlignmentProperty, value); }
+        /// <summary>A negative size keeps the platform's label size.</summary>
+        [Xamarin.Forms.TypeConverter(typeof(FontSizeConverter))]
+        public double LabelFontSize { get => (double)GetValue(LabelFontSizeProperty); set => SetValue(LabelFontSizeProperty, value); }
+        public FontAttributes LabelFontAttributes { get => (FontAttributes)GetValue(LabelFontAttributesProperty); set => SetValue(LabelFontAttributesProperty, value); }
+        public string LabelFontFamily { get => (string)GetValue(LabelFontFamilyProperty); set => SetValue(LabelFontFamilyProperty, value); }
         /// <summary>A tap on a checked box goes to the indeterminate state before unchecked.</summary>
         public bool AllowIndeterminateInput { get => (bool)GetValue(AllowIndeterminateInputProperty); set => SetValue(AllowIndeterminateInputProperty, value); }
         public double CheckBoxIndent { get => (double)GetValue(CheckBoxIndentProperty); set => SetValue(CheckBoxIndentProperty, value); }
@@ -108,6 +123,11 @@ namespace DevExpress.XamarinForms.Editors {
                 : (isChecked ? style.ActualDisabledCheckedCheckBoxColor : style.ActualDisabledCheckBoxColor);
             label.Text = Label;
             label.TextColor = IsEnabled ? style.ActualLabelColor : style.ActualDisabledLabelColor;
+            label.FontAttributes = LabelFontAttributes;
+            label.FontFamily = LabelFontFamily;
+            if(LabelFontSize > 0)
+                label.FontSize = LabelFontSize;
+            label.TextDecorations = LabelTextDecorations;
             layout.Padding = style.ActualPadding;
             layout.Children.Clear();
             bool checkBoxFirst = CheckBoxPosition == CheckBoxPosition.Start || CheckBoxPosition == CheckBoxPosition.Top;

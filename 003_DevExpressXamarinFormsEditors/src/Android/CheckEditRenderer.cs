@@ -4,6 +4,8 @@ using DevExpress.XamarinForms.Editors.Wrappers;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(DevExpress.XamarinForms.Editors.CheckEdit), typeof(DevExpress.XamarinForms.Editors.Android.CheckEditRenderer))]
+
 namespace DevExpress.XamarinForms.Editors.Android {
     /// <summary>
     /// All check box behaviour comes from the wrapper given to the base renderer.

@@ -13,6 +13,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+using Constants = DevExpress.Xamarin.Android.Editors.Constants;
 
 namespace DevExpress.XamarinForms.Editors.Wrappers
 {

@@ -150,6 +150,24 @@ namespace Android.Util
     {
         Px = 0, Dip = 1, Sp = 2, Pt = 3, In = 4, Mm = 5,
     }
+
+    public static class TypedValue
+    {
+        // A dimension in pixels: dp by density, sp by scaled density, points, inches and millimetres by the dpi.
+        public static float ApplyDimension(ComplexUnitType unit, float value, DisplayMetrics metrics)
+        {
+            float dpi = (float)metrics.DensityDpi;
+            switch (unit)
+            {
+                case ComplexUnitType.Dip: return value * metrics.Density;
+                case ComplexUnitType.Sp: return value * metrics.ScaledDensity;
+                case ComplexUnitType.Pt: return value * dpi / 72;
+                case ComplexUnitType.In: return value * dpi;
+                case ComplexUnitType.Mm: return value * dpi / 25.4f;
+                default: return value;
+            }
+        }
+    }
 }
 
 namespace Android.Text
