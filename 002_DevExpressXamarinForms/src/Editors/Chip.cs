@@ -39,6 +39,8 @@ namespace DevExpress.XamarinForms.Editors {
         public static readonly BindableProperty FontSizeProperty = registrar.Create(c => c.FontSize).WithDefaultValue(14d).WhenChanged(c => c.UpdateView()).AsProperty();
         public static readonly BindableProperty FontAttributesProperty = registrar.Create(c => c.FontAttributes).WithDefaultValue(FontAttributes.None).WhenChanged(c => c.UpdateView()).AsProperty();
         public static readonly BindableProperty UseRippleEffectProperty = registrar.Create(c => c.UseRippleEffect).WithDefaultValue(true).AsProperty();
+        public static readonly BindableProperty HorizontalContentAlignmentProperty = registrar.Create(c => c.HorizontalContentAlignment).WithDefaultValue(TextAlignment.Center).AsProperty();
+        public static readonly BindableProperty VerticalContentAlignmentProperty = registrar.Create(c => c.VerticalContentAlignment).WithDefaultValue(TextAlignment.Center).AsProperty();
         public static readonly BindableProperty TextColorProperty = registrar.Create(c => c.TextColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
         public static readonly BindableProperty BorderColorProperty = registrar.Create(c => c.BorderColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
         public static readonly BindableProperty IconColorProperty = registrar.Create(c => c.IconColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
@@ -115,6 +117,11 @@ namespace DevExpress.XamarinForms.Editors {
         public double FontSize { get => (double)GetValue(FontSizeProperty); set => SetValue(FontSizeProperty, value); }
         public FontAttributes FontAttributes { get => (FontAttributes)GetValue(FontAttributesProperty); set => SetValue(FontAttributesProperty, value); }
         public bool UseRippleEffect { get => (bool)GetValue(UseRippleEffectProperty); set => SetValue(UseRippleEffectProperty, value); }
+        /// <summary>Where the icon and text sit in a chip wider or taller than they need.</summary>
+        public TextAlignment HorizontalContentAlignment { get => (TextAlignment)GetValue(HorizontalContentAlignmentProperty); set => SetValue(HorizontalContentAlignmentProperty, value); }
+        public TextAlignment VerticalContentAlignment { get => (TextAlignment)GetValue(VerticalContentAlignmentProperty); set => SetValue(VerticalContentAlignmentProperty, value); }
+        internal Themes.ChipStyle DefaultThemeStyle { get { return defaultThemeStyle ?? (defaultThemeStyle = new Themes.ChipStyle(this)); } }
+        Themes.ChipStyle defaultThemeStyle;
         public Color TextColor { get => (Color)GetValue(TextColorProperty); set => SetValue(TextColorProperty, value); }
         public Color BorderColor { get => (Color)GetValue(BorderColorProperty); set => SetValue(BorderColorProperty, value); }
         public Color IconColor { get => (Color)GetValue(IconColorProperty); set => SetValue(IconColorProperty, value); }
@@ -144,7 +151,7 @@ namespace DevExpress.XamarinForms.Editors {
         public Color SelectedDisabledRemoveIconColor { get => (Color)GetValue(SelectedDisabledRemoveIconColorProperty); set => SetValue(SelectedDisabledRemoveIconColorProperty, value); }
 
         /// <summary>What a tap does: raises Tap, and DoubleTap when it follows another within 300 ms.</summary>
-        void SendTap() {
+        internal void SendTap() {
             if(!IsEnabled) return;
             var now = DateTime.UtcNow;
             bool isDouble = (now - lastTap).TotalMilliseconds < 300;
@@ -153,7 +160,13 @@ namespace DevExpress.XamarinForms.Editors {
             if(isDouble)
                 DoubleTap?.Invoke(this, EventArgs.Empty);
         }
-        void SendRemoveIconClicked() {
+        internal void SendDoubleTap() {
+            if(IsEnabled) DoubleTap?.Invoke(this, EventArgs.Empty);
+        }
+        internal void SendLongPress() {
+            if(IsEnabled) LongPress?.Invoke(this, EventArgs.Empty);
+        }
+        internal void SendRemoveIconClicked() {
             if(IsEnabled && IsRemoveIconVisible) RemoveIconClicked?.Invoke(this, EventArgs.Empty);
         }
 

@@ -5,6 +5,8 @@ using DevExpress.XamarinForms.Editors.Wrappers;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(DevExpress.XamarinForms.Editors.Chip), typeof(DevExpress.XamarinForms.Editors.Android.ChipRenderer))]
+
 namespace DevExpress.XamarinForms.Editors.Android {
     public class ChipRenderer : EditorsRenderer<Chip, DevExpress.Xamarin.Android.Editors.Chip> {
         public ChipRenderer(Context context) : base(context, new ChipWrapper()) { }

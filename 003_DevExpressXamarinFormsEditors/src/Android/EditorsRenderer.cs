@@ -15,6 +15,9 @@ using DevExpress.XamarinForms.Editors.Wrappers;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(DevExpress.XamarinForms.Editors.ChipGroup), typeof(DevExpress.XamarinForms.Editors.Android.BaseChipGroupRenderer<DevExpress.XamarinForms.Editors.ChipGroup>))]
+[assembly: ExportRenderer(typeof(DevExpress.XamarinForms.Editors.InputChipGroup), typeof(DevExpress.XamarinForms.Editors.Android.InputChipGroupRenderer))]
+
 namespace DevExpress.XamarinForms.Editors.Android {
 	/// <summary>
 	/// Generic renderer that hands all element work to a wrapper: the wrapper builds the native

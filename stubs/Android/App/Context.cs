@@ -9,7 +9,7 @@ namespace Android.Content
 {
     public class ContextWrapper : Context
     {
-        public virtual Context BaseContext => this;
+        public virtual Context BaseContext => ContextImpl.Instance;
 
         public virtual Context ApplicationContext => Android.App.Application.Context;
 
@@ -28,6 +28,12 @@ namespace Android.Content
             Resources.Configuration.FontScale = overrideConfiguration.FontScale;
             return this;
         }
+    }
+
+    // The context an activity or the application wraps (Android's ContextImpl).
+    sealed class ContextImpl : Context
+    {
+        internal static readonly ContextImpl Instance = new ContextImpl();
     }
 
     public class Intent : Java.Lang.Object
@@ -132,13 +138,17 @@ namespace Android.Util
 // the members of ContextWrapper become overrides.
 public static class AndroidContextMembers
 {
+    // The base context (ContextImpl) answers as the application does: one package, one display.
+    static Android.Content.ContextWrapper Wrapper(Android.Content.Context context)
+        => context as Android.Content.ContextWrapper ?? (Android.Content.ContextWrapper)Android.App.Application.Context;
+
     extension(Android.Content.Context context)
     {
-        public Android.Content.Context ApplicationContext => ((Android.Content.ContextWrapper)context).ApplicationContext;
-        public Resources Resources => ((Android.Content.ContextWrapper)context).Resources;
-        public PackageManager PackageManager => ((Android.Content.ContextWrapper)context).PackageManager;
-        public string PackageName => ((Android.Content.ContextWrapper)context).PackageName;
-        public Java.Lang.Object GetSystemService(string name) => ((Android.Content.ContextWrapper)context).GetSystemService(name);
-        public Android.Content.Context CreateConfigurationContext(Configuration overrideConfiguration) => ((Android.Content.ContextWrapper)context).CreateConfigurationContext(overrideConfiguration);
+        public Android.Content.Context ApplicationContext => Wrapper(context).ApplicationContext;
+        public Resources Resources => Wrapper(context).Resources;
+        public PackageManager PackageManager => Wrapper(context).PackageManager;
+        public string PackageName => Wrapper(context).PackageName;
+        public Java.Lang.Object GetSystemService(string name) => Wrapper(context).GetSystemService(name);
+        public Android.Content.Context CreateConfigurationContext(Configuration overrideConfiguration) => Wrapper(context).CreateConfigurationContext(overrideConfiguration);
     }
 }

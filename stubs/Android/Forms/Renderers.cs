@@ -184,12 +184,12 @@ namespace Xamarin.Forms.Platform.Android
     {
         static readonly ConditionalWeakTable<VisualElement, IVisualElementRenderer> renderers = new ConditionalWeakTable<VisualElement, IVisualElementRenderer>();
 
-        // The renderer registered ([assembly: ExportRenderer]) for the element's type or its nearest base type, given
-        // the element; null when none is registered.
+        // The renderer registered ([assembly: ExportRenderer]) for the element's type or its nearest base type, else
+        // the default renderer, given the element.
         public static IVisualElementRenderer CreateRendererWithContext(VisualElement element, Context context)
         {
-            var renderer = Registrar.Registered.GetHandlerForObject<IVisualElementRenderer>(element, context);
-            renderer?.SetElement(element);
+            var renderer = Registrar.Registered.GetHandlerForObject<IVisualElementRenderer>(element, context) ?? new DefaultRenderer(context);
+            renderer.SetElement(element);
             return renderer;
         }
 
@@ -202,6 +202,12 @@ namespace Xamarin.Forms.Platform.Android
             if (value != null)
                 renderers.Add(bindable, value);
         }
+    }
+
+    // The renderer of an element no renderer is registered for: the element draws itself (here: the screen shows it).
+    public class DefaultRenderer : VisualElementRenderer<VisualElement>
+    {
+        public DefaultRenderer(Context context) : base(context) { }
     }
 
     public static class ColorExtensions

@@ -260,7 +260,8 @@ namespace Android.Screen
                     e.Result = true;
                 };
                 // As the platform does, an element whose type has a registered renderer gets it (SetElement included).
-                Xamarin.Forms.Platform.Android.Platform.CreateRendererWithContext(visual, Activity.Top);
+                if (Registrar.Registered.GetHandlerTypeForObject(visual) != null)
+                    Xamarin.Forms.Platform.Android.Platform.CreateRendererWithContext(visual, Activity.Top);
             }
             foreach (var child in ((IElementController)element).LogicalChildren)
                 Enable(child);
