@@ -142,4 +142,18 @@ namespace DevExpress.XamarinForms.Editors {
             Entry.MaxLength = MaxCharacterCountOverflowMode == OverflowMode.LimitInput ? MaxCharacterCount : int.MaxValue;
         }
     }
+
+    /// <summary>
+    /// Text editor for text of several lines: typed into an editor that grows with the text; the
+    /// return key starts a new line, and Completed comes when the editor is left.
+    /// </summary>
+    public class MultilineEdit : TextEditBase {
+        readonly Editor editor = new Editor() { AutoSize = EditorAutoSizeOption.TextChanges, BackgroundColor = Color.Transparent };
+
+        public MultilineEdit() {
+            editor.SetBinding(Editor.TextProperty, new Binding(nameof(Text), BindingMode.TwoWay, source: this));
+            editor.Completed += (s, e) => ((IEditController)this).SendCompleted();
+            EditorView = editor;
+        }
+    }
 }

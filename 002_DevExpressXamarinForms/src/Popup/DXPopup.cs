@@ -24,6 +24,12 @@ namespace DevExpress.XamarinForms.Popup {
         public static readonly BindableProperty ShadowColorProperty = registrar.Create(p => p.ShadowColor).WithDefaultValue(Color.Default).AsProperty();
         public static readonly BindableProperty AllowAnimationProperty = registrar.Create(p => p.AllowAnimation).WithDefaultValue(true).AsProperty();
         public static readonly BindableProperty CornerRadiusProperty = registrar.Create(p => p.CornerRadius).WithDefaultValue(new CornerRadius(4)).AsProperty();
+        public static readonly BindableProperty PlacementHorizontalThresholdProperty = registrar.Create(p => p.PlacementHorizontalThreshold).AsProperty();
+        public static readonly BindableProperty PlacementVerticalThresholdProperty = registrar.Create(p => p.PlacementVerticalThreshold).WithDefaultValue(8d).AsProperty();
+        public static readonly BindableProperty ShadowRadiusProperty = registrar.Create(p => p.ShadowRadius).WithDefaultValue(8d).AsProperty();
+        public static readonly BindableProperty ShadowHorizontalOffsetProperty = registrar.Create(p => p.ShadowHorizontalOffset).AsProperty();
+        public static readonly BindableProperty ShadowVerticalOffsetProperty = registrar.Create(p => p.ShadowVerticalOffset).WithDefaultValue(2d).AsProperty();
+        public static readonly BindableProperty AnimationDurationProperty = registrar.Create(p => p.AnimationDuration).WithDefaultValue(TimeSpan.FromMilliseconds(200)).AsProperty();
 
         public DXPopup() {
             ThemeLoader<Editors.Themes.StylesCore>.Instance.LoadTheme();
@@ -42,11 +48,43 @@ namespace DevExpress.XamarinForms.Popup {
         public Color ShadowColor { get => (Color)GetValue(ShadowColorProperty); set => SetValue(ShadowColorProperty, value); }
         public bool AllowAnimation { get => (bool)GetValue(AllowAnimationProperty); set => SetValue(AllowAnimationProperty, value); }
         public CornerRadius CornerRadius { get => (CornerRadius)GetValue(CornerRadiusProperty); set => SetValue(CornerRadiusProperty, value); }
+        /// <summary>The least space, in dp, kept between the popup and the window's sides.</summary>
+        public double PlacementHorizontalThreshold { get => (double)GetValue(PlacementHorizontalThresholdProperty); set => SetValue(PlacementHorizontalThresholdProperty, value); }
+        public double PlacementVerticalThreshold { get => (double)GetValue(PlacementVerticalThresholdProperty); set => SetValue(PlacementVerticalThresholdProperty, value); }
+        public double ShadowRadius { get => (double)GetValue(ShadowRadiusProperty); set => SetValue(ShadowRadiusProperty, value); }
+        public double ShadowHorizontalOffset { get => (double)GetValue(ShadowHorizontalOffsetProperty); set => SetValue(ShadowHorizontalOffsetProperty, value); }
+        public double ShadowVerticalOffset { get => (double)GetValue(ShadowVerticalOffsetProperty); set => SetValue(ShadowVerticalOffsetProperty, value); }
+        public TimeSpan AnimationDuration { get => (TimeSpan)GetValue(AnimationDurationProperty); set => SetValue(AnimationDurationProperty, value); }
+
+        internal DXPopupStyle DefaultThemeStyle { get { return defaultThemeStyle ?? (defaultThemeStyle = new DXPopupStyle(this)); } }
+        DXPopupStyle defaultThemeStyle;
 
         public event EventHandler<CancelEventArgs> Opening;
         public event EventHandler Opened;
         public event EventHandler<CancelEventArgs> Closing;
         public event EventHandler Closed;
+        public event EventHandler OpeningAnimationStarting;
+        public event EventHandler OpeningAnimationCompleted;
+        public event EventHandler ClosingAnimationStarting;
+        public event EventHandler ClosingAnimationCompleted;
+
+        /// <summary>Raised by the renderer before the native popup opens; false when a handler cancels it.</summary>
+        internal bool RaiseOpening() {
+            var args = new CancelEventArgs();
+            Opening?.Invoke(this, args);
+            return !args.Cancel;
+        }
+        internal void RaiseOpened() { Opened?.Invoke(this, EventArgs.Empty); }
+        internal bool RaiseClosing() {
+            var args = new CancelEventArgs();
+            Closing?.Invoke(this, args);
+            return !args.Cancel;
+        }
+        internal void RaiseClosed() { Closed?.Invoke(this, EventArgs.Empty); }
+        internal void RaiseOpeningAnimationStarting() { OpeningAnimationStarting?.Invoke(this, EventArgs.Empty); }
+        internal void RaiseOpeningAnimationCompleted() { OpeningAnimationCompleted?.Invoke(this, EventArgs.Empty); }
+        internal void RaiseClosingAnimationStarting() { ClosingAnimationStarting?.Invoke(this, EventArgs.Empty); }
+        internal void RaiseClosingAnimationCompleted() { ClosingAnimationCompleted?.Invoke(this, EventArgs.Empty); }
 
         bool reverting;
 
@@ -64,5 +102,21 @@ namespace DevExpress.XamarinForms.Popup {
             IsVisible = newValue;
             (newValue ? Opened : Closed)?.Invoke(this, EventArgs.Empty);
         }
+    }
+
+    /// <summary>The values the popup's renderer draws with: the popup's own (no theme keys of its own yet).</summary>
+    public class DXPopupStyle {
+        readonly DXPopup owner;
+        public DXPopupStyle(DXPopup owner) { this.owner = owner; }
+
+        public Color ActualBackgroundColor { get { return owner.BackgroundColor; } }
+        public CornerRadius ActualCornerRadius { get { return owner.CornerRadius; } }
+        public double ActualPlacementVerticalThreshold { get { return owner.PlacementVerticalThreshold; } }
+        public Color ActualScrimColor { get { return owner.ScrimColor; } }
+        public Color ActualShadowColor { get { return owner.ShadowColor; } }
+        public double ActualShadowRadius { get { return owner.ShadowRadius; } }
+        public double ActualShadowHorizontalOffset { get { return owner.ShadowHorizontalOffset; } }
+        public double ActualShadowVerticalOffset { get { return owner.ShadowVerticalOffset; } }
+        public TimeSpan ActualAnimationDuration { get { return owner.AnimationDuration; } }
     }
 }

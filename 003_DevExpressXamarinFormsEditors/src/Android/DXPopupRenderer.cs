@@ -12,6 +12,8 @@ using AView = Android.Views.View;
 using DevExpress.XamarinForms.Popup.Android;
 using AViewStates = Android.Views.ViewStates;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(DevExpress.XamarinForms.Popup.DXPopup), typeof(DevExpress.XamarinForms.Editors.Android.DXPopupRenderer))]
+
 namespace DevExpress.XamarinForms.Editors.Android {
 	/// <summary>
 	/// Renders a DXPopup as a zero-size, always-hidden placeholder view; the visible popup is the

@@ -2,6 +2,8 @@ using Android.Views;
 using Android.Content;
 using DevExpress.XamarinForms.Editors.Wrappers;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(DevExpress.XamarinForms.Editors.MultilineEdit), typeof(DevExpress.XamarinForms.Editors.Android.MultilineEditRenderer))]
+
 namespace DevExpress.XamarinForms.Editors.Android {
     /// <summary>
     /// All behaviour comes from the multiline wrapper given to the base renderer.

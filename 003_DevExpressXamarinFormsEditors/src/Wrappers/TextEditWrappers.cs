@@ -131,4 +131,11 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
             Controller.SetValueFromRenderer(TimeEdit.TimeProperty, new TimeSpan(e.Hour, e.Minute, seconds));
         }
     }
+
+    /// <summary>Keeps the native multiline editor in step with a Forms MultilineEdit.</summary>
+    internal class MultilineEditWrapper : TextEditBaseWrapper<MultilineEdit, DevExpress.Xamarin.Android.Editors.MultilineEdit, IEditController> {
+        public override DevExpress.Xamarin.Android.Editors.MultilineEdit CreateNativeView() {
+            return new DevExpress.Xamarin.Android.Editors.MultilineEdit(Context);
+        }
+    }
 }

@@ -18,6 +18,19 @@ namespace DevExpress.Xamarin.Android.Dropdown
             new global::Android.Runtime.XAPeerMembers ("com/devexpress/editors/dropdown/DXDropdownHorizontalAlignment", typeof (DXDropdownHorizontalAlignment));
         internal static nint class_ref { get { return _members_com_devexpress_editors_dropdown_DXDropdownHorizontalAlignment.JniPeerType.PeerReference.Handle; } }
 
+        [global::Android.Runtime.Register ("Invalid")]
+        public static DevExpress.Xamarin.Android.Dropdown.DXDropdownHorizontalAlignment Invalid {
+            get {
+                // The field id is the Java field name followed by its JNI type descriptor; both
+                // parts must match the Java enum or the lookup fails at run time.
+                const string __id = "Invalid.Lcom/devexpress/editors/dropdown/DXDropdownHorizontalAlignment;";
+                var __v = _members_com_devexpress_editors_dropdown_DXDropdownHorizontalAlignment.StaticFields.GetObjectValue (__id);
+                // Each read fetches the static field from Java again; the null-forgiving operator
+                // relies on a Java enum constant never being null.
+                return Java.Lang.Object.GetObject<DevExpress.Xamarin.Android.Dropdown.DXDropdownHorizontalAlignment> (__v.Handle, JniHandleOwnership.TransferLocalRef)!;
+            }
+        }
+
         [global::Android.Runtime.Register ("Center")]
         public static DevExpress.Xamarin.Android.Dropdown.DXDropdownHorizontalAlignment Center {
             get {
@@ -144,6 +157,17 @@ namespace DevExpress.Xamarin.Android.Dropdown
             new global::Android.Runtime.XAPeerMembers ("com/devexpress/editors/dropdown/DXDropdownVerticalAlignment", typeof (DXDropdownVerticalAlignment));
         internal static nint class_ref { get { return _members_com_devexpress_editors_dropdown_DXDropdownVerticalAlignment.JniPeerType.PeerReference.Handle; } }
 
+        [global::Android.Runtime.Register ("Invalid")]
+        public static DevExpress.Xamarin.Android.Dropdown.DXDropdownVerticalAlignment Invalid {
+            get {
+                // The id is the Java field name plus its descriptor; a mismatch fails only when
+                // the property is first read.
+                const string __id = "Invalid.Lcom/devexpress/editors/dropdown/DXDropdownVerticalAlignment;";
+                var __v = _members_com_devexpress_editors_dropdown_DXDropdownVerticalAlignment.StaticFields.GetObjectValue (__id);
+                return Java.Lang.Object.GetObject<DevExpress.Xamarin.Android.Dropdown.DXDropdownVerticalAlignment> (__v.Handle, JniHandleOwnership.TransferLocalRef)!;
+            }
+        }
+
         [global::Android.Runtime.Register ("Bottom")]
         public static DevExpress.Xamarin.Android.Dropdown.DXDropdownVerticalAlignment Bottom {
             get {
@@ -245,6 +269,17 @@ namespace DevExpress.Xamarin.Android.Dropdown
         static readonly Java.Interop.JniPeerMembers _members_com_devexpress_editors_dropdown_DXPlacement =
             new global::Android.Runtime.XAPeerMembers ("com/devexpress/editors/dropdown/DXPlacement", typeof (DXPlacement));
         internal static nint class_ref { get { return _members_com_devexpress_editors_dropdown_DXPlacement.JniPeerType.PeerReference.Handle; } }
+
+        [global::Android.Runtime.Register ("Invalid")]
+        public static DevExpress.Xamarin.Android.Dropdown.DXPlacement Invalid {
+            get {
+                const string __id = "Invalid.Lcom/devexpress/editors/dropdown/DXPlacement;";
+                var __v = _members_com_devexpress_editors_dropdown_DXPlacement.StaticFields.GetObjectValue (__id);
+                // Reads the Java static field on every access and wraps it; enum constants are
+                // never null, hence the null-forgiving operator.
+                return Java.Lang.Object.GetObject<DevExpress.Xamarin.Android.Dropdown.DXPlacement> (__v.Handle, JniHandleOwnership.TransferLocalRef)!;
+            }
+        }
 
         [global::Android.Runtime.Register ("Bottom")]
         public static DevExpress.Xamarin.Android.Dropdown.DXPlacement Bottom {
