@@ -9,23 +9,31 @@ using Xamarin.Forms.Platform.Android;
 namespace DevExpress.XamarinForms.Editors.Wrappers {
     /// <summary>
     /// Maps what every editor has (placeholder, label, read-only and enabled state, text and icon
-    /// colours, start and end icons, the clear icon and its tap, the return key) onto the native
-    /// editor, and reports the native focus back to the element.
+    /// colours, start and end icons, the clear icon, the return key) onto the native editor; a tap
+    /// on the clear icon goes to the element (a handler that takes it over keeps the value).
     /// </summary>
     internal abstract class EditBaseWrapper<TEditElement, TEditControl, TController> : BaseWrapper<TEditElement, TEditControl>
         where TEditElement : EditBase
         where TEditControl : DevExpress.Xamarin.Android.Editors.EditBase
         where TController : IEditController {
+        IconClickedListener clearIconClickedListener;
+
         public TController Controller { get { return (TController)(object)Element; } }
 
         /// <summary>Editors whose input type follows their value kind set it again after each change.</summary>
         protected virtual bool RequiresInputModeChange { get { return false; } }
         protected virtual global::Android.Views.InputMethods.ImeAction DefaultImeOptions { get { return global::Android.Views.InputMethods.ImeAction.Done; } }
 
+        public override void Setup() {
+            base.Setup();
+            clearIconClickedListener = new IconClickedListener(() => Controller.SendClearIconClicked());
+        }
+
         public override void Connect() {
             base.Connect();
             UpdateAll();
             Controller.IconPropertyChanged += OnIconPropertyChanged;
+            Control.SetClearIconClickedListener(clearIconClickedListener);
         }
 
         public override void Disconnect() {
@@ -33,6 +41,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
             if(Element == null)
                 return;
             Controller.IconPropertyChanged -= OnIconPropertyChanged;
+            Control?.SetClearIconClickedListener(null);
         }
 
         public override void UpdateAll() {
