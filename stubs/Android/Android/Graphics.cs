@@ -151,6 +151,19 @@ namespace Android.Util
         Px = 0, Dip = 1, Sp = 2, Pt = 3, In = 4, Mm = 5,
     }
 
+    public sealed class Size : Java.Lang.Object
+    {
+        public Size(int width, int height)
+        {
+            Width = width;
+            Height = height;
+        }
+
+        public int Width { get; }
+
+        public int Height { get; }
+    }
+
     public static class TypedValue
     {
         // A dimension in pixels: dp by density, sp by scaled density, points, inches and millimetres by the dpi.

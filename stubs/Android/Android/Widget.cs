@@ -6,6 +6,8 @@ using Android.Views;
 
 namespace Android.Widget
 {
+    public enum Orientation { Horizontal = 0, Vertical = 1 }
+
     public interface ICheckable : IJavaObject
     {
         bool Checked { get; set; }

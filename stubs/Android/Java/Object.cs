@@ -64,5 +64,18 @@ namespace Java.Lang
         }
 
         protected virtual void Dispose(bool disposing) { }
+
+        // A managed value passed where Java takes an object is boxed, as the runtime does.
+        public static implicit operator Object(string value) => value == null ? null : new String(value);
+
+        public static implicit operator Object(bool value) => new Boolean(value);
+
+        public static implicit operator Object(int value) => new Integer(value);
+
+        public static implicit operator Object(long value) => new Long(value);
+
+        public static implicit operator Object(float value) => new Float(value);
+
+        public static implicit operator Object(double value) => new Double(value);
     }
 }

@@ -126,7 +126,7 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm {
         /// </summary>
         DataFormEditorInfo GetEditorInfo(DataFormItem item) {
             var displayMetrics = context.Resources.DisplayMetrics;
-            var editorInfo = new DataFormEditorInfo(item.Id);
+            var editorInfo = new DataFormEditorInfo(item.Id.ToString());
             editorInfo.FieldName = item.FieldName;
             editorInfo.Type = MetadataConverter.ToNative(item.EditorType);
             editorInfo.Visible = item.IsVisible;

@@ -10,6 +10,8 @@ using DevExpress.XamarinForms.Editors;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(DevExpress.XamarinForms.DataForm.DataFormView), typeof(DevExpress.XamarinForms.Editors.Android.DataForm.DataFormRenderer))]
+
 namespace DevExpress.XamarinForms.Editors.Android.DataForm {
 	/// <summary>
 	/// Hosts the native data form and keeps the Forms element's size, and its groups' collapsed

@@ -45,15 +45,15 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
         /// mode is not run separately.
         /// </summary>
         protected virtual void OnEditorPropertyChangedCore() {
-            if(DataForm.CommitMode == CommitMode.OnValueChanged)
+            if(DataForm.CommitMode == CommitMode.PropertyChanged)
                 CommitEditorValue();
-            else if(DataForm.ValidationMode == CommitMode.OnValueChanged)
+            else if(DataForm.ValidationMode == CommitMode.PropertyChanged)
                 ValidateEditorValue();
         }
         protected void OnEditorLostFocus(object sender, FocusEventArgs e) {
-            if(DataForm.CommitMode == CommitMode.OnLostFocus)
+            if(DataForm.CommitMode == CommitMode.LostFocus)
                 CommitEditorValue();
-            else if(DataForm.ValidationMode == CommitMode.OnLostFocus)
+            else if(DataForm.ValidationMode == CommitMode.LostFocus)
                 ValidateEditorValue();
         }
         protected abstract object GetEditorValue();

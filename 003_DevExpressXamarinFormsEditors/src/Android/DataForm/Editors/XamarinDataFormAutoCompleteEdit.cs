@@ -4,6 +4,7 @@ using DevExpress.Xamarin.Android.Editors;
 using DevExpress.XamarinForms.DataForm;
 using Xamarin.Forms;
 using Android.Runtime;
+using DataFormView = DevExpress.XamarinForms.DataForm.DataFormView;
 
 namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
     /// <summary>

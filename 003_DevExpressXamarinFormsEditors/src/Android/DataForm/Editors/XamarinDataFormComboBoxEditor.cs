@@ -6,6 +6,7 @@ using DevExpress.XamarinForms.Editors.Android.DataForm.Editors;
 using DevExpress.XamarinForms.Core;
 using Xamarin.Forms;
 using Android.Runtime;
+using DataFormView = DevExpress.XamarinForms.DataForm.DataFormView;
 
 namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
     /// <summary>

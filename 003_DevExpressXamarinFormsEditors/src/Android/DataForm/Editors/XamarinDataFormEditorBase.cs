@@ -5,6 +5,7 @@ using DevExpress.XamarinForms.DataForm;
 using DevExpress.Xamarin.Android.Editors;
 using XamarinControl = Xamarin.Forms;
 using XamarinAndroid = Xamarin.Forms.Platform.Android;
+using DataFormView = DevExpress.XamarinForms.DataForm.DataFormView;
 
 namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
     abstract class XamarinDataFormEditorBase<TXFView, TAView> : XamarinDataFormAbstractEditorBase

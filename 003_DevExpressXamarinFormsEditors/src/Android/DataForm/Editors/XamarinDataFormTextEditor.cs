@@ -6,6 +6,7 @@ using DevExpress.XamarinForms.DataForm;
 using DevExpress.XamarinForms.DataForm.Validation;
 using DevExpress.Xamarin.Android.Editors;
 using XForms = Xamarin.Forms;
+using DataFormView = DevExpress.XamarinForms.DataForm.DataFormView;
 
 namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
 
@@ -41,8 +42,8 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
     }
 
     class XamarinDataFormTimeEditor : XamarinDataFormEditorBase<TimeEdit, Xamarin.Android.Editors.TimeEdit> {
-        protected override XForms.BindableProperty EditorValueProperty => 
-            Item.GetActualPropertyType() == typeof(DateTime) ? TimeEdit.TimeProperty : TimeEdit.TimeSpanProperty;
+        // The time editor's value is its Time (a TimeSpan), for TimeSpan and DateTime fields alike.
+        protected override XForms.BindableProperty EditorValueProperty => TimeEdit.TimeProperty;
 
         public XamarinDataFormTimeEditor(Context context, DataFormView dataForm, DataFormItem dataFormItem)
         	: base(context, dataForm, dataFormItem) { }
