@@ -1,5 +1,4 @@
 using System;
-using System.Threading.Tasks;
 using Android.Graphics.Drawables;
 using DevExpress.XamarinForms.Core.Android;
 using DevExpress.XamarinForms.Editors.Android;
@@ -20,7 +19,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
 
         public TController Controller { get { return (TController)(object)Element; } }
 
-        /// <summary>Editors whose input type follows their value kind set it again after each change.</summary>
+        /// <summary>Declared true by editors whose keyboard input is not plain text (numbers, drop-down lists).</summary>
         protected virtual bool RequiresInputModeChange { get { return false; } }
         protected virtual global::Android.Views.InputMethods.ImeAction DefaultImeOptions { get { return global::Android.Views.InputMethods.ImeAction.Done; } }
 
@@ -181,7 +180,8 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
 
     /// <summary>
     /// Keeps the text of a text editor in step both ways: the element's text goes to the native
-    /// editor, and what is typed there comes back to the element as from its renderer.
+    /// editor, and what is typed there comes back to the element as from its renderer; the
+    /// keyboard and the character casing follow the element.
     /// </summary>
     internal abstract class TextEditBaseWrapper<TEditElement, TEditControl, TController> : EditBaseWrapper<TEditElement, TEditControl, TController>
         where TEditElement : TextEditBase
@@ -201,6 +201,8 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
 
         public override void UpdateAll() {
             base.UpdateAll();
+            UpdateKeyboard();
+            UpdateCharacterCasing();
             UpdateText();
         }
 
@@ -209,10 +211,24 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
                 case nameof(TextEditBase.Text):
                     UpdateText();
                     break;
+                case nameof(TextEditBase.Keyboard):
+                    UpdateKeyboard();
+                    break;
+                case nameof(TextEditBase.CharacterCasing):
+                    UpdateCharacterCasing();
+                    break;
                 default:
                     base.UpdateValue(property);
                     break;
             }
+        }
+
+        void UpdateKeyboard() {
+            Control.InputType = Element.Keyboard.ToInputType();
+        }
+
+        void UpdateCharacterCasing() {
+            Control.CharacterCasing = Element.CharacterCasing.ToAndroid();
         }
 
         void UpdateText() {
