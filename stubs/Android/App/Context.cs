@@ -1,5 +1,6 @@
 // Stand-in for the context side of Android (Android.Content, Android.Content.Res, Android.Content.PM, Android.Util):
-// the application context, the device's resources and display metrics, the package manager. Called members only.
+// the application context and the base context it wraps, the device's resources and display metrics, the package
+// manager. Called members only.
 using System;
 using Android.Content.PM;
 using Android.Content.Res;

@@ -1,6 +1,7 @@
 // Stand-in for Xamarin.Forms' Android platform start (Forms.Init, FormsMaterial.Init): installs the Forms platform
 // services a device gives (main-thread dispatcher and timers on the main loop, animation ticker, named sizes, system
-// styles, screen size and idiom), so that the app's Application and pages work. Called members only.
+// styles, screen size and idiom), so that the app's Application and pages work, and registers the renderers and
+// services the app's assemblies export. Called members only.
 using System;
 using System.IO;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-ins for java.lang / java.util types the bindings use: strings, char sequences, enums, locales.
+// Stand-ins for java.lang / java.util types the bindings use: strings, char sequences, boxed primitives, enums, locales.
 using System;
 using Android.Runtime;
 
