@@ -1,5 +1,4 @@
 using System;
-using System.Threading.Tasks;
 using Android.Graphics.Drawables;
 using DevExpress.XamarinForms.Core.Android;
 using DevExpress.XamarinForms.Editors.Android;
@@ -9,23 +8,31 @@ using Xamarin.Forms.Platform.Android;
 namespace DevExpress.XamarinForms.Editors.Wrappers {
     /// <summary>
     /// Maps what every editor has (placeholder, label, read-only and enabled state, text and icon
-    /// colours, start and end icons, the clear icon and its tap, the return key) onto the native
-    /// editor, and reports the native focus back to the element.
+    /// colours, start and end icons, the clear icon, the return key) onto the native editor; a tap
+    /// on the clear icon goes to the element (a handler that takes it over keeps the value).
     /// </summary>
     internal abstract class EditBaseWrapper<TEditElement, TEditControl, TController> : BaseWrapper<TEditElement, TEditControl>
         where TEditElement : EditBase
         where TEditControl : DevExpress.Xamarin.Android.Editors.EditBase
         where TController : IEditController {
+        IconClickedListener clearIconClickedListener;
+
         public TController Controller { get { return (TController)(object)Element; } }
 
-        /// <summary>Editors whose input type follows their value kind set it again after each change.</summary>
+        /// <summary>Declared true by editors whose keyboard input is not plain text (numbers, drop-down lists).</summary>
         protected virtual bool RequiresInputModeChange { get { return false; } }
         protected virtual global::Android.Views.InputMethods.ImeAction DefaultImeOptions { get { return global::Android.Views.InputMethods.ImeAction.Done; } }
+
+        public override void Setup() {
+            base.Setup();
+            clearIconClickedListener = new IconClickedListener(() => Controller.SendClearIconClicked());
+        }
 
         public override void Connect() {
             base.Connect();
             UpdateAll();
             Controller.IconPropertyChanged += OnIconPropertyChanged;
+            Control.SetClearIconClickedListener(clearIconClickedListener);
         }
 
         public override void Disconnect() {
@@ -33,6 +40,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
             if(Element == null)
                 return;
             Controller.IconPropertyChanged -= OnIconPropertyChanged;
+            Control?.SetClearIconClickedListener(null);
         }
 
         public override void UpdateAll() {
@@ -172,7 +180,8 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
 
     /// <summary>
     /// Keeps the text of a text editor in step both ways: the element's text goes to the native
-    /// editor, and what is typed there comes back to the element as from its renderer.
+    /// editor, and what is typed there comes back to the element as from its renderer; the
+    /// keyboard and the character casing follow the element.
     /// </summary>
     internal abstract class TextEditBaseWrapper<TEditElement, TEditControl, TController> : EditBaseWrapper<TEditElement, TEditControl, TController>
         where TEditElement : TextEditBase
@@ -192,6 +201,8 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
 
         public override void UpdateAll() {
             base.UpdateAll();
+            UpdateKeyboard();
+            UpdateCharacterCasing();
             UpdateText();
         }
 
@@ -200,10 +211,24 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
                 case nameof(TextEditBase.Text):
                     UpdateText();
                     break;
+                case nameof(TextEditBase.Keyboard):
+                    UpdateKeyboard();
+                    break;
+                case nameof(TextEditBase.CharacterCasing):
+                    UpdateCharacterCasing();
+                    break;
                 default:
                     base.UpdateValue(property);
                     break;
             }
+        }
+
+        void UpdateKeyboard() {
+            Control.InputType = Element.Keyboard.ToInputType();
+        }
+
+        void UpdateCharacterCasing() {
+            Control.CharacterCasing = Element.CharacterCasing.ToAndroid();
         }
 
         void UpdateText() {
