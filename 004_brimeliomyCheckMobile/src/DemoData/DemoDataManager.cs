@@ -275,8 +275,11 @@ namespace brimelio.myCheckMobile.DemoData
                 }
                 else
                 {
-                    // New items are stored as the same objects the caller passed in.
+                    // New items are stored as the same objects the caller passed in; held items are
+                    // stored as not yet printed for the kitchen (-1), as the server keeps them.
                     order.IsNew = false;
+                    if (order.IsHold)
+                        order.PrintingStatusTypeId = -1;
                     existingOrderItems.Add(order);
                 }
             }

@@ -64,8 +64,8 @@ namespace brimelio.myCheckMobile.Helpers
         public bool TryHit(Action onHit)
         {
             // The check runs before the increment. With MaximumOccurences 3 the hint shows for
-            // Occurence 0, 1, 2 and 3, four times in all, and is refused after that.
-            if (this.Occurence > this.MaximumOccurences)
+            // Occurence 0, 1 and 2, three times in all, and is refused after that.
+            if (this.Occurence >= this.MaximumOccurences)
             {
                 return false;
             }

@@ -694,11 +694,14 @@ namespace brimelio.myCheckMobile.ViewModels
         private async Task OnSearchProductCommandExecute(object parameter)
         {
             // The latest text is kept in a field before the empty check, so clearing the box still
-            // replaces what was stored for the next search.
+            // replaces what was stored for the next search, and the catalogue comes back.
             _filterInputText = parameter as string;
 
             if (string.IsNullOrEmpty(_filterInputText))
+            {
+                ProducCategoryProductDataRefresh();
                 return;
+            }
 
             // Debounce: each keystroke takes a new ticket and waits 500 ms. Only the call whose
             // ticket is still the latest runs the search, so fast typing filters once instead of

@@ -125,7 +125,7 @@ namespace brimelio.myCheckMobile.ViewModels
                     {
                         OptionID = optionID,
                         IsProduct = false,
-                        Name = string.IsNullOrEmpty(lastOptionName) ? $"{Translator.GetTranslation("PackageOptionLabel")} {lastOptionNum}" : s.OptionName,
+                        Name = string.IsNullOrEmpty(s.OptionName) ? $"{Translator.GetTranslation("PackageOptionLabel")} {lastOptionNum}" : s.OptionName,
                         FontAttributes = FontAttributes.Bold,
                         TextColor = Color.Blue
                     });

@@ -126,7 +126,7 @@ namespace brimelio.myCheckMobile.Views
             };
 
             baseView.SetContent(view, ContentType.OrderProductQuantity, false, BaseView.ToolbarType.OKBack);
-            App.RootPage.SetContent(baseView);
+            App.RootPage.SetContent(baseView, true);
         }
 
         public void NavigateToOrderProductPreparation(ProductDto product, string customMessage, ProductDto originalProduct, bool loadDefaults, Action<DialogResult, ProductDto, string> callback)
@@ -153,7 +153,7 @@ namespace brimelio.myCheckMobile.Views
             };
 
             baseView.SetContent(view, ContentType.OrderProductPreparation, true, BaseView.ToolbarType.OKBack);
-            App.RootPage.SetContent(baseView);
+            App.RootPage.SetContent(baseView, true);
         }
 
         public void NavigateToOrderProductDetail(BaseViewModel parentViewModel, ProductDto product, string customMessage, ProductDto originalProduct, bool loadDefaults, string title, short selectedChair, TableVisualModel table, Func<DialogResult, OrderProductDetailView, Task> callback, Func<decimal?, string> extraValidation = null, bool showChair = true, int? orderCourseBaseId = default)
@@ -220,7 +220,7 @@ namespace brimelio.myCheckMobile.Views
             };
 
             baseView.SetContent(toppingView, ContentType.Topping, true, BaseView.ToolbarType.OKBack);
-            App.RootPage.SetContent(baseView);
+            App.RootPage.SetContent(baseView, true);
         }
 
         public void NavigateToPackage(BaseViewModel parentViewModel, ProductDto product, string title, short selectedChair, TableVisualModel table, Action<DialogResult, PackageView> callback, int? orderCourseBaseId = default)
@@ -287,7 +287,7 @@ namespace brimelio.myCheckMobile.Views
                 listSelectionView = null;
             };
             baseView.SetContent(listSelectionView, ContentType.ListSelection, false, BaseView.ToolbarType.Back);
-            App.RootPage.SetContent(baseView);
+            App.RootPage.SetContent(baseView, true);
         }
 
         public void NavigateToChairSelectionView(short selectedChairNumber, string tableNumber, Action<DialogResult, short?> callback)
@@ -316,7 +316,7 @@ namespace brimelio.myCheckMobile.Views
                 return Task.CompletedTask;
             };
             baseView.SetContent(listSelectionView, ContentType.ChairSelection, false, BaseView.ToolbarType.Back);
-            App.RootPage.SetContent(baseView);
+            App.RootPage.SetContent(baseView, true);
         }
 
         public void NavigateToSectionMessage(Guid billKey)
@@ -328,7 +328,7 @@ namespace brimelio.myCheckMobile.Views
             var view = new SectionsMessageView(baseView, billKey);
             view.ViewModel.LoadData();
             baseView.SetContent(view, ContentType.SectionMessage, false, BaseView.ToolbarType.OKBack);
-            App.RootPage.SetContent(baseView);
+            App.RootPage.SetContent(baseView, true);
         }
 
         public void NavigateToNotifications(string title, Action<DialogResult> callback = null, string tableNumber = null)
@@ -374,7 +374,7 @@ namespace brimelio.myCheckMobile.Views
                 if (callback != null) await callback(DialogResult.Return);
             };
             baseView.SetContent(view, ContentType.BillPayment, false, BaseView.ToolbarType.Back);
-            App.RootPage.SetContent(baseView);
+            App.RootPage.SetContent(baseView, true);
             // Data is loaded after the page is shown, not before as in NavigateToSectionMessage.
             view.ViewModel.LoadData();
         }
