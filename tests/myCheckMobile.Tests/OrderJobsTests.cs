@@ -223,6 +223,11 @@ namespace myCheckMobile.Tests
             Assert.Contains("Select chair", app.Last());
             app.Send($"tap {app.At("- 1 | 2 | 3") + 3}");
             Assert.Equal("3", app.RowText("Cola", RowPart.Chair));
+
+            app.Row("Cola", RowPart.Quantity);
+            app.TapAt("+");
+            app.TapAt("Save");
+            Assert.Equal("2", app.RowText("Cola", RowPart.Quantity));
         }
 
         [Fact] // J17d
@@ -307,6 +312,14 @@ namespace myCheckMobile.Tests
             app.TapAt("Save");
             Assert.Contains("- Ham", app.Last());
             Assert.Equal("10.00", app.Total());
+
+            app.Row("Margherita", RowPart.Switch);
+            app.TapAt("Actions");
+            app.Choose("Toppings");
+            app.Send($"tap {app.At("- Ham | 1") + 1}");
+            Assert.Contains("- Ham | 0", app.Last());
+            app.TapAt("Paste");
+            Assert.Contains("- Ham | 1", app.Last());
         }
 
         [Fact] // J21
