@@ -91,6 +91,7 @@ namespace myCheckMobile.Tests
             Assert.Contains("-- dialog: Tip", app.Last());
             Assert.Contains("swipe it to open its details", app.Last());
             app.Choose("OK");
+            Assert.Matches(@"\[  \]\s+1\s+Order", app.Last());
 
             app.Send($"swipe {app.At("Still water") - 1} left");
             Assert.Contains("Still water (btl)", app.Last());
