@@ -18,11 +18,11 @@ namespace myCheckMobile.Tests.Support
             return app;
         }
 
-        // The last page printed, with the dialog shown over it.
+        // The last page printed, with the dialog shown over it; a row's saved mark is left out, so a row reads "- name".
         public static string Last(this AppSession app)
         {
             var start = app.Screen.LastIndexOf("\n== ");
-            return start < 0 ? app.Screen : app.Screen.Substring(start + 1);
+            return (start < 0 ? app.Screen : app.Screen.Substring(start + 1)).Replace("- image check.png | ", "- ");
         }
 
         // The number of the element showing the text (whole line, after its number): its own, or that of the nearest
