@@ -71,12 +71,19 @@ namespace myCheckMobile.Tests
             Assert.Contains("(the app is closed)", app.Send("choose 1"));
         }
 
+        // Checked out, the device has no business day; in demo mode the next start still opens the login.
         [Fact]
         public void CheckOutTheDeviceIsConfirmed()
         {
-            using var app = LoginScreen();
-            Assert.Contains("Done.", app.Tap("Check out device"));
-            Assert.Contains("(PIN)", app.Send("choose 1"));
+            string home;
+            using (var app = LoginScreen())
+            {
+                home = app.Home;
+                Assert.Contains("Done.", app.Tap("Check out device"));
+                Assert.Contains("(PIN)", app.Send("choose 1"));
+            }
+            using (var app = new AppSession(home))
+                Assert.Contains("(PIN)", app.Screen);
         }
 
         // Settings from the login: demo mode switched off can't be left without a server (the connection check fails),
@@ -186,7 +193,8 @@ namespace myCheckMobile.Tests
             Assert.Contains("Table 1", order);
         }
 
-        // A free table asks the guest count, proposing the area's default; cancel stays on the tables, OK opens it.
+        // A free table asks the guest count, proposing the area's default; cancel stays on the tables, a count that
+        // isn't a number keeps the question open, a number opens the table.
         [Fact]
         public void GuestCountIsAskedWhenAFreeTableOpens()
         {
@@ -196,6 +204,7 @@ namespace myCheckMobile.Tests
             Assert.Contains("entry: \"2\"", popup);
             Assert.Contains("== Main hall", app.Tap("[ Cancel ]"));
             app.Send(Table1);
+            Assert.Contains("Guests", app.Type("(Number of guests)", "x"));
             Assert.Contains("Table 1", app.Type("(Number of guests)", "3"));
         }
 
@@ -235,20 +244,35 @@ namespace myCheckMobile.Tests
     // Pushed new orders: the table's bell and the notifications list.
     public class NotificationJobsTests
     {
-        // A pushed new order shows the table's bell and is listed in the notifications; all selected and marked read,
-        // the bell goes; deleted, the list is empty.
+        const string Bell = "18.00 € | image ic_notifications_active_white.png";
+
+        // A pushed new order rings its table; the table then opens on its notifications, and back on its order, read.
         [Fact]
-        public void PushedNewOrderRingsTheTableAndIsListed()
+        public void PushedNewOrderRingsTheTableThatShowsItFirst()
         {
-            const string Bell = "18.00 € | image ic_notifications_active_white.png";
             using var app = Areas();
             Assert.Contains(Bell, Push(app, "2", 1));
-            var list = Menu(app, 3);
-            Assert.Contains("Table 2 | New order | Table 2 ordered", list);
+            Assert.Contains("Table 2 | New order | Table 2 ordered", app.Send("tap 2"));
+            Assert.Contains("Table 2", app.Tap("back_white.png"));
+            Assert.Contains("Menus", app.Screen);
+            var areas = app.Send("back");
+            Assert.Contains("== Main hall", areas);
+            Assert.DoesNotContain(Bell, areas);
+        }
+
+        // The notifications from the menu: all selected and marked read, the bell goes; deleted, the list is empty.
+        [Fact]
+        public void NotificationsAreMarkedReadAndDeleted()
+        {
+            using var app = Areas();
+            Push(app, "2", 1);
+            Assert.Contains("Table 2 | New order | Table 2 ordered", Menu(app, 3));
             Assert.Contains("switch: on", app.Tap("selectAll.png"));
             Assert.Contains("(1) Mark as read", app.Tap("[ Actions ]"));
             app.Send("choose 1");
-            Assert.DoesNotContain(Bell, Menu(app, 1));
+            var areas = app.Tap("back_white.png");
+            Assert.Contains("== Main hall", areas);
+            Assert.DoesNotContain(Bell, areas);
             Menu(app, 3);
             app.Tap("[ Actions ]");
             Assert.Contains("list (empty)", app.Send("choose 2"));

@@ -349,7 +349,8 @@ namespace brimelio.myCheckMobile.Views
             // This reuses ContentType.ListSelection for notifications, since the enum has no value
             // of its own for them.
             baseView.SetContent(view, ContentType.ListSelection, false, BaseView.ToolbarType.Back);
-            App.RootPage.SetContent(baseView);
+            // Modal: leaving pops it (above) and returns to the screen that opened it.
+            App.RootPage.SetContent(baseView, true);
         }
 
         public void NavigateToBillPayment(BillDto bill, Func<DialogResult, Task> callback)

@@ -1,8 +1,9 @@
 // The device's display and touch, as text: after the start and after each command it prints the page on top (a popup
 // page, else the top modal page, else the flyout's detail or the navigation's current page), its title and toolbar,
 // then each visible element that shows text or takes input, numbered where it can be used, and the dialogs on top.
-// A tabbed page lists its tabs, each can be tapped. Commands come one a line: tap N, type N TEXT, pick N I, toggle N,
-// swipe N left|right|down, choose I, back, menu, push JSON (a push notification's payload), wait MS, quit. After each command the main loop runs until the app is idle.
+// A tabbed page lists its tabs below it, each can be tapped. Commands come one a line: tap N, type N TEXT, pick N I,
+// toggle N, swipe N left|right|down, choose I, back, menu, push JSON (a push notification's payload), wait MS, quit.
+// After each command the main loop runs until the app is idle.
 using System;
 using System.Collections.Generic;
 using System.IO;
