@@ -86,9 +86,9 @@ namespace myCheckMobile.Tests
                 Assert.Contains("(PIN)", app.Screen);
         }
 
-        // Settings from the login: demo mode switched off can't be left without a server (the connection check fails),
-        // switched back on it leads to the login; language and compatibility mode are kept across a restart, demo
-        // mode comes back on when no server address is set.
+        // Settings from the login: demo mode switched off can't be left without a server (the connection check fails);
+        // language and compatibility mode are kept across a restart, demo mode comes back on while no server address is
+        // set, and leaving in demo mode leads to the login.
         [Fact]
         public void SettingsFromTheLoginAreKeptAndLeftToTheLogin()
         {
@@ -166,7 +166,9 @@ namespace myCheckMobile.Tests
             app.Send(Table1);
             Assert.Contains("Table 1", app.Tap("[ OK ]"));
             app.Send("back");
-            Assert.Contains("Table 1", app.Send("tap 2"));
+            var opened = app.Send("tap 2");
+            Assert.Contains("Table 1", opened);
+            Assert.DoesNotContain("Guests", opened);
             app.Send("back");
             Menu(app, 2);
             Assert.Contains("Done.", app.Tap("Delete demo data"));
