@@ -68,11 +68,15 @@ namespace myCheckMobile.Tests.Support
             while (DateTime.UtcNow < deadline)
             {
                 Thread.Sleep(250);
+                // An app that closed has printed its last screen: wait until its output is all read.
+                if (process.HasExited)
+                {
+                    process.WaitForExit();
+                    break;
+                }
                 lock (output)
                 {
                     if (output.Length == length && length > read && output.ToString(read, length - read).Contains("== "))
-                        break;
-                    if (process.HasExited && output.Length == length)
                         break;
                     length = output.Length;
                 }
