@@ -150,7 +150,15 @@ namespace Android.Screen
                 case "push":
                     // A push notification arrives: the payload's JSON (notificationID, title, body, additionalData) goes
                     // to the handler the app registered with OneSignal.
-                    var payload = Newtonsoft.Json.JsonConvert.DeserializeObject<Com.OneSignal.Abstractions.OSNotificationPayload>(string.Join(" ", parts.Skip(1)));
+                    Com.OneSignal.Abstractions.OSNotificationPayload payload;
+                    try
+                    {
+                        payload = Newtonsoft.Json.JsonConvert.DeserializeObject<Com.OneSignal.Abstractions.OSNotificationPayload>(string.Join(" ", parts.Skip(1)));
+                    }
+                    catch (Newtonsoft.Json.JsonException e)
+                    {
+                        return "push: " + e.Message;
+                    }
                     MainLoop.Post(() => Com.OneSignal.OneSignal.Current.ReceiveNotification(new Com.OneSignal.Abstractions.OSNotification { payload = payload }));
                     return null;
                 case "choose":
