@@ -2266,13 +2266,7 @@ namespace brimelio.myCheckMobile.ViewModels
                 {
                     if (dialogResult == DialogResult.OK)
                     {
-                        var preparation = new OrderPreparationExtensionDto
-                        {
-                            AdditionalIngredients = view.ViewModel.Product.AdditionalIngredients,
-                            RecipeIngredients = view.ViewModel.Product.RecipeIngredients,
-                            PreparationMethods = view.ViewModel.Product.PreparationMethods,
-                            CustomMessage = view.ViewModel.CustomPreparation
-                        };
+                        var preparation = view.Preparation;
                         IEnumerable<ToppingItemDto> toppings = null;
                         if (view.ToppingView?.ViewModel != null)
                             toppings = ToppingViewModel.PrepareResult(product.ToppingSchema, view.ToppingView.ViewModel.Items);

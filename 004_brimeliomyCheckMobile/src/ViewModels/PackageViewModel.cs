@@ -229,13 +229,7 @@ namespace brimelio.myCheckMobile.ViewModels
                     // other result deselects the row.
                     if (dialogResult == DialogResult.OK)
                     {
-                        var preparation = new OrderPreparationExtensionDto
-                        {
-                            AdditionalIngredients = orderProductDetailView.ViewModel.Product.AdditionalIngredients,
-                            RecipeIngredients = orderProductDetailView.ViewModel.Product.RecipeIngredients,
-                            PreparationMethods = orderProductDetailView.ViewModel.Product.PreparationMethods,
-                            CustomMessage = orderProductDetailView.ViewModel.CustomPreparation
-                        };
+                        var preparation = orderProductDetailView.Preparation;
 
                         IEnumerable<ToppingItemDto>? toppings = null;
                         if (orderProductDetailView.ToppingView != null && orderProductDetailView.ToppingView.ViewModel != null)

@@ -51,7 +51,7 @@ namespace brimelio.myCheckMobile.ViewModels
             });
             CopyCommand = XAsyncCommand(() =>
             {
-                Static.ClipboardToppingList = Items.Select(Copy).ToList();
+                Static.ClipboardToppingList = Items.Select(x => x.Clone()).ToList();
                 NotifyPropertyChanged(nameof(PasteButtonIsVisible));
             });
             PasteCommand = XAsyncCommand(() =>
@@ -84,7 +84,7 @@ namespace brimelio.myCheckMobile.ViewModels
         {
             Items = new ObservableCollection<ToppingItemDto>(GetToppings(Product).Select(x =>
             {
-                var item = Copy(x);
+                var item = x.Clone();
                 item.Product = item.Product ?? Static.CurrentProductList?.FirstOrDefault(p => p.PublicId == item.ProductId);
                 item.Quantity = toppings != null && toppings.TryGetValue(item.ProductId, out var quantity) ? quantity : (item.IsDefault ? 1 : 0);
                 return item;
@@ -107,24 +107,11 @@ namespace brimelio.myCheckMobile.ViewModels
         {
             return items.Select(x =>
             {
-                var item = Copy(x);
+                var item = x.Clone();
                 item.IsEligible = item.IsDefault ? item.Quantity != 1 : item.Quantity > 0;
                 item.EligibleQuantity = item.IsDefault ? item.Quantity - 1 : item.Quantity;
                 return item;
             }).ToList();
         }
-
-        private static ToppingItemDto Copy(ToppingItemDto source) => new ToppingItemDto
-        {
-            IsEligible = source.IsEligible,
-            IsDefault = source.IsDefault,
-            Quantity = source.Quantity,
-            EligibleQuantity = source.EligibleQuantity,
-            ProductName = source.ProductName,
-            MenuSalePriceWithVAT = source.MenuSalePriceWithVAT,
-            ToppingSalePriceWithVAT = source.ToppingSalePriceWithVAT,
-            Product = source.Product,
-            ProductId = source.ProductId
-        };
     }
 }

@@ -180,6 +180,17 @@ namespace brimelio.myCheckMobile.Views
             return res;
         }
 
+        /// <summary>
+        /// The preparation chosen on this screen, as an order line carries it.
+        /// </summary>
+        public OrderPreparationExtensionDto Preparation => new OrderPreparationExtensionDto
+        {
+            AdditionalIngredients = ViewModel.Product.AdditionalIngredients,
+            RecipeIngredients = ViewModel.Product.RecipeIngredients,
+            PreparationMethods = ViewModel.Product.PreparationMethods,
+            CustomMessage = ViewModel.CustomPreparation
+        };
+
         private async void btnOk_Clicked(object sender, EventArgs e)
         {
             if (null != ViewModel)

@@ -196,5 +196,7 @@ namespace brimelio.myCheckMobile.Shared.Models
             get { return quantity; }
             set { SetProperty(ref quantity, value); }
         }
+
+        public ToppingItemDto Clone() => MemberwiseCopy<ToppingItemDto>();
     }
 }
