@@ -134,7 +134,7 @@ namespace myCheckMobile.Tests
             Assert.Contains("Margherita", app.Last());
             Assert.DoesNotContain("Drinks", app.Last());
 
-            app.Send($"type {app.At("entry: \"ita\" (Search)")}");
+            app.Send($"type {app.At("native TextEdit: \"ita\" (Search)")}");
             app.Send("wait 800");
             Assert.Contains("Drinks", app.Last());
             Assert.DoesNotContain("Margherita", app.Last());

@@ -12,8 +12,7 @@ namespace DevExpress.XamarinForms.Popup {
     /// </summary>
     public class DXPopup : ContentView {
         static readonly BindableRegistrar<DXPopup> registrar = BindableRegistrar.New<DXPopup>();
-        public static readonly BindableProperty IsOpenProperty = registrar.Create(p => p.IsOpen).WithDefaultBinding(BindingMode.TwoWay)
-            .WhenChanged((DXPopup p, bool o, bool n) => p.OnIsOpenChanged(o, n)).AsProperty();
+        public static readonly BindableProperty IsOpenProperty = registrar.Create(p => p.IsOpen).WithDefaultBinding(BindingMode.TwoWay).AsProperty();
         public static readonly BindableProperty PlacementTargetProperty = registrar.Create(p => p.PlacementTarget).AsProperty();
         public static readonly BindableProperty PlacementProperty = registrar.Create(p => p.Placement).WithDefaultValue(Placement.Bottom).AsProperty();
         public static readonly BindableProperty HorizontalAlignmentProperty = registrar.Create(p => p.HorizontalAlignment).WithDefaultValue(PopupHorizontalAlignment.Default).AsProperty();
@@ -34,7 +33,6 @@ namespace DevExpress.XamarinForms.Popup {
         public DXPopup() {
             ThemeLoader<Editors.Themes.StylesCore>.Instance.LoadTheme();
             SetDynamicResource(ShadowColorProperty, "DXPopupShadowColor");
-            IsVisible = false;
         }
 
         public bool IsOpen { get => (bool)GetValue(IsOpenProperty); set => SetValue(IsOpenProperty, value); }
@@ -85,23 +83,6 @@ namespace DevExpress.XamarinForms.Popup {
         internal void RaiseOpeningAnimationCompleted() { OpeningAnimationCompleted?.Invoke(this, EventArgs.Empty); }
         internal void RaiseClosingAnimationStarting() { ClosingAnimationStarting?.Invoke(this, EventArgs.Empty); }
         internal void RaiseClosingAnimationCompleted() { ClosingAnimationCompleted?.Invoke(this, EventArgs.Empty); }
-
-        bool reverting;
-
-        void OnIsOpenChanged(bool oldValue, bool newValue) {
-            if(reverting)
-                return;
-            var args = new CancelEventArgs();
-            (newValue ? Opening : Closing)?.Invoke(this, args);
-            if(args.Cancel) {
-                reverting = true;
-                SetValue(IsOpenProperty, oldValue);
-                reverting = false;
-                return;
-            }
-            IsVisible = newValue;
-            (newValue ? Opened : Closed)?.Invoke(this, EventArgs.Empty);
-        }
     }
 
     /// <summary>The values the popup's renderer draws with: the popup's own (no theme keys of its own yet).</summary>

@@ -120,6 +120,9 @@ namespace Java.Interop
 
         internal static JniObjectReference Reference(object value) => new JniObjectReference(JavaPeers.HandleOf(value));
 
+        // What a native view does itself when a member is called on it (the text screen's stand-in of the vendor's views).
+        internal static Action<IJavaPeerable, string> Called;
+
         public sealed class JniInstanceMethods
         {
             public unsafe JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters)
@@ -133,7 +136,11 @@ namespace Java.Interop
             }
 
             unsafe object Call(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
-                => Invoke(ValuesOf(self), encodedMember, parameters);
+            {
+                var result = Invoke(ValuesOf(self), encodedMember, parameters);
+                Called?.Invoke(self, encodedMember);
+                return result;
+            }
 
             public unsafe void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Call(encodedMember, self, parameters);
             public unsafe void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Call(encodedMember, self, parameters);

@@ -37,7 +37,7 @@ namespace Android.Screen
         public Action Tap { get; }
     }
 
-    public static class TextScreen
+    public static partial class TextScreen
     {
         // What a numbered element does with each command (null: the command doesn't apply to it).
         sealed class Target
@@ -137,7 +137,7 @@ namespace Android.Screen
                     {
                         if (dialog != null)
                             dialog.Cancel();
-                        else
+                        else if (!CloseTopContainer())
                             Activity.Top?.OnBackPressed();
                     });
                     return null;
@@ -426,10 +426,9 @@ namespace Android.Screen
                     Walk(emptyView, depth + 1, into);
                 return;
             }
-            // An element drawn by a renderer: the text its native view holds.
-            if (view != null && Xamarin.Forms.Platform.Android.Platform.GetRenderer(view)?.View is Android.Views.ViewGroup rendered
-                && rendered.GetChildAt(0) is Java.Lang.Object native && native.JavaValues.TryGetValue("Text", out var nativeText))
-                Put("native " + native.GetType().Name + ": \"" + nativeText + "\"");
+            // An element drawn by a renderer shows through its native view (NativeViews.cs).
+            if (view != null && NativeLines(view, depth, into))
+                return;
             var target = view == null ? null : Gestures(view);
             switch (element)
             {
