@@ -14,6 +14,7 @@ namespace Android.Screen
     public static partial class TextScreen
     {
         static readonly List<Java.Lang.Object> openContainers = new List<Java.Lang.Object>();
+        static readonly HashSet<Java.Lang.Object> openDropDowns = new HashSet<Java.Lang.Object>();
 
         static TextScreen()
         {
@@ -22,6 +23,9 @@ namespace Android.Screen
             {
                 if (member.StartsWith("setDropdownOpen.") && self is Java.Lang.Object container)
                     MainLoop.Post(() => SyncContainer(container));
+                // An editor's drop-down opens or closes when the renderer asks.
+                if ((member.StartsWith("showDropDown.") || member.StartsWith("dismissDropDown.")) && self is Java.Lang.Object editor)
+                    MainLoop.Post(() => DropDown(editor, member.StartsWith("show")));
             };
         }
 
@@ -46,25 +50,43 @@ namespace Android.Screen
             void Put(string text, Target target = null) => into.Add(new Line { Depth = depth, Text = text, Target = target });
             string name = native.GetType().Name;
             var label = Value(native, "LabelText")?.ToString();
-            if (Value(native, "OnTextChangedListener") is object textListener)
+            var textListener = Value(native, "OnTextChangedListener");
+            var suggestions = Value(native, "OnSuggestionListener");
+            var items = Value(native, "OnItemsChangedListener");
+            if (textListener != null || suggestions != null || items != null)
             {
-                // A text editor: typing keeps the text, tells the listener and presses the keyboard's action key.
+                // A text editor: typing keeps the text and tells the listener, then presses the keyboard's action key. An
+                // auto-complete editor opens its drop-down while it has suggestions; a combo box filters its drop-down.
+                var owner = Value(native, "CollectionViewOwner");
                 void SetText(string t)
                 {
                     lock (native.JavaValues) native.JavaValues["Text"] = t;
-                    Fire(textListener, "onTextChanged", native, new Java.Lang.String(t));
+                    if (textListener != null)
+                        Fire(textListener, "onTextChanged", native, new Java.Lang.String(t));
+                    if (suggestions != null)
+                    {
+                        Fire(suggestions, "onTextChanged", 0);
+                        DropDown(native, !(Fire(owner, "isDataSourceEmpty") as bool? ?? true));
+                    }
+                    if (items != null)
+                    {
+                        Fire(items, "onFilterTextChanged", new Java.Lang.String(t));
+                        DropDown(native, true);
+                    }
                 }
-                var text = Value(native, "Text")?.ToString() ?? "";
+                var text = (items != null ? Fire(owner, "getSelectedItemText") : Value(native, "Text"))?.ToString() ?? "";
                 if (!string.IsNullOrEmpty(label))
                     Put(label);
                 Put("native " + name + ": \"" + (name == "PasswordEdit" ? new string('*', text.Length) : text) + "\"" + Hint(Value(native, "Placeholder")?.ToString()), new Target
                 {
                     Element = element,
-                    Tap = () => SetFocus(element),
-                    Type = t =>
+                    Tap = items != null ? () => DropDown(native, !openDropDowns.Contains(native)) : () => SetFocus(element),
+                    Type = items != null && !(Value(native, "FilterEnabled") as bool? ?? false) ? null : t =>
                     {
                         SetText(t);
-                        if (Value(native, "OnEditActionListener") is object action)
+                        if (suggestions != null)
+                            Fire(suggestions, "onQuerySubmitted", new Java.Lang.String(t));
+                        if (items == null && Value(native, "OnEditActionListener") is object action)
                             Fire(action, "onEditorAction", Value(native, "ImeActionOptions") ?? 6);
                     },
                 });
@@ -72,7 +94,19 @@ namespace Android.Screen
                 var clear = Value(native, "ClearIconVisibility") as int? ?? 2;
                 if (Value(native, "ClearIconClickedListener") is object clearListener && (clear == 1 || clear == 2 && text.Length > 0) && !(Value(native, "ReadOnly") as bool? ?? false))
                     Put("[ × ]", new Target { Element = element, Tap = () => { if (!(Fire(clearListener, "onHandledClick", native) as bool? ?? false)) SetText(""); } });
+                // A numeric editor's up and down icons.
+                if (Value(native, "OnIconClickListener") is object icons)
+                {
+                    if (Value(native, "UpIconVisible") as bool? ?? false)
+                        Put("[ + ]", new Target { Element = element, Tap = () => Fire(icons, "onUpIconClick") });
+                    if (Value(native, "DownIconVisible") as bool? ?? false)
+                        Put("[ - ]", new Target { Element = element, Tap = () => Fire(icons, "onDownIconClick") });
+                }
                 ErrorLine(native, Put);
+                // The open drop-down shows the list the owner gives (a Forms list drawn by its renderer).
+                if (openDropDowns.Contains(native) && Fire(owner, "getCollectionView") is object list
+                    && list.GetType().GetProperty("Renderer")?.GetValue(list) is Xamarin.Forms.Platform.Android.IVisualElementRenderer listRenderer)
+                    Walk(listRenderer.Element, depth + 1, into);
                 return;
             }
             if (Value(native, "DateChangedListener") is object dateListener)
@@ -149,6 +183,19 @@ namespace Android.Screen
                 for (int i = 0; i < group.ChildCount; i++)
                     if (group.GetChildAt(i) is Android.Views.ViewGroup holder && holder.ChildCount > 0 && holder.GetChildAt(0) is NativeView child)
                         Native(child, element, depth, into);
+        }
+
+        // Opens or closes an editor's drop-down and tells the listener.
+        static void DropDown(Java.Lang.Object editor, bool open)
+        {
+            if (open == openDropDowns.Contains(editor))
+                return;
+            if (open)
+                openDropDowns.Add(editor);
+            else
+                openDropDowns.Remove(editor);
+            if (Value(editor, "DropDownStateChangedListener") is object listener)
+                Fire(listener, "onDropDownStateChanged", editor, open);
         }
 
         // The text under an editor: its error text while it has an error.

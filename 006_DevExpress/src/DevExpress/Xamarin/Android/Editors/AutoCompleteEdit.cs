@@ -452,11 +452,128 @@ namespace DevExpress.Xamarin.Android.Editors {
 			}
 		}
 
-		public new event EventHandler<TextChangedEventArgs> TextChanged;
-		
-		public event EventHandler<SuggestionChosenEventArgs> SuggestionChosen;
-		
-		public event EventHandler<QuerySubmittedEventArgs> QuerySubmitted;
+		// Told when the text changes (and why), a suggestion is chosen or the query is submitted.
+		[Register ("com/devexpress/editors/AutoCompleteEdit$OnSuggestionListener", "", "")]
+		public interface IOnSuggestionListener : IJavaObject, IDisposable, IJavaPeerable {
+			[Register ("onTextChanged", "(I)V", "")]
+			void OnTextChanged ([global::Android.Runtime.GeneratedEnum] AutoCompleteTextChangeReason reason);
+			[Register ("onSuggestionChosen", "(Ljava/lang/Object;)V", "")]
+			void OnSuggestionChosen (global::Java.Lang.Object item);
+			[Register ("onQuerySubmitted", "(Ljava/lang/CharSequence;)V", "")]
+			void OnQuerySubmitted (global::Java.Lang.ICharSequence queryText);
+		}
+
+		public unsafe IOnSuggestionListener OnSuggestionListener {
+			[Register ("getOnSuggestionListener", "()Lcom/devexpress/editors/AutoCompleteEdit$OnSuggestionListener;", "")]
+			get {
+				const string __id = "getOnSuggestionListener.()Lcom/devexpress/editors/AutoCompleteEdit$OnSuggestionListener;";
+				return global::Java.Lang.Object.GetObject<IOnSuggestionListener> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+			}
+			[Register ("setOnSuggestionListener", "(Lcom/devexpress/editors/AutoCompleteEdit$OnSuggestionListener;)V", "")]
+			set {
+				const string __id = "setOnSuggestionListener.(Lcom/devexpress/editors/AutoCompleteEdit$OnSuggestionListener;)V";
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+					_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+				} finally {
+					global::System.GC.KeepAlive (value);
+				}
+			}
+		}
+
+		WeakReference weak_implementor_OnSuggestionListener;
+
+		public new event EventHandler<TextChangedEventArgs> TextChanged {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<IOnSuggestionListener, IOnSuggestionListenerImplementor> (
+						ref weak_implementor_OnSuggestionListener,
+						() => new IOnSuggestionListenerImplementor (this),
+						(__v) => OnSuggestionListener = __v,
+						(__h) => __h.TextHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<IOnSuggestionListener, IOnSuggestionListenerImplementor> (
+						ref weak_implementor_OnSuggestionListener,
+						IOnSuggestionListenerImplementor.__IsEmpty,
+						(__v) => OnSuggestionListener = null,
+						(__h) => __h.TextHandler -= value);
+			}
+		}
+
+		public event EventHandler<SuggestionChosenEventArgs> SuggestionChosen {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<IOnSuggestionListener, IOnSuggestionListenerImplementor> (
+						ref weak_implementor_OnSuggestionListener,
+						() => new IOnSuggestionListenerImplementor (this),
+						(__v) => OnSuggestionListener = __v,
+						(__h) => __h.SuggestionHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<IOnSuggestionListener, IOnSuggestionListenerImplementor> (
+						ref weak_implementor_OnSuggestionListener,
+						IOnSuggestionListenerImplementor.__IsEmpty,
+						(__v) => OnSuggestionListener = null,
+						(__h) => __h.SuggestionHandler -= value);
+			}
+		}
+
+		public event EventHandler<QuerySubmittedEventArgs> QuerySubmitted {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<IOnSuggestionListener, IOnSuggestionListenerImplementor> (
+						ref weak_implementor_OnSuggestionListener,
+						() => new IOnSuggestionListenerImplementor (this),
+						(__v) => OnSuggestionListener = __v,
+						(__h) => __h.QueryHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<IOnSuggestionListener, IOnSuggestionListenerImplementor> (
+						ref weak_implementor_OnSuggestionListener,
+						IOnSuggestionListenerImplementor.__IsEmpty,
+						(__v) => OnSuggestionListener = null,
+						(__h) => __h.QueryHandler -= value);
+			}
+		}
+
+		// Java-callable listener that raises the handlers of the events above when the native editor reports them.
+		[global::Android.Runtime.Register ("mono/com/devexpress/editors/AutoCompleteEdit_OnSuggestionListenerImplementor")]
+		internal sealed class IOnSuggestionListenerImplementor : global::Java.Lang.Object, IOnSuggestionListener {
+			readonly object sender;
+
+			public EventHandler<TextChangedEventArgs> TextHandler;
+			public EventHandler<SuggestionChosenEventArgs> SuggestionHandler;
+			public EventHandler<QuerySubmittedEventArgs> QueryHandler;
+
+			public IOnSuggestionListenerImplementor (object sender)
+				: base (global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/devexpress/editors/AutoCompleteEdit_OnSuggestionListenerImplementor", "()V"), JniHandleOwnership.TransferLocalRef)
+			{
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
+				this.sender = sender;
+			}
+
+			internal static bool __IsEmpty (IOnSuggestionListenerImplementor value)
+			{
+				return value.TextHandler == null && value.SuggestionHandler == null && value.QueryHandler == null;
+			}
+
+			public void OnTextChanged ([global::Android.Runtime.GeneratedEnum] AutoCompleteTextChangeReason reason) {
+				var eh = TextHandler;
+				if (eh != null)
+					eh (sender, new TextChangedEventArgs (reason));
+			}
+
+			public void OnSuggestionChosen (global::Java.Lang.Object item) {
+				var eh = SuggestionHandler;
+				if (eh != null)
+					eh (sender, new SuggestionChosenEventArgs (item));
+			}
+
+			public void OnQuerySubmitted (global::Java.Lang.ICharSequence queryText) {
+				var eh = QueryHandler;
+				if (eh != null)
+					eh (sender, new QuerySubmittedEventArgs (queryText));
+			}
+		}
 
 		public class TextChangedEventArgs : EventArgs {
 			public TextChangedEventArgs (AutoCompleteTextChangeReason reason) {

@@ -270,9 +270,102 @@ namespace DevExpress.Xamarin.Android.Editors {
 			}
 		}
 
-		public event EventHandler<SelectedItemChangedEventArgs> SelectedItemChanged;
-		
-		public event EventHandler<FilterTextChangedEventArgs> FilterTextChanged;
+		// Told when the user picks an item in the drop-down or types filter text.
+		[Register ("com/devexpress/editors/ComboBoxEdit$OnItemsChangedListener", "", "")]
+		public interface IOnItemsChangedListener : IJavaObject, IDisposable, IJavaPeerable {
+			[Register ("onSelectedItemChanged", "(I)V", "")]
+			void OnSelectedItemChanged (int selectedIndex);
+			[Register ("onFilterTextChanged", "(Ljava/lang/CharSequence;)V", "")]
+			void OnFilterTextChanged (global::Java.Lang.ICharSequence filterText);
+		}
+
+		public unsafe IOnItemsChangedListener OnItemsChangedListener {
+			[Register ("getOnItemsChangedListener", "()Lcom/devexpress/editors/ComboBoxEdit$OnItemsChangedListener;", "")]
+			get {
+				const string __id = "getOnItemsChangedListener.()Lcom/devexpress/editors/ComboBoxEdit$OnItemsChangedListener;";
+				return global::Java.Lang.Object.GetObject<IOnItemsChangedListener> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+			}
+			[Register ("setOnItemsChangedListener", "(Lcom/devexpress/editors/ComboBoxEdit$OnItemsChangedListener;)V", "")]
+			set {
+				const string __id = "setOnItemsChangedListener.(Lcom/devexpress/editors/ComboBoxEdit$OnItemsChangedListener;)V";
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+					_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+				} finally {
+					global::System.GC.KeepAlive (value);
+				}
+			}
+		}
+
+		WeakReference weak_implementor_OnItemsChangedListener;
+
+		public event EventHandler<SelectedItemChangedEventArgs> SelectedItemChanged {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<IOnItemsChangedListener, IOnItemsChangedListenerImplementor> (
+						ref weak_implementor_OnItemsChangedListener,
+						() => new IOnItemsChangedListenerImplementor (this),
+						(__v) => OnItemsChangedListener = __v,
+						(__h) => __h.SelectedItemHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<IOnItemsChangedListener, IOnItemsChangedListenerImplementor> (
+						ref weak_implementor_OnItemsChangedListener,
+						IOnItemsChangedListenerImplementor.__IsEmpty,
+						(__v) => OnItemsChangedListener = null,
+						(__h) => __h.SelectedItemHandler -= value);
+			}
+		}
+
+		public event EventHandler<FilterTextChangedEventArgs> FilterTextChanged {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<IOnItemsChangedListener, IOnItemsChangedListenerImplementor> (
+						ref weak_implementor_OnItemsChangedListener,
+						() => new IOnItemsChangedListenerImplementor (this),
+						(__v) => OnItemsChangedListener = __v,
+						(__h) => __h.FilterTextHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<IOnItemsChangedListener, IOnItemsChangedListenerImplementor> (
+						ref weak_implementor_OnItemsChangedListener,
+						IOnItemsChangedListenerImplementor.__IsEmpty,
+						(__v) => OnItemsChangedListener = null,
+						(__h) => __h.FilterTextHandler -= value);
+			}
+		}
+
+		// Java-callable listener that raises the handlers of the events above when the native editor reports them.
+		[global::Android.Runtime.Register ("mono/com/devexpress/editors/ComboBoxEdit_OnItemsChangedListenerImplementor")]
+		internal sealed class IOnItemsChangedListenerImplementor : global::Java.Lang.Object, IOnItemsChangedListener {
+			readonly object sender;
+
+			public EventHandler<SelectedItemChangedEventArgs> SelectedItemHandler;
+			public EventHandler<FilterTextChangedEventArgs> FilterTextHandler;
+
+			public IOnItemsChangedListenerImplementor (object sender)
+				: base (global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/devexpress/editors/ComboBoxEdit_OnItemsChangedListenerImplementor", "()V"), JniHandleOwnership.TransferLocalRef)
+			{
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
+				this.sender = sender;
+			}
+
+			internal static bool __IsEmpty (IOnItemsChangedListenerImplementor value)
+			{
+				return value.SelectedItemHandler == null && value.FilterTextHandler == null;
+			}
+
+			public void OnSelectedItemChanged (int selectedIndex) {
+				var eh = SelectedItemHandler;
+				if (eh != null)
+					eh (sender, new SelectedItemChangedEventArgs (selectedIndex));
+			}
+
+			public void OnFilterTextChanged (global::Java.Lang.ICharSequence filterText) {
+				var eh = FilterTextHandler;
+				if (eh != null)
+					eh (sender, new FilterTextChangedEventArgs (filterText));
+			}
+		}
 
 		[Register ("com/devexpress/editors/ComboBoxEdit$Formatter", "", "DevExpress.Xamarin.Android.Editors.ComboBoxEdit/IFormatterInvoker")]
 		public interface IFormatter : IJavaObject, IDisposable, IJavaPeerable {

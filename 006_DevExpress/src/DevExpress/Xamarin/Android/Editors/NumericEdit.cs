@@ -305,10 +305,127 @@ namespace DevExpress.Xamarin.Android.Editors {
 			_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
 		}
 
-		public event EventHandler UpClicked;
-		
-		public event EventHandler DownClicked;
-		
-		public event EventHandler ClearClicked;
+		// Told when the up, down or clear icon is clicked.
+		[Register ("com/devexpress/editors/NumericEdit$OnIconClickListener", "", "")]
+		public interface IOnIconClickListener : IJavaObject, IDisposable, IJavaPeerable {
+			[Register ("onUpIconClick", "()V", "")]
+			void OnUpIconClick ();
+			[Register ("onDownIconClick", "()V", "")]
+			void OnDownIconClick ();
+			[Register ("onClearIconClick", "()V", "")]
+			void OnClearIconClick ();
+		}
+
+		public unsafe IOnIconClickListener OnIconClickListener {
+			[Register ("getOnIconClickListener", "()Lcom/devexpress/editors/NumericEdit$OnIconClickListener;", "")]
+			get {
+				const string __id = "getOnIconClickListener.()Lcom/devexpress/editors/NumericEdit$OnIconClickListener;";
+				return global::Java.Lang.Object.GetObject<IOnIconClickListener> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+			}
+			[Register ("setOnIconClickListener", "(Lcom/devexpress/editors/NumericEdit$OnIconClickListener;)V", "")]
+			set {
+				const string __id = "setOnIconClickListener.(Lcom/devexpress/editors/NumericEdit$OnIconClickListener;)V";
+				try {
+					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+					_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+				} finally {
+					global::System.GC.KeepAlive (value);
+				}
+			}
+		}
+
+		WeakReference weak_implementor_OnIconClickListener;
+
+		public event EventHandler UpClicked {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<IOnIconClickListener, IOnIconClickListenerImplementor> (
+						ref weak_implementor_OnIconClickListener,
+						() => new IOnIconClickListenerImplementor (this),
+						(__v) => OnIconClickListener = __v,
+						(__h) => __h.UpHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<IOnIconClickListener, IOnIconClickListenerImplementor> (
+						ref weak_implementor_OnIconClickListener,
+						IOnIconClickListenerImplementor.__IsEmpty,
+						(__v) => OnIconClickListener = null,
+						(__h) => __h.UpHandler -= value);
+			}
+		}
+
+		public event EventHandler DownClicked {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<IOnIconClickListener, IOnIconClickListenerImplementor> (
+						ref weak_implementor_OnIconClickListener,
+						() => new IOnIconClickListenerImplementor (this),
+						(__v) => OnIconClickListener = __v,
+						(__h) => __h.DownHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<IOnIconClickListener, IOnIconClickListenerImplementor> (
+						ref weak_implementor_OnIconClickListener,
+						IOnIconClickListenerImplementor.__IsEmpty,
+						(__v) => OnIconClickListener = null,
+						(__h) => __h.DownHandler -= value);
+			}
+		}
+
+		public event EventHandler ClearClicked {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<IOnIconClickListener, IOnIconClickListenerImplementor> (
+						ref weak_implementor_OnIconClickListener,
+						() => new IOnIconClickListenerImplementor (this),
+						(__v) => OnIconClickListener = __v,
+						(__h) => __h.ClearHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<IOnIconClickListener, IOnIconClickListenerImplementor> (
+						ref weak_implementor_OnIconClickListener,
+						IOnIconClickListenerImplementor.__IsEmpty,
+						(__v) => OnIconClickListener = null,
+						(__h) => __h.ClearHandler -= value);
+			}
+		}
+
+		// Java-callable listener that raises the handlers of the events above when the native editor reports them.
+		[global::Android.Runtime.Register ("mono/com/devexpress/editors/NumericEdit_OnIconClickListenerImplementor")]
+		internal sealed class IOnIconClickListenerImplementor : global::Java.Lang.Object, IOnIconClickListener {
+			readonly object sender;
+
+			public EventHandler UpHandler;
+			public EventHandler DownHandler;
+			public EventHandler ClearHandler;
+
+			public IOnIconClickListenerImplementor (object sender)
+				: base (global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/devexpress/editors/NumericEdit_OnIconClickListenerImplementor", "()V"), JniHandleOwnership.TransferLocalRef)
+			{
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
+				this.sender = sender;
+			}
+
+			internal static bool __IsEmpty (IOnIconClickListenerImplementor value)
+			{
+				return value.UpHandler == null && value.DownHandler == null && value.ClearHandler == null;
+			}
+
+			public void OnUpIconClick () {
+				var eh = UpHandler;
+				if (eh != null)
+					eh (sender, EventArgs.Empty);
+			}
+
+			public void OnDownIconClick () {
+				var eh = DownHandler;
+				if (eh != null)
+					eh (sender, EventArgs.Empty);
+			}
+
+			public void OnClearIconClick () {
+				var eh = ClearHandler;
+				if (eh != null)
+					eh (sender, EventArgs.Empty);
+			}
+		}
 	}
 }
