@@ -121,6 +121,8 @@ public class ControlsApp : Xamarin.Forms.Application
         var tags = new ObservableCollection<string> { "birthday" };
         var tagGroup = new InputChipGroup { ItemsSource = tags };
         tags.CollectionChanged += (s, e) => Show("tags", string.Join("/", tags));
+        tagGroup.Completed += (s, e) => tags.Add(tagGroup.EditorText);
+        tagGroup.ChipRemoveIconClicked += (s, e) => tags.Remove((string)e.Item);
         page.Children.Add(tagGroup);
 
         var button = new SimpleButton { Text = "Order" };

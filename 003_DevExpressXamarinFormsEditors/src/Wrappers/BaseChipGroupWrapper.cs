@@ -28,15 +28,15 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
 
         public override void Connect() {
             base.Connect();
-            if(Element.Chips is INotifyCollectionChanged chips)
-                chips.CollectionChanged += OnChipsChanged;
+            if(Element.Chips is System.ComponentModel.IBindingList chips)
+                chips.ListChanged += OnChipsChanged;
             UpdateAll();
         }
 
         public override void Disconnect() {
             base.Disconnect();
-            if(Element?.Chips is INotifyCollectionChanged chips)
-                chips.CollectionChanged -= OnChipsChanged;
+            if(Element?.Chips is System.ComponentModel.IBindingList chips)
+                chips.ListChanged -= OnChipsChanged;
         }
 
         public override void UpdateAll() {
@@ -54,7 +54,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
         protected virtual void ApplyPropertyChange(string propertyName) {
         }
 
-        void OnChipsChanged(object sender, NotifyCollectionChangedEventArgs e) {
+        void OnChipsChanged(object sender, System.ComponentModel.ListChangedEventArgs e) {
             UpdateAll();
             Element.NativeSizeChanged();
         }

@@ -33,6 +33,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
             UpdateAll();
             Controller.IconPropertyChanged += OnIconPropertyChanged;
             Control.SetClearIconClickedListener(clearIconClickedListener);
+            Control.EditAction += OnNativeEditAction;
         }
 
         public override void Disconnect() {
@@ -41,6 +42,13 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
                 return;
             Controller.IconPropertyChanged -= OnIconPropertyChanged;
             Control?.SetClearIconClickedListener(null);
+            if(Control != null)
+                Control.EditAction -= OnNativeEditAction;
+        }
+
+        /// <summary>The keyboard's action key (the one ImeActionOptions sets) completes the edit.</summary>
+        void OnNativeEditAction(object sender, DevExpress.Xamarin.Android.Editors.EditActionEventArgs e) {
+            Controller.SendCompleted();
         }
 
         public override void UpdateAll() {
