@@ -148,7 +148,11 @@ public class ControlsApp : Xamarin.Forms.Application
             }
         };
         var save = new SimpleButton { Text = "Save booking" };
-        save.Clicked += (s, e) => Show("booking", (form.Validate() ? "saved " : "invalid ") + booking.Guest + " x" + booking.Covers + (booking.Terrace ? " terrace" : ""));
+        save.Clicked += (s, e) =>
+        {
+            form.Commit();
+            Show("booking", (form.Validate() ? "saved " : "invalid ") + booking.Guest + " x" + booking.Covers + (booking.Terrace ? " terrace" : ""));
+        };
         page.Children.Add(form);
         page.Children.Add(save);
 

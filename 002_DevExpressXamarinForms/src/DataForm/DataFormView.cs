@@ -12,7 +12,7 @@ namespace DevExpress.XamarinForms.DataForm {
     /// <summary>
     /// Edits the properties of DataObject, one row (caption + editor) per item. Items written in
     /// XAML are used; without them items are generated from DataObject's public properties. Each
-    /// editor's value is bound two-way to its property. Validate asks the ValidateProperty
+    /// editor shows its property's value; an edit is written back through Commit. Validate asks the ValidateProperty
     /// handlers about every value, then the ValidateForm handlers about the whole form.
     /// </summary>
     [ContentProperty(nameof(Items))]
@@ -62,6 +62,7 @@ namespace DevExpress.XamarinForms.DataForm {
 
         readonly StackLayout rows = new StackLayout() { Spacing = 8 };
         readonly Dictionary<string, VisualElement> editors = new Dictionary<string, VisualElement>();
+        readonly List<Action> commits = new List<Action>();
 
         public DataFormView() {
             Items.CollectionChanged += (s, e) => Rebuild();
@@ -259,8 +260,16 @@ namespace DevExpress.XamarinForms.DataForm {
             return result;
         }
 
+        /// <summary>Commits every editor's value (each is validated first; an invalid one is not written).</summary>
+        public void Commit() {
+            foreach(var commit in commits)
+                commit();
+            nativeForm?.Commit();
+        }
+
         void Rebuild() {
             generatedItems = null;
+            commits.Clear();
             rows.Children.Clear();
             editors.Clear();
             foreach(var item in ActualItems().Where(i => i.IsVisible)) {
@@ -268,14 +277,36 @@ namespace DevExpress.XamarinForms.DataForm {
                     combo.ItemsSource = PickerSourceProvider.GetSource(item.FieldName);
                 var editor = item.BuildEditor();
                 var valueProperty = ValueProperty(editor);
-                if(valueProperty != null && DataObject != null && !string.IsNullOrEmpty(item.FieldName))
-                    editor.SetBinding(valueProperty, new Binding(item.FieldName, BindingMode.TwoWay, source: DataObject));
+                var error = new Label() { IsVisible = false };
+                if(valueProperty != null && DataObject != null && !string.IsNullOrEmpty(item.FieldName)) {
+                    // As the native form's editors do: the edited value is committed (validated, then written to the
+                    // data object) or only validated when the commit and validation modes say, and the error text shows.
+                    editor.SetBinding(valueProperty, new Binding(item.FieldName, BindingMode.OneWay, source: DataObject));
+                    void Check(CommitMode? when) {
+                        var property = DataObject.GetType().GetProperty(item.FieldName);
+                        object value;
+                        try {
+                            value = property == null ? null : Convert.ChangeType(editor.GetValue(valueProperty), Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType);
+                        } catch(Exception e) when(e is FormatException || e is InvalidCastException || e is OverflowException) {
+                            return;
+                        }
+                        var result = when == null || CommitMode == when ? Commit(value, item) : ValidationMode == when ? Validate(value, item) : null;
+                        if(result == null)
+                            return;
+                        error.Text = result.ErrorMessage;
+                        error.IsVisible = result.HasError;
+                    }
+                    editor.PropertyChanged += (s, e) => { if(e.PropertyName == valueProperty.PropertyName) Check(CommitMode.PropertyChanged); };
+                    editor.Unfocused += (s, e) => Check(CommitMode.LostFocus);
+                    commits.Add(() => Check(null));
+                }
                 if(editor is View view)
                     view.HorizontalOptions = new LayoutOptions(item.GetEditorAlignment(), false);
                 if(item.FieldName != null)
                     editors[item.FieldName] = editor;
                 rows.Children.Add(new Label() { Text = item.LabelText ?? item.FieldName });
                 rows.Children.Add((View)editor);
+                rows.Children.Add(error);
             }
         }
 
