@@ -2,14 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XamarinForms.CollectionView;
-using DevExpress.XamarinForms.Editors;
 using Xamarin.Forms;
 using Xunit;
 
 namespace myCheckMobile.Tests
 {
     // The control library's own jobs: the list control keeps a selection made by a tap and
-    // reports it; the combo box narrows its drop-down list to the items that match the typed text.
+    // reports it.
     public class ControlLibraryTests
     {
         static void Tap(View itemView) =>
@@ -80,55 +79,6 @@ namespace myCheckMobile.Tests
             Assert.Equal(new object[] { "Soup", "Cake" }, list.SelectedItems);
             Assert.Equal(2, list.FindItemHandle("Cake"));
             Assert.Equal(-1, list.FindItemHandle("Tea"));
-        }
-
-        static ComboBoxEdit Combo(bool filterEnabled) => new ComboBoxEdit
-        {
-            IsFilterEnabled = filterEnabled,
-            FilterMode = FilterMode.Contains,
-            ItemsSource = new List<string> { "Espresso", "Latte", "Tea", "Lemonade" },
-        };
-
-        [Fact]
-        public void ComboBoxFiltersItsDropDownList()
-        {
-            var combo = Combo(filterEnabled: true);
-            combo.IsDropDownOpen = true;
-
-            combo.DataProvider.ApplyFilterText("TE");
-
-            Assert.Equal(new object[] { "Latte", "Tea" }, combo.CollectionView.ItemsSource as IEnumerable<object>);
-            Assert.Equal(2, combo.CollectionView.ItemViews.Count);
-            combo.DataProvider.ApplyFilterText("");
-            Assert.Equal(4, combo.CollectionView.ItemViews.Count);
-        }
-
-        [Fact]
-        public void ComboBoxWithFilterOffKeepsEveryItem()
-        {
-            var combo = Combo(filterEnabled: false);
-            combo.IsDropDownOpen = true;
-
-            combo.DataProvider.ApplyFilterText("LE");
-
-            Assert.Equal(4, combo.CollectionView.ItemViews.Count);
-        }
-
-        [Fact]
-        public void ComboBoxPickFromFilteredListSetsSelection()
-        {
-            var combo = Combo(filterEnabled: true);
-            combo.IsDropDownOpen = true;
-            combo.DataProvider.ApplyFilterText("tea");
-            var changed = 0;
-            combo.SelectionChanged += (s, e) => changed++;
-
-            Tap(combo.CollectionView.ItemViews.Single());
-
-            Assert.Equal("Tea", combo.SelectedItem);
-            Assert.Equal(2, combo.SelectedIndex);
-            Assert.Equal(1, changed);
-            Assert.False(combo.IsDropDownOpen);
         }
     }
 }

@@ -70,8 +70,8 @@ namespace Android.Screen
                     }
                     if (items != null)
                     {
-                        Fire(items, "onFilterTextChanged", new Java.Lang.String(t));
                         DropDown(native, true);
+                        Fire(items, "onFilterTextChanged", new Java.Lang.String(t));
                     }
                 }
                 var text = (items != null ? Fire(owner, "getSelectedItemText") : Value(native, "Text"))?.ToString() ?? "";

@@ -20,10 +20,11 @@ namespace myCheckMobile.Tests.Support
 
         public string Screen { get; private set; }
 
-        public AppSession(string home = null, bool tablet = false)
+        // The program started is the launcher (the app), or another program started the same way (the library's example).
+        public AppSession(string home = null, bool tablet = false, string program = null)
         {
             Home = home ?? Directory.CreateTempSubdirectory("mycheck-home-").FullName;
-            var start = new ProcessStartInfo("dotnet", $"\"{LauncherPath()}\"{(tablet ? " --tablet" : "")}")
+            var start = new ProcessStartInfo("dotnet", $"\"{program ?? BuiltPath("stubs", "Launcher")}\"{(tablet ? " --tablet" : "")}")
             {
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,
@@ -89,13 +90,16 @@ namespace myCheckMobile.Tests.Support
             }
         }
 
-        static string LauncherPath()
+        // The control library's example (examples/Controls), started as Android starts an app.
+        public static AppSession Example() => new AppSession(program: BuiltPath("examples", "Controls"));
+
+        static string BuiltPath(string folder, string project)
         {
             var dir = new DirectoryInfo(AppContext.BaseDirectory);
             while (!File.Exists(Path.Combine(dir.FullName, "myCheckMobile.sln")))
                 dir = dir.Parent;
             var configuration = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar)).Parent.Name;
-            return Path.Combine(dir.FullName, "stubs", "Launcher", "bin", configuration, "net10.0", "Launcher.dll");
+            return Path.Combine(dir.FullName, folder, project, "bin", configuration, "net10.0", project + ".dll");
         }
 
         public void Dispose()
