@@ -12,7 +12,7 @@ namespace myCheckMobile.Tests
         static int After(AppSession app, string text, int lines = 1) => app.Number(text) + lines;
 
         [Fact]
-        public void TextEditTakesTypedTextCompletesAndClearsByItsIcon()
+        public void TextEditTakesTypedTextCompletesAndAnswersItsClearAndStartIcons()
         {
             using var app = AppSession.Example();
             var screen = app.Type("(your name)", "Bob");
@@ -22,6 +22,7 @@ namespace myCheckMobile.Tests
             screen = app.Send($"tap {After(app, "(your name)")}");
             Assert.Contains("native TextEdit: \"\" (your name)", screen);
             Assert.DoesNotContain("name=Bob", screen);
+            Assert.Contains("icon=start", app.Tap("[ start icon ]"));
         }
 
         [Fact]

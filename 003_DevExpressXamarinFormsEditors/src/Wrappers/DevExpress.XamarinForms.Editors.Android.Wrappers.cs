@@ -70,6 +70,16 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
             return false;
         }
     }
+    /// <summary>A plain click (a start or end icon's) runs the action.</summary>
+    class ViewClickListener : Java.Lang.Object, global::Android.Views.View.IOnClickListener {
+        readonly Action action;
+        public ViewClickListener(Action action) {
+            this.action = action;
+        }
+        public void OnClick(global::Android.Views.View v) {
+            action();
+        }
+    }
     /// <summary>
     /// Base wrapper for item-based editors. Besides the base mapping, it builds a custom inner
     /// editor from a template and keeps that editor's binding context in sync.

@@ -16,6 +16,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
         where TEditControl : DevExpress.Xamarin.Android.Editors.EditBase
         where TController : IEditController {
         IconClickedListener clearIconClickedListener;
+        ViewClickListener startIconClickedListener, endIconClickedListener;
 
         public TController Controller { get { return (TController)(object)Element; } }
 
@@ -26,6 +27,8 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
         public override void Setup() {
             base.Setup();
             clearIconClickedListener = new IconClickedListener(() => Controller.SendClearIconClicked());
+            startIconClickedListener = new ViewClickListener(() => Controller.SendStartIconClicked());
+            endIconClickedListener = new ViewClickListener(() => Controller.SendEndIconClicked());
         }
 
         public override void Connect() {
@@ -34,6 +37,8 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
             Controller.IconPropertyChanged += OnIconPropertyChanged;
             Control.SetClearIconClickedListener(clearIconClickedListener);
             Control.EditAction += OnNativeEditAction;
+            Controller.IconClickedHandlerChanged += OnIconClickedHandlerChanged;
+            UpdateIconClickedListeners();
         }
 
         public override void Disconnect() {
@@ -44,6 +49,17 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
             Control?.SetClearIconClickedListener(null);
             if(Control != null)
                 Control.EditAction -= OnNativeEditAction;
+            Controller.IconClickedHandlerChanged -= OnIconClickedHandlerChanged;
+        }
+
+        void OnIconClickedHandlerChanged(object sender, IconClickedEventArgs e) {
+            UpdateIconClickedListeners();
+        }
+
+        /// <summary>A click on the start or end icon reaches the element while it has a handler for it.</summary>
+        void UpdateIconClickedListeners() {
+            Control.SetStartIconClickedListener(Controller.HasStartIconClickedHandler ? startIconClickedListener : null);
+            Control.SetEndIconClickedListener(Controller.HasEndIconClickedHandler ? endIconClickedListener : null);
         }
 
         /// <summary>The keyboard's action key (the one ImeActionOptions sets) completes the edit.</summary>

@@ -94,6 +94,10 @@ namespace Android.Screen
                 var clear = Value(native, "ClearIconVisibility") as int? ?? 2;
                 if (Value(native, "ClearIconClickedListener") is object clearListener && (clear == 1 || clear == 2 && text.Length > 0) && !(Value(native, "ReadOnly") as bool? ?? false))
                     Put("[ × ]", new Target { Element = element, Tap = () => { if (!(Fire(clearListener, "onHandledClick", native) as bool? ?? false)) SetText(""); } });
+                // The start and end icons, while a listener takes their clicks.
+                foreach (var icon in new[] { "Start", "End" })
+                    if (Value(native, icon + "IconClickedListener") is NativeView.IOnClickListener iconListener)
+                        Put("[ " + icon.ToLowerInvariant() + " icon ]", new Target { Element = element, Tap = () => iconListener.OnClick(native as NativeView) });
                 // A numeric editor's up and down icons.
                 if (Value(native, "OnIconClickListener") is object icons)
                 {
