@@ -6,30 +6,22 @@ using Xamarin.Forms;
 
 namespace DevExpress.XamarinForms.Editors {
     /// <summary>
-    /// Date editor over a Forms DatePicker. Date is null until a date is picked (or, with
-    /// SetDateOnShowDialog, until the picker is opened); MinDate/MaxDate bound the choice.
+    /// Date editor; its renderer's native editor shows the date and opens the picker. Date is null
+    /// until a date is picked (or, with SetDateOnShowDialog, until the picker is opened);
+    /// MinDate/MaxDate bound the choice.
     /// </summary>
     public class DateEdit : EditBase, IDateEditController {
         static readonly BindableRegistrar<DateEdit> registrar = BindableRegistrar.New<DateEdit>();
-        public static readonly BindableProperty DateProperty = registrar.Create(e => e.Date).WithDefaultBinding(BindingMode.TwoWay).WhenChanged(e => e.UpdatePicker()).AsProperty();
-        public static readonly BindableProperty MinDateProperty = registrar.Create(e => e.MinDate).WithDefaultValue(new DateTime(1900, 1, 1)).WhenChanged(e => e.UpdatePicker()).AsProperty();
-        public static readonly BindableProperty MaxDateProperty = registrar.Create(e => e.MaxDate).WithDefaultValue(new DateTime(2100, 12, 31)).WhenChanged(e => e.UpdatePicker()).AsProperty();
-        public static readonly BindableProperty DisplayFormatProperty = registrar.Create(e => e.DisplayFormat).WithDefaultValue("d").WhenChanged(e => e.UpdatePicker()).AsProperty();
+        public static readonly BindableProperty DateProperty = registrar.Create(e => e.Date).WithDefaultBinding(BindingMode.TwoWay).WhenChanged(e => e.UpdateIcons()).AsProperty();
+        public static readonly BindableProperty MinDateProperty = registrar.Create(e => e.MinDate).WithDefaultValue(new DateTime(1900, 1, 1)).AsProperty();
+        public static readonly BindableProperty MaxDateProperty = registrar.Create(e => e.MaxDate).WithDefaultValue(new DateTime(2100, 12, 31)).AsProperty();
+        public static readonly BindableProperty DisplayFormatProperty = registrar.Create(e => e.DisplayFormat).WithDefaultValue("d").AsProperty();
         public static readonly BindableProperty IsPickerShownProperty = registrar.Create(e => e.IsPickerShown).WithDefaultBinding(BindingMode.TwoWay).AsProperty();
         public static readonly BindableProperty AutofillContentTypeProperty = registrar.Create(e => e.AutofillContentType).WithDefaultValue(DateAutofillContentType.None).AsProperty();
         public static readonly BindableProperty IsDateIconVisibleProperty = registrar.Create(e => e.IsDateIconVisible).WithDefaultValue(true).AsProperty();
         public static readonly BindableProperty DateIconProperty = registrar.Create(e => e.DateIcon)
             .WhenChanged((DateEdit e, ImageSource o, ImageSource n) => e.OnIconChanged(o, n, e.OnDateIconPropertyChanged)).AsProperty();
         public static readonly BindableProperty DateIconColorProperty = registrar.Create(e => e.DateIconColor).WithDefaultValue(Color.Default).AsProperty();
-
-        readonly DatePicker picker = new DatePicker() { BackgroundColor = Color.Transparent };
-
-        public DateEdit() {
-            picker.DateSelected += (s, e) => Date = e.NewDate;
-            picker.Focused += (s, e) => { if(SetDateOnShowDialog && Date == null) Date = picker.Date; };
-            EditorView = picker;
-            UpdatePicker();
-        }
 
         public DateTime? Date { get => (DateTime?)GetValue(DateProperty); set => SetValue(DateProperty, value); }
         public DateTime MinDate { get => (DateTime)GetValue(MinDateProperty); set => SetValue(MinDateProperty, value); }
@@ -51,15 +43,6 @@ namespace DevExpress.XamarinForms.Editors {
         protected override void ClearValue() { Date = null; }
         protected override EditBaseStyle CreateDefaultThemeStyle() { return new DateEditStyle(this); }
 
-        void UpdatePicker() {
-            picker.MinimumDate = MinDate;
-            picker.MaximumDate = MaxDate;
-            picker.Format = DisplayFormat;
-            if(Date != null)
-                picker.Date = Date.Value;
-            UpdateIcons();
-        }
-
         void OnDateIconPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {
             RaiseIconPropertyChanged(IconType.Date, e.PropertyName);
         }
@@ -67,8 +50,6 @@ namespace DevExpress.XamarinForms.Editors {
         bool IDateEditController.SendDateIconClicked() {
             var args = new HandledEventArgs(false);
             DateIconClicked?.Invoke(this, args);
-            if(!args.Handled)
-                picker.Focus();
             return args.Handled;
         }
         bool IDateEditController.HasDateIconClickedHandler => DateIconClicked != null;

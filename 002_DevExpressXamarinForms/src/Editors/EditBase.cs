@@ -24,8 +24,9 @@ namespace DevExpress.XamarinForms.Editors {
     }
 
     /// <summary>
-    /// Base of the editors, drawn with Forms views: a box (Frame) around a row of start icon,
-    /// label + editor view (given by the subclass through EditorView) and a clear icon. Values set
+    /// Base of the editors, drawn with Forms views: a box (Frame) around a row of label + editor
+    /// view (given by the subclass through EditorView) and a clear icon; the start and end icons
+    /// show only through the renderer's native editor. Values set
     /// on the editor win over the theme; the theme is read through DefaultThemeStyle.
     /// </summary>
     public abstract class EditBase : ContentView, IEditController {
@@ -64,8 +65,6 @@ namespace DevExpress.XamarinForms.Editors {
         readonly Frame box = new Frame() { HasShadow = false };
         readonly Grid row = new Grid() { ColumnSpacing = 4, RowSpacing = 0 };
         readonly Label label = new Label() { FontSize = 12 };
-        readonly Image startIconImage = new Image() { IsVisible = false, VerticalOptions = LayoutOptions.Center };
-        readonly Image endIconImage = new Image() { IsVisible = false, VerticalOptions = LayoutOptions.Center };
         readonly Button clearIconButton = new Button() { Text = "\u00D7", IsVisible = false, BackgroundColor = Color.Transparent, Padding = 0, VerticalOptions = LayoutOptions.Center };
         readonly StackLayout editorColumn = new StackLayout() { Spacing = 0, VerticalOptions = LayoutOptions.Center };
         EditBaseStyle defaultThemeStyle;
@@ -86,12 +85,8 @@ namespace DevExpress.XamarinForms.Editors {
             row.ColumnDefinitions.Add(new ColumnDefinition() { Width = GridLength.Auto });
             row.ColumnDefinitions.Add(new ColumnDefinition() { Width = GridLength.Auto });
             editorColumn.Children.Add(label);
-            row.Children.Add(startIconImage, 0, 0);
             row.Children.Add(editorColumn, 1, 0);
             row.Children.Add(clearIconButton, 2, 0);
-            row.Children.Add(endIconImage, 3, 0);
-            AddTap(startIconImage, () => ((IEditController)this).SendStartIconClicked());
-            AddTap(endIconImage, () => ((IEditController)this).SendEndIconClicked());
             clearIconButton.Clicked += (s, e) => OnClearIconTapped();
             box.Content = row;
             Content = box;
@@ -240,17 +235,13 @@ namespace DevExpress.XamarinForms.Editors {
 
         /// <summary>
         /// A drop-down editor shows its list under the box while IsDropDownOpen is set. Without an
-        /// editor view of its own (a combo box) the box shows the selected item's text, and a tap
-        /// on it opens or closes the list.
+        /// editor view of its own (a combo box) the box shows the selected item's text; the native
+        /// editor opens or closes the list.
         /// </summary>
         void SetUpDropDown() {
             dropDownHost = new ContentView() { IsVisible = false };
             Content = new StackLayout() { Spacing = 0, Children = { box, dropDownHost } };
             EditorView = selectionLabel;
-            AddTap(box, () => {
-                if(EditorView == selectionLabel && IsEnabled && !IsReadOnly)
-                    SetValue(ItemsEditBase.IsDropDownOpenProperty, !((ItemsEditBase)this).IsDropDownOpen);
-            });
         }
 
         void OnItemsEditPropertyChanged(string propertyName) {
@@ -292,12 +283,6 @@ namespace DevExpress.XamarinForms.Editors {
                 e.Result = target.Focus();
             else
                 target.Unfocus();
-        }
-
-        static void AddTap(View view, Action action) {
-            var tap = new TapGestureRecognizer();
-            tap.Tapped += (s, e) => action();
-            view.GestureRecognizers.Add(tap);
         }
 
         bool IsEditorFocused { get { return IsFocused || (InputEntry?.IsFocused ?? false); } }
@@ -345,10 +330,6 @@ namespace DevExpress.XamarinForms.Editors {
         }
 
         internal void UpdateIcons() {
-            startIconImage.Source = StartIcon;
-            startIconImage.IsVisible = StartIcon != null;
-            endIconImage.Source = EndIcon;
-            endIconImage.IsVisible = EndIcon != null;
             clearIconButton.IsVisible = IsClearIconShown;
             clearIconButton.TextColor = DefaultThemeStyle.ActualIconColor;
             if(StartIcon is FontImageSource font && IsSet(StartIconColorProperty))
