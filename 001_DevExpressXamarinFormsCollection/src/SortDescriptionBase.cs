@@ -35,6 +35,10 @@ namespace DevExpress.XamarinForms.CollectionView {
         protected virtual object Format(object value) {
             return value;
         }
+        /// <summary>The value as the list shows it (a group header's caption).</summary>
+        internal object FormatValue(object value) {
+            return Format(value);
+        }
     }
 }
 namespace DevExpress.XamarinForms.CollectionView.Internal {

@@ -2,7 +2,8 @@
 // page, else the top modal page, else the flyout's detail or the navigation's current page), its title and toolbar,
 // then each visible element that shows text or takes input, numbered where it can be used, and the dialogs on top.
 // A tabbed page lists its tabs below it, each can be tapped. Commands come one a line: tap N, type N TEXT, pick N I,
-// toggle N, swipe N left|right|down, choose I, back, menu, push JSON (a push notification's payload), wait MS, quit.
+// toggle N, swipe N left|right|down, drag N M, choose I, back, menu, push JSON (a push notification's payload), wait MS,
+// quit.
 // After each command the main loop runs until the app is idle.
 using System;
 using System.Collections.Generic;
@@ -199,6 +200,23 @@ namespace Android.Screen
                     int index = parts.Length > 2 && int.TryParse(parts[2], out var i) ? i : -1;
                     if (target.Pick != null)
                         act = () => target.Pick(index - 1);
+                    break;
+                case "drag":
+                    // As Android's drag and drop: N's drag recognizers start, M's drop recognizers take what they give.
+                    var onto = Number(2) >= 1 && Number(2) <= targets.Count ? targets[Number(2) - 1].Element as View : null;
+                    var drags = (target.Element as View)?.GestureRecognizers.OfType<DragGestureRecognizer>().Where(d => d.CanDrag).ToList();
+                    var drops = onto?.GestureRecognizers.OfType<DropGestureRecognizer>().Where(d => d.AllowDrop).ToList();
+                    if (drags?.Count > 0 && drops?.Count > 0)
+                        act = () => drags.ForEach(drag =>
+                        {
+                            var start = drag.SendDragStarting(target.Element);
+                            var over = new DragEventArgs(start.Data);
+                            if (!start.Cancel)
+                                drops.ForEach(drop => drop.SendDragOver(over));
+                            if (!start.Cancel && over.AcceptedOperation != DataPackageOperation.None)
+                                drops.ForEach(drop => _ = drop.SendDrop(new DropEventArgs(start.Data.View)));
+                            drag.SendDropCompleted(new DropCompletedEventArgs());
+                        });
                     break;
                 case "swipe":
                     var direction = parts.ElementAtOrDefault(2) switch { "left" => SwipeDirection.Left, "right" => SwipeDirection.Right, "down" => SwipeDirection.Down, _ => (SwipeDirection?)null };
