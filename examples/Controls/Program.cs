@@ -7,11 +7,13 @@ using System.Linq;
 using Android.App;
 using Android.OS;
 using Android.Screen;
+using DevExpress.XamarinForms.CollectionView;
 using DevExpress.XamarinForms.DataForm;
 using DevExpress.XamarinForms.Editors;
 using DevExpress.XamarinForms.Popup;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+using SwipeItem = DevExpress.XamarinForms.CollectionView.SwipeItem;
 
 static class Program
 {
@@ -39,6 +41,13 @@ public class Booking
     public string Guest { get; set; } = "Ann";
     public int Covers { get; set; } = 2;
     public bool Terrace { get; set; }
+}
+
+// A dish of the menu list.
+public class Dish
+{
+    public string Name { get; set; }
+    public override string ToString() => Name;
 }
 
 public class ControlsApp : Xamarin.Forms.Application
@@ -149,6 +158,21 @@ public class ControlsApp : Xamarin.Forms.Application
         save.Clicked += (s, e) => Show("booking", (form.Validate() ? "saved " : "invalid ") + booking.Guest + " x" + booking.Covers + (booking.Terrace ? " terrace" : ""));
         page.Children.Add(form);
         page.Children.Add(save);
+
+        // The menu: dishes grouped by their first letter (a header's tap collapses or expands its group); a dish swiped
+        // right shows Star, swiped left is removed at once (a full swipe), and dragged onto another takes its place.
+        var menuDishes = new ObservableCollection<Dish>(new[] { "Pizza", "Ravioli", "Pasta", "Tiramisu", "Risotto" }.Select(n => new Dish { Name = n }));
+        var menu = new DXCollectionView { ItemsSource = menuDishes, DisplayMember = nameof(Dish.Name), GroupDescription = new GroupDescription { FieldName = nameof(Dish.Name) }, FullSwipeMode = FullSwipeMode.End, AllowDragDropItems = true };
+        var star = new SwipeItem { Caption = "Star" };
+        star.Tap += (s, e) => Show("star", e.Item);
+        var remove = new SwipeItem { Caption = "Remove" };
+        remove.Tap += (s, e) => menuDishes.Remove((Dish)e.Item);
+        menu.StartSwipeItems.Add(star);
+        menu.EndSwipeItems.Add(remove);
+        menu.Tap += (s, e) => Show("dish", e.Item);
+        menu.DragItem += (s, e) => e.Allow = ((Dish)e.DragItem).Name != "Tiramisu";
+        menuDishes.CollectionChanged += (s, e) => Show("menu", string.Join("/", menuDishes));
+        page.Children.Add(menu);
 
         page.Children.Add(status);
         MainPage = new ContentPage { Title = "Controls", Content = new ScrollView { Content = page } };
