@@ -9,7 +9,8 @@ using Xunit;
 
 namespace myCheckMobile.Tests.Support
 {
-    // Starts the app as the launcher does (its own process, a fresh HOME) and drives it through the text screen.
+    // Starts the app as the launcher does (its own process, a fresh HOME) and drives it through the text screen; given
+    // another program's project folder (examples/Controls), starts that one instead.
     public sealed class AppSession : IDisposable
     {
         readonly Process process;
@@ -20,10 +21,10 @@ namespace myCheckMobile.Tests.Support
 
         public string Screen { get; private set; }
 
-        public AppSession(string home = null, bool tablet = false)
+        public AppSession(string home = null, bool tablet = false, string program = "stubs/Launcher")
         {
             Home = home ?? Directory.CreateTempSubdirectory("mycheck-home-").FullName;
-            var start = new ProcessStartInfo("dotnet", $"\"{LauncherPath()}\"{(tablet ? " --tablet" : "")}")
+            var start = new ProcessStartInfo("dotnet", $"\"{LauncherPath(program)}\"{(tablet ? " --tablet" : "")}")
             {
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,
@@ -89,13 +90,13 @@ namespace myCheckMobile.Tests.Support
             }
         }
 
-        static string LauncherPath()
+        static string LauncherPath(string program)
         {
             var dir = new DirectoryInfo(AppContext.BaseDirectory);
             while (!File.Exists(Path.Combine(dir.FullName, "myCheckMobile.sln")))
                 dir = dir.Parent;
             var configuration = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar)).Parent.Name;
-            return Path.Combine(dir.FullName, "stubs", "Launcher", "bin", configuration, "net10.0", "Launcher.dll");
+            return Path.Combine(dir.FullName, program, "bin", configuration, "net10.0", Path.GetFileName(program) + ".dll");
         }
 
         public void Dispose()
