@@ -9,7 +9,8 @@ using Xunit;
 
 namespace myCheckMobile.Tests.Support
 {
-    // Starts the app as the launcher does (its own process, a fresh HOME) and drives it through the text screen.
+    // Starts the app as the launcher does (its own process, a fresh HOME) and drives it through the text screen; given
+    // another program's project folder (examples/Controls), starts that one instead.
     public sealed class AppSession : IDisposable
     {
         readonly Process process;
