@@ -158,6 +158,7 @@ namespace myCheckMobile.Tests
             using var app = OrderScreen.OpenTable();
             app.TapAt("Menus");
             app.TapAt("Lunch menu");
+            app.TypeAt("entry: \"1\"", "2");
             Assert.Contains("Main", app.Last());
             Assert.Contains("Dessert", app.Last());
             foreach (var option in new[] { "Tiramisu", "Cola", "Cheeseburger" })
@@ -171,6 +172,8 @@ namespace myCheckMobile.Tests
             app.TapAt("Order");
             foreach (var line in new[] { "- Lunch menu", "- Cheeseburger", "- Cola", "- Tiramisu" })
                 Assert.Contains(line, app.Last());
+            // With prices set per option, the options make the total: 2 x (8.50 + 2.00 + 1.50).
+            Assert.Equal("24.00", app.Total());
         }
     }
 

@@ -1097,11 +1097,11 @@ namespace brimelio.myCheckMobile.ViewModels
             if (currentBill.BillDiscount != null && currentBill.BillDiscount.DiscountAmountWithVAT != decimal.Zero)
                 total += currentBill.BillDiscount.DiscountAmountWithVAT;
 
-            // Toppings are left out above and added back through the group of each counted parent,
-            // so they count only when their parent counts.
+            // Toppings and package options are left out above and added back through the group of
+            // each counted parent, so they count only when their parent counts.
             foreach (var item in calculateItems)
             {
-                var toppingItems = orderProductListVisual.Where(x => x.LinkedProductGroup.HasValue && x.LinkedProductGroup == item.LinkedProductGroup && (x.IsLinkedProductChild ?? true) && x.ItemType == OrderItemVisualModel.ItemTypeEnum.Topping).ToList();
+                var toppingItems = orderProductListVisual.Where(x => x.LinkedProductGroup.HasValue && x.LinkedProductGroup == item.LinkedProductGroup && (x.IsLinkedProductChild ?? true) && x.HasValueForTotal).ToList();
 
                 if (toppingItems.Count > decimal.Zero)
                     total += toppingItems.Sum(x => x.CalculatedAmount);
