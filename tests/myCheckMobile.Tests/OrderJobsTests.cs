@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
 using myCheckMobile.Tests.Support;
 using Xunit;
 
@@ -284,11 +288,14 @@ namespace myCheckMobile.Tests
         {
             using var app = OrderScreen.OpenTable();
             OrderJobs.OrderCola(app);
+            app.TapAt("Still water");
+            app.Choose("OK");
             app.TapAt("Order");
             app.Row("Cola", RowPart.Switch);
             app.TapAt("Actions");
             app.Choose("Hold");
             app.TapAt("Save");
+            Assert.Equal(new[] { "Cola" }, HeldInTheSavedBills(app));
 
             app.Send("tap 2");
             app.TapAt("Receipt");
@@ -297,6 +304,11 @@ namespace myCheckMobile.Tests
             app.Send("back");
             Assert.Contains("The bill has unsaved changes.", app.Last());
         }
+
+        // The products of the lines the demo keeps held in its saved bills.
+        static IEnumerable<string> HeldInTheSavedBills(AppSession app) =>
+            JsonNode.Parse(File.ReadAllText(Path.Combine(app.Home, "Documents", "RestaurantTransactionBills.json")))["Response"]["Bills"].AsArray()
+                .SelectMany(bill => bill["Orders"].AsArray()).Where(order => (bool)order["IsHold"]).Select(order => (string)order["ProductName"]);
 
         [Fact] // J20
         public void ToppingsOfANewItemChangeAndCanBeCopied()

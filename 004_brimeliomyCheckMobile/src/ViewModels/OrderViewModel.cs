@@ -2045,7 +2045,7 @@ namespace brimelio.myCheckMobile.ViewModels
             if (order == null)
                 return;
             order.IsHold = isHold;
-            foreach(var childOrder in orderProductList.Where(x => x.LinkedProductGroup == order.LinkedProductGroup && x.PublicKey != order.PublicKey).ToList())
+            foreach(var childOrder in orderProductList.Where(x => x.LinkedProductGroup.HasValue && x.LinkedProductGroup == order.LinkedProductGroup && x.PublicKey != order.PublicKey).ToList())
             {
                 childOrder.IsHold = isHold;
             }
