@@ -303,6 +303,13 @@ namespace myCheckMobile.Tests
             app.Choose("Send held");
             app.Send("back");
             Assert.Contains("The bill has unsaved changes.", app.Last());
+            app.Choose("Cancel");
+            app.TapAt("Save");
+            Assert.Empty(HeldInTheSavedBills(app));
+            app.Send("tap 2");
+            app.TapAt("Receipt");
+            app.TapAt("Actions");
+            Assert.Contains(") Hold\n", app.Last().Replace("\r", ""));
         }
 
         // The products of the lines the demo keeps held in its saved bills.

@@ -276,9 +276,16 @@ namespace brimelio.myCheckMobile.DemoData
                 else
                 {
                     // New items are stored as the same objects the caller passed in; held items are
-                    // stored as not yet printed for the kitchen (-1), as the server keeps them.
+                    // stored as not yet printed for the kitchen (-1), as the server keeps them, until
+                    // a held reversal (OrderTypeId 4) of the product sends them.
                     order.IsNew = false;
-                    if (order.IsHold)
+                    if (order.OrderTypeId == 4)
+                        foreach (var held in existingOrderItems.Append(order).Where(x => x.IsHold && x.ProductId == order.ProductId && x.LinkedProductGroup == order.LinkedProductGroup))
+                        {
+                            held.IsHold = false;
+                            held.PrintingStatusTypeId = order.PrintingStatusTypeId;
+                        }
+                    else if (order.IsHold)
                         order.PrintingStatusTypeId = -1;
                     existingOrderItems.Add(order);
                 }

@@ -1906,6 +1906,7 @@ namespace brimelio.myCheckMobile.ViewModels
                 order.IsNew = true;
                 order.IsHidden = true;
                 order.PrintingStatusTypeId = 0;
+                order.IsHold = false;
 
                 orderProductList.Add(order);
 
@@ -1967,6 +1968,7 @@ namespace brimelio.myCheckMobile.ViewModels
                 package.LinkedProductGroup = originalOrder.LinkedProductGroup ?? null;
                 package.IsLinkedProductChild = originalOrder.LinkedProductGroup != null ? true : null;
                 package.PrintingStatusTypeId = 0;
+                package.IsHold = false;
 
                 orderProductList.Add(package);
 
@@ -2030,6 +2032,7 @@ namespace brimelio.myCheckMobile.ViewModels
                 newTopping.LinkedProductGroup = originalOrder.LinkedProductGroup ?? null;
                 newTopping.IsLinkedProductChild = originalOrder.LinkedProductGroup != null ? true : null;
                 newTopping.PrintingStatusTypeId = 0;
+                newTopping.IsHold = false;
 
                 orderProductList.Add(newTopping);
             }
