@@ -343,6 +343,13 @@ namespace myCheckMobile.Tests
             Assert.Contains("- Ham | 0", app.Last());
             app.TapAt("Paste");
             Assert.Contains("- Ham | 1", app.Last());
+
+            // "+" on the new pizza takes its topping along, and the catalogue counts the new pizzas.
+            app.TapAt("Save");
+            app.Row("Margherita", RowPart.Plus);
+            Assert.Equal("20.00", app.Total());
+            app.TapAt("Menu");
+            Assert.Matches(@"Margherita\s+2\s", app.Last());
         }
 
         [Fact] // J21

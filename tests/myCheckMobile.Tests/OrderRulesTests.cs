@@ -48,5 +48,23 @@ namespace myCheckMobile.Tests
             Assert.Contains("The bill has unsaved changes.", app.Last());
             Assert.DoesNotContain("== Payment", app.Last());
         }
+
+        [Fact]
+        public void PlusOnASentItemCopiesItsToppingsAndTheCopyTakesThemAlong()
+        {
+            using var app = OrderScreen.OpenTable();
+            app.TapAt("Food");
+            app.TapAt("Pizza");
+            app.TapAt("Margherita");
+            app.Send($"tap {app.At("- Ham | 0") + 2}");
+            app.TapAt("[ Add ]");
+            app.TapAt("Save");
+            app.Send("tap 2");
+            app.TapAt("Receipt");
+            app.Send($"tap {app.At("- Ham") - 2}");
+            app.TapAt("Order");
+            app.Row("Margherita", RowPart.Plus);
+            Assert.Equal("20.00", app.Total());
+        }
     }
 }

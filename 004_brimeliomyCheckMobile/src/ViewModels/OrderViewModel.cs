@@ -1274,6 +1274,7 @@ namespace brimelio.myCheckMobile.ViewModels
             // A new, unsent item is increased in place; a sent item is repeated as a new unsent
             // copy with its children.
             if (orderV.IsNew && order != null) {
+                LoadOrderItems();
                 foreach (var orderToppingOrLinkedProduct in orderProductList.Where(x => x.ParentPublicKey == order.PublicKey).ToList()) {
                     // Each topping or linked child grows in proportion to its parent before the
                     // parent's quantity changes, because the ratio uses the old parent quantity.
@@ -1315,6 +1316,7 @@ namespace brimelio.myCheckMobile.ViewModels
                     childOrder.Quantity = quantity * (order.Quantity != 0 ? curOrder.Quantity / order.Quantity : 0);
                     childOrder.OrderIndex = orderIndex;
                     childOrder.PublicKey = Guid.NewGuid();
+                    childOrder.ParentPublicKey = newOrder.PublicKey;
                     childOrder.OrderDate = orderDate;
                     childOrder.IsNew = true;
                     childOrder.IsLocked = false;
@@ -1326,6 +1328,7 @@ namespace brimelio.myCheckMobile.ViewModels
             }
 
             VisualOrderItems();
+            ManageNewProductCount();
             SelectLastOrder?.Invoke();
         }
 
