@@ -208,6 +208,8 @@ namespace myCheckMobile.Tests
             app.Send(Table1);
             Assert.Contains("Guests", app.Type("(Number of guests)", "x"));
             Assert.Contains("Table 1", app.Type("(Number of guests)", "3"));
+            // Back on the tables, table 1's tile shows its 3 guests.
+            Assert.Contains("- 3 | 1 |", app.Send("back"));
         }
 
         // A reserved table asks how to open it: cancel stays, over the reservation it is a free table (guest count),

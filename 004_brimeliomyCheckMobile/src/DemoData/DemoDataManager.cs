@@ -241,6 +241,7 @@ namespace brimelio.myCheckMobile.DemoData
                     BillPaymentStatusTypeID = Shared.Helpers.Enums.BillPaymentStatusType.NoPay,
                     UserBillCount = 1,
                     FirstBillIndex = billIndex,
+                    PaxNo = paxNo,
                 };
                 this.AreaTablesState.Add(stateToAdd);
                 this.SaveAreaTablesState();
