@@ -33,6 +33,8 @@ namespace myCheckMobile.Tests
         public void WrongPinStaysOnTheLoginWithTheMessage()
         {
             using var app = LoginScreen();
+            // An empty PIN completed with the keyboard leaves the login usable.
+            app.Send($"type {app.Number("(PIN)")}");
             var screen = app.Type("(PIN)", "1111");
             Assert.Contains("Invalid PIN", screen);
             Assert.Contains("(PIN)", screen);

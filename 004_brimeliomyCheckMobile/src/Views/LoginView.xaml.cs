@@ -82,7 +82,7 @@ namespace brimelio.myCheckMobile.Views
             if (entry is null)
                 return;
 
-            if (ViewModel != null)
+            if (ViewModel != null && !string.IsNullOrEmpty(entry.Text))
             {
                 entry.Unfocus();
                 // Disables the page so a second PIN cannot be submitted while the login runs.

@@ -176,8 +176,11 @@ namespace Android.Screen
             if (number < 1 || number > targets.Count)
                 return parts[0] + ": no element " + parts.ElementAtOrDefault(1);
             var target = targets[number - 1];
-            if (target.Element != null && !target.Element.IsEnabled)
-                return number + " is disabled";
+            // As on Android, a disabled element takes no touch for itself or for its children; a
+            // disabled swipe view stops only its swipe, as its renderer hands touches to its content.
+            for (Element element = target.Element; element != null; element = element.Parent)
+                if (element is VisualElement visual && !visual.IsEnabled && (element == target.Element || !(element is SwipeView)))
+                    return number + " is disabled";
             Action act = null;
             switch (parts[0])
             {
