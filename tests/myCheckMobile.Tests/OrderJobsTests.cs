@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
 using myCheckMobile.Tests.Support;
 using Xunit;
 
@@ -158,6 +162,7 @@ namespace myCheckMobile.Tests
             using var app = OrderScreen.OpenTable();
             app.TapAt("Menus");
             app.TapAt("Lunch menu");
+            app.TypeAt("entry: \"1\"", "2");
             Assert.Contains("Main", app.Last());
             Assert.Contains("Dessert", app.Last());
             foreach (var option in new[] { "Tiramisu", "Cola", "Cheeseburger" })
@@ -171,6 +176,8 @@ namespace myCheckMobile.Tests
             app.TapAt("Order");
             foreach (var line in new[] { "- Lunch menu", "- Cheeseburger", "- Cola", "- Tiramisu" })
                 Assert.Contains(line, app.Last());
+            // With prices set per option, the options make the total: 2 x (8.50 + 2.00 + 1.50).
+            Assert.Equal("24.00", app.Total());
         }
     }
 
@@ -281,11 +288,14 @@ namespace myCheckMobile.Tests
         {
             using var app = OrderScreen.OpenTable();
             OrderJobs.OrderCola(app);
+            app.TapAt("Still water");
+            app.Choose("OK");
             app.TapAt("Order");
             app.Row("Cola", RowPart.Switch);
             app.TapAt("Actions");
             app.Choose("Hold");
             app.TapAt("Save");
+            Assert.Equal(new[] { "Cola" }, HeldInTheSavedBills(app));
 
             app.Send("tap 2");
             app.TapAt("Receipt");
@@ -293,7 +303,19 @@ namespace myCheckMobile.Tests
             app.Choose("Send held");
             app.Send("back");
             Assert.Contains("The bill has unsaved changes.", app.Last());
+            app.Choose("Cancel");
+            app.TapAt("Save");
+            Assert.Empty(HeldInTheSavedBills(app));
+            app.Send("tap 2");
+            app.TapAt("Receipt");
+            app.TapAt("Actions");
+            Assert.Contains(") Hold\n", app.Last().Replace("\r", ""));
         }
+
+        // The products of the lines the demo keeps held in its saved bills.
+        static IEnumerable<string> HeldInTheSavedBills(AppSession app) =>
+            JsonNode.Parse(File.ReadAllText(Path.Combine(app.Home, "Documents", "RestaurantTransactionBills.json")))["Response"]["Bills"].AsArray()
+                .SelectMany(bill => bill["Orders"].AsArray()).Where(order => (bool)order["IsHold"]).Select(order => (string)order["ProductName"]);
 
         [Fact] // J20
         public void ToppingsOfANewItemChangeAndCanBeCopied()
@@ -321,6 +343,13 @@ namespace myCheckMobile.Tests
             Assert.Contains("- Ham | 0", app.Last());
             app.TapAt("Paste");
             Assert.Contains("- Ham | 1", app.Last());
+
+            // "+" on the new pizza takes its topping along, and the catalogue counts the new pizzas.
+            app.TapAt("Save");
+            app.Row("Margherita", RowPart.Plus);
+            Assert.Equal("20.00", app.Total());
+            app.TapAt("Menu");
+            Assert.Matches(@"Margherita\s+2\s", app.Last());
         }
 
         [Fact] // J21

@@ -1097,11 +1097,11 @@ namespace brimelio.myCheckMobile.ViewModels
             if (currentBill.BillDiscount != null && currentBill.BillDiscount.DiscountAmountWithVAT != decimal.Zero)
                 total += currentBill.BillDiscount.DiscountAmountWithVAT;
 
-            // Toppings are left out above and added back through the group of each counted parent,
-            // so they count only when their parent counts.
+            // Toppings and package options are left out above and added back through the group of
+            // each counted parent, so they count only when their parent counts.
             foreach (var item in calculateItems)
             {
-                var toppingItems = orderProductListVisual.Where(x => x.LinkedProductGroup.HasValue && x.LinkedProductGroup == item.LinkedProductGroup && (x.IsLinkedProductChild ?? true) && x.ItemType == OrderItemVisualModel.ItemTypeEnum.Topping).ToList();
+                var toppingItems = orderProductListVisual.Where(x => x.LinkedProductGroup.HasValue && x.LinkedProductGroup == item.LinkedProductGroup && (x.IsLinkedProductChild ?? true) && x.HasValueForTotal).ToList();
 
                 if (toppingItems.Count > decimal.Zero)
                     total += toppingItems.Sum(x => x.CalculatedAmount);
@@ -1274,6 +1274,7 @@ namespace brimelio.myCheckMobile.ViewModels
             // A new, unsent item is increased in place; a sent item is repeated as a new unsent
             // copy with its children.
             if (orderV.IsNew && order != null) {
+                LoadOrderItems();
                 foreach (var orderToppingOrLinkedProduct in orderProductList.Where(x => x.ParentPublicKey == order.PublicKey).ToList()) {
                     // Each topping or linked child grows in proportion to its parent before the
                     // parent's quantity changes, because the ratio uses the old parent quantity.
@@ -1315,6 +1316,7 @@ namespace brimelio.myCheckMobile.ViewModels
                     childOrder.Quantity = quantity * (order.Quantity != 0 ? curOrder.Quantity / order.Quantity : 0);
                     childOrder.OrderIndex = orderIndex;
                     childOrder.PublicKey = Guid.NewGuid();
+                    childOrder.ParentPublicKey = newOrder.PublicKey;
                     childOrder.OrderDate = orderDate;
                     childOrder.IsNew = true;
                     childOrder.IsLocked = false;
@@ -1326,6 +1328,7 @@ namespace brimelio.myCheckMobile.ViewModels
             }
 
             VisualOrderItems();
+            ManageNewProductCount();
             SelectLastOrder?.Invoke();
         }
 
@@ -1906,6 +1909,7 @@ namespace brimelio.myCheckMobile.ViewModels
                 order.IsNew = true;
                 order.IsHidden = true;
                 order.PrintingStatusTypeId = 0;
+                order.IsHold = false;
 
                 orderProductList.Add(order);
 
@@ -1967,6 +1971,7 @@ namespace brimelio.myCheckMobile.ViewModels
                 package.LinkedProductGroup = originalOrder.LinkedProductGroup ?? null;
                 package.IsLinkedProductChild = originalOrder.LinkedProductGroup != null ? true : null;
                 package.PrintingStatusTypeId = 0;
+                package.IsHold = false;
 
                 orderProductList.Add(package);
 
@@ -2030,6 +2035,7 @@ namespace brimelio.myCheckMobile.ViewModels
                 newTopping.LinkedProductGroup = originalOrder.LinkedProductGroup ?? null;
                 newTopping.IsLinkedProductChild = originalOrder.LinkedProductGroup != null ? true : null;
                 newTopping.PrintingStatusTypeId = 0;
+                newTopping.IsHold = false;
 
                 orderProductList.Add(newTopping);
             }
@@ -2045,7 +2051,7 @@ namespace brimelio.myCheckMobile.ViewModels
             if (order == null)
                 return;
             order.IsHold = isHold;
-            foreach(var childOrder in orderProductList.Where(x => x.LinkedProductGroup == order.LinkedProductGroup && x.PublicKey != order.PublicKey).ToList())
+            foreach(var childOrder in orderProductList.Where(x => x.LinkedProductGroup.HasValue && x.LinkedProductGroup == order.LinkedProductGroup && x.PublicKey != order.PublicKey).ToList())
             {
                 childOrder.IsHold = isHold;
             }
