@@ -284,6 +284,11 @@ namespace brimelio.myCheckMobile.ViewModels
 
         private BillDto[] bills;
         private BillDto currentBill;
+
+        /// <summary>
+        /// The bill picked from the table's open bills, when the screen is reopened on it.
+        /// </summary>
+        internal BillDto ChosenBill { get; set; }
         private readonly BaseView parent;
 
         private bool isSaved;
@@ -681,8 +686,11 @@ namespace brimelio.myCheckMobile.ViewModels
             else if (bills.Length > 1)
             {      
                 // With several open bills the user has to pick one, so the order list is not
-                // loaded here.
-                GetBillFromSelection(bills);                        
+                // loaded here; a screen reopened on the picked bill loads that one.
+                if (ChosenBill != null)
+                    await LoadSelectedBill(ChosenBill);
+                else
+                    GetBillFromSelection(bills);
             }
 
             // The title is set on every path that gets this far, including the several-bills path.
@@ -2521,7 +2529,6 @@ namespace brimelio.myCheckMobile.ViewModels
                 if (disposedValue)
                     return;
 
-                await ExtensionMethods.PopModalAsyncSafe(App.Navigation);
                 await Static.BeginInvokeOnMainThreadAsync<Task>(UpdateBillView);
             }
             catch (Exception ex)

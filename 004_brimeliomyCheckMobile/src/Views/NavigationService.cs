@@ -87,7 +87,8 @@ namespace brimelio.myCheckMobile.Views
                 OrderView contentView = new OrderView(table, area, baseView);
                 baseView.SetContent(contentView, ContentType.Order, false, BaseView.ToolbarType.ProductSave, () =>
                 {
-                    Helpers.Static.BeginInvokeOnMainThreadSafeAsync(() => contentView.viewModel.LoadSelectedBill(bill));
+                    contentView.viewModel.ChosenBill = bill;
+                    Helpers.Static.BeginInvokeOnMainThreadSafeAsync(contentView.viewModel.LoadDataWithNotification);
                 });
             }, true, null);
         }
