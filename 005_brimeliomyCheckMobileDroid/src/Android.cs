@@ -73,12 +73,13 @@ namespace brimelio.myCheckMobile.Droid
             Forms.Init(this, bundle);
             FormsMaterial.Init(this, bundle);
             InitThirdParty(bundle);
-            // Picks up the file that LogUnhandledException left in a previous run of the process.
-            DisplayCrashReport();
             ApplicationManager.MainContext = Android.App.Application.Context;
             PrimaryActivity = this;
             HttpConnector.HttpClientHandler = new CustomAndroidClientHandler();
             LoadApplication(new App());
+            // Picks up the file that LogUnhandledException left in a previous run of the process; it is sent
+            // through the app's data service, which App registers.
+            DisplayCrashReport();
         }
 
         void InitMetrics()
