@@ -251,7 +251,7 @@ namespace Server
             bill.Dto.CRC2 = Total(bill.Dto);
             if (closeSession)
                 CloseSession(sent.AuditBillSessionKey);
-            Console.WriteLine($"bill {bill.Dto.BillIndex} saved: {sent.Orders?.Length ?? 0} lines, total {bill.Dto.CRC2}");
+            Console.WriteLine($"bill {bill.Dto.BillIndex} saved: {sent.Orders?.Length ?? 0} lines, total {bill.Dto.CRC2:0.00}");
             return new JObject { ["code"] = 0, ["crC1"] = bill.Dto.CRC1, ["crC2"] = bill.Dto.CRC2 };
         }
 
@@ -263,7 +263,7 @@ namespace Server
             if (crc1 != bill.Dto.CRC1)
                 throw new Refusal(RequestResponseCodeType.ValidationConflicts, "Another operator changed this bill.");
             bill.Payment = BillPaymentStatusType.Proforma;
-            Console.WriteLine($"proforma of bill {bill.Dto.BillIndex}, total {Total(bill.Dto)}");
+            Console.WriteLine($"proforma of bill {bill.Dto.BillIndex}, total {Total(bill.Dto):0.00}");
             return true;
         }
 
@@ -283,7 +283,7 @@ namespace Server
             paid.Add(bill.Dto);
             CloseSession(sent.AuditBillSessionKey);
             var method = sent.BillPaymentCardDetails?.Length > 0 ? "card" : "cash";
-            Console.WriteLine($"bill {bill.Dto.BillIndex} paid by {method}: {amount}, table {bill.Dto.TableNo} free");
+            Console.WriteLine($"bill {bill.Dto.BillIndex} paid by {method}: {amount:0.00}, table {bill.Dto.TableNo} free");
             return true;
         }
 
