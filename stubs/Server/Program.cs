@@ -61,18 +61,18 @@ void Route(string method, string path, Func<Call, object> handler, bool byDevice
     app.MapMethods("/api/" + path, new[] { method }, async (HttpContext context) =>
     {
         var call = new Call { Query = context.Request.Query, Body = await new StreamReader(context.Request.Body).ReadToEndAsync() };
-        var reply = new RequestResponse<object> { KnownVersion = "17.10.4" };
+        object reply;
         lock (store)
             try
             {
                 if (byDevice)
                     call.Device = store.DeviceOf(call["tokenKey"]);
-                reply.Response = handler(call);
+                reply = new RequestResponse<object> { KnownVersion = "17.10.4", Response = handler(call) };
             }
             catch (Refusal refusal)
             {
-                reply.ResponseCode = refusal.Code;
-                reply.InternalErrorMessage = refusal.Message;
+                // No Response: the app reads the envelope with the route's type, which may be a value type.
+                reply = new { ResponseCode = refusal.Code, KnownVersion = "17.10.4", InternalErrorMessage = refusal.Message };
             }
         return Results.Content(JsonConvert.SerializeObject(reply), "application/json");
     });

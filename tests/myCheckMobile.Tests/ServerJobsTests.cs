@@ -50,6 +50,18 @@ namespace myCheckMobile.Tests
         }
 
         [Fact]
+        public void ACodeWithAnotherBusinessDayIsRefused()
+        {
+            using var server = new ServerSession();
+            using var app = Demo.LoginScreen();
+            app.Tap("Settings");
+            app.Tap("Connection settings");
+            var code = Regex.Replace(server.Code, "\"BusinessDayKey\":\"[^\"]+\"", "\"BusinessDayKey\":\"0b7c3b4e-5f2a-4c1d-9e8f-1a2b3c4d5e6f\"");
+            Assert.Contains("The business day is not valid.", app.Type("(Scanned code)", code));
+            Assert.DoesNotContain("check-in: ", server.Log);
+        }
+
+        [Fact]
         public void CheckInRegistersTheDevicesPushIdWithTheServer()
         {
             using var server = new ServerSession();
