@@ -283,7 +283,8 @@ namespace Server
             paid.Add(bill.Dto);
             CloseSession(sent.AuditBillSessionKey);
             var method = sent.BillPaymentCardDetails?.Length > 0 ? "card" : "cash";
-            Console.WriteLine($"bill {bill.Dto.BillIndex} paid by {method}: {amount:0.00}, table {bill.Dto.TableNo} free");
+            var table = open.Any(x => x.Dto.AreaKey == bill.Dto.AreaKey && x.Dto.TableNo == bill.Dto.TableNo) ? "has other bills" : "free";
+            Console.WriteLine($"bill {bill.Dto.BillIndex} paid by {method}: {amount:0.00}, table {bill.Dto.TableNo} {table}");
             return true;
         }
 

@@ -167,6 +167,8 @@ namespace myCheckMobile.Tests
             using var server = new ServerSession();
             using var app = CheckedIn(server);
             Assert.Contains("Invalid PIN", app.Type("(PIN)", "1111"));
+            // The login takes touches again 100 ms after its message.
+            app.Send("wait 300");
             Assert.Contains("== Main hall", app.Type("(PIN)", "9876"));
             Assert.Contains("Guests", app.Send("tap 6"));
             Assert.Contains("Table 1", app.TapAt("OK"));
