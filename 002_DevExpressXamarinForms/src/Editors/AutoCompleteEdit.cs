@@ -33,20 +33,6 @@ namespace DevExpress.XamarinForms.Editors {
         public static readonly BindableProperty SelectionStartProperty = registrar.Create(e => e.SelectionStart).WithDefaultBinding(BindingMode.TwoWay).AsProperty();
         public static readonly BindableProperty SelectionLengthProperty = registrar.Create(e => e.SelectionLength).WithDefaultBinding(BindingMode.TwoWay).AsProperty();
 
-        readonly Entry entry = new Entry() { BackgroundColor = Color.Transparent };
-        AutoCompleteEditTextChangeReason nextReason = AutoCompleteEditTextChangeReason.UserInput;
-
-        public AutoCompleteEdit() {
-            entry.SetBinding(Entry.TextProperty, new Binding(nameof(Text), BindingMode.TwoWay, source: this));
-            entry.TextChanged += (s, e) => {
-                var reason = nextReason;
-                nextReason = AutoCompleteEditTextChangeReason.UserInput;
-                ((IAutoCompleteEditController)this).SendTextChanged(reason);
-            };
-            entry.Completed += (s, e) => { ((IAutoCompleteEditController)this).SendQuerySubmited(); RaiseCompleted(); };
-            EditorView = entry;
-        }
-
         public string Text { get => (string)GetValue(TextProperty); set => SetValue(TextProperty, value); }
         public object SuggestedItem { get => GetValue(SuggestedItemProperty); set => SetValue(SuggestedItemProperty, value); }
         public Color WaitIndicatorColor { get => (Color)GetValue(WaitIndicatorColorProperty); set => SetValue(WaitIndicatorColorProperty, value); }
@@ -73,17 +59,12 @@ namespace DevExpress.XamarinForms.Editors {
         public event EventHandler QuerySubmitted;
         internal event EventHandler SuggestedItemChanged;
 
-        internal override Entry InputEntry { get { return entry; } }
-        protected override bool HasValue { get { return !string.IsNullOrEmpty(Text); } }
-        protected override void ClearValue() { Text = string.Empty; }
-
         protected override void OnCollectionViewSelectionChanged(object sender, CollectionViewSelectionChangedEventArgs e) {
             if(e.SelectedItems.Count == 0)
                 return;
             SuggestedItem = e.SelectedItems[0];
-            nextReason = AutoCompleteEditTextChangeReason.SuggestionChosen;
             Text = ItemFormatter.Format(SuggestedItem);
-            nextReason = AutoCompleteEditTextChangeReason.UserInput;
+            ((IAutoCompleteEditController)this).SendTextChanged(AutoCompleteEditTextChangeReason.SuggestionChosen);
             ((IAutoCompleteEditController)this).SendSuggestionChosen();
             SetValueFromRenderer(IsDropDownOpenProperty, false);
         }

@@ -12,7 +12,7 @@ namespace DevExpress.XamarinForms.Editors {
     /// </summary>
     public class DateEdit : EditBase, IDateEditController {
         static readonly BindableRegistrar<DateEdit> registrar = BindableRegistrar.New<DateEdit>();
-        public static readonly BindableProperty DateProperty = registrar.Create(e => e.Date).WithDefaultBinding(BindingMode.TwoWay).WhenChanged(e => e.UpdateIcons()).AsProperty();
+        public static readonly BindableProperty DateProperty = registrar.Create(e => e.Date).WithDefaultBinding(BindingMode.TwoWay).AsProperty();
         public static readonly BindableProperty MinDateProperty = registrar.Create(e => e.MinDate).WithDefaultValue(new DateTime(1900, 1, 1)).AsProperty();
         public static readonly BindableProperty MaxDateProperty = registrar.Create(e => e.MaxDate).WithDefaultValue(new DateTime(2100, 12, 31)).AsProperty();
         public static readonly BindableProperty DisplayFormatProperty = registrar.Create(e => e.DisplayFormat).WithDefaultValue("d").AsProperty();
@@ -39,8 +39,6 @@ namespace DevExpress.XamarinForms.Editors {
         /// <summary>A handler that sets Handled keeps the picker from opening.</summary>
         public event EventHandler<HandledEventArgs> DateIconClicked;
 
-        protected override bool HasValue { get { return Date != null; } }
-        protected override void ClearValue() { Date = null; }
         protected override EditBaseStyle CreateDefaultThemeStyle() { return new DateEditStyle(this); }
 
         void OnDateIconPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {

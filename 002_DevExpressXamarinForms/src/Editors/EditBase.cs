@@ -24,34 +24,32 @@ namespace DevExpress.XamarinForms.Editors {
     }
 
     /// <summary>
-    /// Base of the editors, drawn with Forms views: a box (Frame) around a row of label + editor
-    /// view (given by the subclass through EditorView) and a clear icon; the start and end icons
-    /// show only through the renderer's native editor. Values set
-    /// on the editor win over the theme; the theme is read through DefaultThemeStyle.
+    /// Base of the editors; its renderer's native editor draws the box, label, editor and icons.
+    /// Values set on the editor win over the theme; the theme is read through DefaultThemeStyle.
     /// </summary>
     public abstract class EditBase : ContentView, IEditController {
         static readonly BindableRegistrar<EditBase> registrar = BindableRegistrar.New<EditBase>();
 
-        public static readonly BindableProperty BoxModeProperty = registrar.Create(e => e.BoxMode).WithDefaultValue(BoxMode.Outlined).WhenChanged(e => e.UpdateBox()).AsProperty();
-        public static readonly BindableProperty BoxPaddingProperty = registrar.Create(e => e.BoxPadding).WithDefaultValue(new Thickness(12, 4)).WhenChanged(e => e.UpdateBox()).AsProperty();
-        public static readonly BindableProperty BorderColorProperty = registrar.Create(e => e.BorderColor).WithDefaultValue(DXColor.Default).WhenChanged(e => e.UpdateBox()).AsProperty();
-        public static readonly BindableProperty BorderThicknessProperty = registrar.Create(e => e.BorderThickness).WithDefaultValue(1d).WhenChanged(e => e.UpdateBox()).AsProperty();
-        public static readonly BindableProperty FocusedBorderColorProperty = registrar.Create(e => e.FocusedBorderColor).WithDefaultValue(DXColor.Default).WhenChanged(e => e.UpdateBox()).AsProperty();
-        public static readonly BindableProperty FocusedBorderThicknessProperty = registrar.Create(e => e.FocusedBorderThickness).WithDefaultValue(2d).WhenChanged(e => e.UpdateBox()).AsProperty();
+        public static readonly BindableProperty BoxModeProperty = registrar.Create(e => e.BoxMode).WithDefaultValue(BoxMode.Outlined).AsProperty();
+        public static readonly BindableProperty BoxPaddingProperty = registrar.Create(e => e.BoxPadding).WithDefaultValue(new Thickness(12, 4)).AsProperty();
+        public static readonly BindableProperty BorderColorProperty = registrar.Create(e => e.BorderColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty BorderThicknessProperty = registrar.Create(e => e.BorderThickness).WithDefaultValue(1d).AsProperty();
+        public static readonly BindableProperty FocusedBorderColorProperty = registrar.Create(e => e.FocusedBorderColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty FocusedBorderThicknessProperty = registrar.Create(e => e.FocusedBorderThickness).WithDefaultValue(2d).AsProperty();
         public static readonly BindableProperty CornerRadiusProperty = registrar.Create(e => e.CornerRadius).WithDefaultValue(new CornerRadius(4)).WhenChanged(e => e.OnCornerRadiusChanged()).AsProperty();
-        public static readonly BindableProperty TextColorProperty = registrar.Create(e => e.TextColor).WithDefaultValue(DXColor.Default).WhenChanged(e => e.UpdateEditorAppearance()).AsProperty();
-        public static readonly BindableProperty TextFontSizeProperty = registrar.Create(e => e.TextFontSize).WithDefaultValue(16d).WhenChanged(e => e.UpdateEditorAppearance()).AsProperty();
-        public static readonly BindableProperty TextFontAttributesProperty = registrar.Create(e => e.TextFontAttributes).WithDefaultValue(FontAttributes.None).WhenChanged(e => e.UpdateEditorAppearance()).AsProperty();
-        public static readonly BindableProperty TextFontFamilyProperty = registrar.Create(e => e.TextFontFamily).WhenChanged(e => e.UpdateEditorAppearance()).AsProperty();
-        public static readonly BindableProperty HorizontalTextAlignmentProperty = registrar.Create(e => e.HorizontalTextAlignment).WithDefaultValue(TextAlignment.Start).WhenChanged(e => e.UpdateEditorAppearance()).AsProperty();
-        public static readonly BindableProperty VerticalTextAlignmentProperty = registrar.Create(e => e.VerticalTextAlignment).WithDefaultValue(TextAlignment.Center).WhenChanged(e => e.UpdateEditorAppearance()).AsProperty();
-        public static readonly BindableProperty PlaceholderTextProperty = registrar.Create(e => e.PlaceholderText).WhenChanged(e => e.UpdateEditorAppearance()).AsProperty();
-        public static readonly BindableProperty LabelTextProperty = registrar.Create(e => e.LabelText).WhenChanged(e => e.UpdateLabel()).AsProperty();
-        public static readonly BindableProperty IsLabelFloatingProperty = registrar.Create(e => e.IsLabelFloating).WithDefaultValue(true).WhenChanged(e => e.UpdateLabel()).AsProperty();
-        public static readonly BindableProperty IsReadOnlyProperty = registrar.Create(e => e.IsReadOnly).WithDefaultValue(false).WhenChanged(e => e.UpdateEditorAppearance()).AsProperty();
+        public static readonly BindableProperty TextColorProperty = registrar.Create(e => e.TextColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty TextFontSizeProperty = registrar.Create(e => e.TextFontSize).WithDefaultValue(16d).AsProperty();
+        public static readonly BindableProperty TextFontAttributesProperty = registrar.Create(e => e.TextFontAttributes).WithDefaultValue(FontAttributes.None).AsProperty();
+        public static readonly BindableProperty TextFontFamilyProperty = registrar.Create(e => e.TextFontFamily).AsProperty();
+        public static readonly BindableProperty HorizontalTextAlignmentProperty = registrar.Create(e => e.HorizontalTextAlignment).WithDefaultValue(TextAlignment.Start).AsProperty();
+        public static readonly BindableProperty VerticalTextAlignmentProperty = registrar.Create(e => e.VerticalTextAlignment).WithDefaultValue(TextAlignment.Center).AsProperty();
+        public static readonly BindableProperty PlaceholderTextProperty = registrar.Create(e => e.PlaceholderText).AsProperty();
+        public static readonly BindableProperty LabelTextProperty = registrar.Create(e => e.LabelText).AsProperty();
+        public static readonly BindableProperty IsLabelFloatingProperty = registrar.Create(e => e.IsLabelFloating).WithDefaultValue(true).AsProperty();
+        public static readonly BindableProperty IsReadOnlyProperty = registrar.Create(e => e.IsReadOnly).WithDefaultValue(false).AsProperty();
         public static readonly BindableProperty CharacterCasingProperty = registrar.Create(e => e.CharacterCasing).WithDefaultValue(CharacterCasing.Normal).WhenChanged(e => e.OnCharacterCasingChanged()).AsProperty();
-        public static readonly BindableProperty ReturnTypeProperty = registrar.Create(e => e.ReturnType).WithDefaultValue(ReturnType.Default).WhenChanged(e => e.UpdateEditorAppearance()).AsProperty();
-        public static readonly BindableProperty ClearIconVisibilityProperty = registrar.Create(e => e.ClearIconVisibility).WithDefaultValue(IconVisibility.Auto).WhenChanged(e => e.UpdateIcons()).AsProperty();
+        public static readonly BindableProperty ReturnTypeProperty = registrar.Create(e => e.ReturnType).WithDefaultValue(ReturnType.Default).AsProperty();
+        public static readonly BindableProperty ClearIconVisibilityProperty = registrar.Create(e => e.ClearIconVisibility).WithDefaultValue(IconVisibility.Auto).AsProperty();
         public static readonly BindableProperty ClearIconCommandProperty = registrar.Create(e => e.ClearIconCommand).AsProperty();
         public static readonly BindableProperty StartIconProperty = registrar.Create(e => e.StartIcon)
             .WhenChanged((EditBase e, ImageSource o, ImageSource n) => e.OnIconChanged(o, n, e.OnStartIconPropertyChanged)).AsProperty();
@@ -62,15 +60,7 @@ namespace DevExpress.XamarinForms.Editors {
         public static readonly BindableProperty EndIconProperty = registrar.Create(e => e.EndIcon)
             .WhenChanged((EditBase e, ImageSource o, ImageSource n) => e.OnIconChanged(o, n, e.OnEndIconPropertyChanged)).AsProperty();
 
-        readonly Frame box = new Frame() { HasShadow = false };
-        readonly Grid row = new Grid() { ColumnSpacing = 4, RowSpacing = 0 };
-        readonly Label label = new Label() { FontSize = 12 };
-        readonly Button clearIconButton = new Button() { Text = "\u00D7", IsVisible = false, BackgroundColor = Color.Transparent, Padding = 0, VerticalOptions = LayoutOptions.Center };
-        readonly StackLayout editorColumn = new StackLayout() { Spacing = 0, VerticalOptions = LayoutOptions.Center };
         EditBaseStyle defaultThemeStyle;
-        View editorView;
-        ContentView dropDownHost;
-        readonly Label selectionLabel = new Label() { VerticalOptions = LayoutOptions.Center };
         event EventHandler startIconClicked, endIconClicked, errorIconClicked;
         event EventHandler<HandledEventArgs> clearIconClicked;
 
@@ -80,22 +70,6 @@ namespace DevExpress.XamarinForms.Editors {
 
         protected EditBase() {
             ThemeLoader<StylesCore>.Instance.LoadTheme();
-            row.ColumnDefinitions.Add(new ColumnDefinition() { Width = GridLength.Auto });
-            row.ColumnDefinitions.Add(new ColumnDefinition() { Width = GridLength.Star });
-            row.ColumnDefinitions.Add(new ColumnDefinition() { Width = GridLength.Auto });
-            row.ColumnDefinitions.Add(new ColumnDefinition() { Width = GridLength.Auto });
-            editorColumn.Children.Add(label);
-            row.Children.Add(editorColumn, 1, 0);
-            row.Children.Add(clearIconButton, 2, 0);
-            clearIconButton.Clicked += (s, e) => OnClearIconTapped();
-            box.Content = row;
-            Content = box;
-            if(this is ItemsEditBase)
-                SetUpDropDown();
-            FocusChangeRequested += OnFocusChangeRequested;
-            UpdateLabel();
-            UpdateBox();
-            UpdateIcons();
         }
 
         public BoxMode BoxMode { get => (BoxMode)GetValue(BoxModeProperty); set => SetValue(BoxModeProperty, value); }
@@ -138,10 +112,8 @@ namespace DevExpress.XamarinForms.Editors {
         /// <summary>The theme style, made once by CreateDefaultThemeStyle.</summary>
         internal EditBaseStyle DefaultThemeStyle {
             get {
-                if(defaultThemeStyle == null) {
+                if(defaultThemeStyle == null)
                     defaultThemeStyle = CreateDefaultThemeStyle();
-                    defaultThemeStyle.PropertyChanged += (s, e) => { UpdateBox(); UpdateEditorAppearance(); UpdateLabel(); UpdateIcons(); };
-                }
                 return defaultThemeStyle;
             }
         }
@@ -150,32 +122,7 @@ namespace DevExpress.XamarinForms.Editors {
             return new EditBaseStyle(this);
         }
 
-        /// <summary>The view that takes the input (an Entry for the text editors).</summary>
-        internal View EditorView {
-            get { return editorView; }
-            set {
-                if(editorView != null)
-                    editorColumn.Children.Remove(editorView);
-                editorView = value;
-                if(editorView != null)
-                    editorColumn.Children.Add(editorView);
-                UpdateEditorAppearance();
-            }
-        }
-
-        /// <summary>Whether the clear icon shows now; Auto shows it while there is a value to clear.</summary>
-        internal bool IsClearIconShown {
-            get {
-                if(ClearIconVisibility == IconVisibility.Never || IsReadOnly || !IsEnabled) return false;
-                return ClearIconVisibility == IconVisibility.Always || HasValue;
-            }
-        }
-        protected virtual bool HasValue { get { return false; } }
-        protected virtual void ClearValue() { }
-
-        protected virtual void OnCornerRadiusChanged() {
-            UpdateBox();
-        }
+        protected virtual void OnCornerRadiusChanged() { }
         protected virtual void OnCharacterCasingChanged() { }
 
         /// <summary>Ends the edit in progress: the value is committed and focus leaves the editor.</summary>
@@ -218,44 +165,8 @@ namespace DevExpress.XamarinForms.Editors {
             SetInheritedContext(EndIcon);
         }
 
-        protected override void OnPropertyChanged(string propertyName = null) {
-            base.OnPropertyChanged(propertyName);
-            if(dropDownHost != null)
-                OnItemsEditPropertyChanged(propertyName);
-            if(propertyName == IsEnabledProperty.PropertyName || propertyName == IsFocusedProperty.PropertyName) {
-                UpdateBox();
-                UpdateEditorAppearance();
-                UpdateIcons();
-            }
-        }
-
         protected void RaiseCompleted() {
             Completed?.Invoke(this, EventArgs.Empty);
-        }
-
-        /// <summary>
-        /// A drop-down editor shows its list under the box while IsDropDownOpen is set. Without an
-        /// editor view of its own (a combo box) the box shows the selected item's text; the native
-        /// editor opens or closes the list.
-        /// </summary>
-        void SetUpDropDown() {
-            dropDownHost = new ContentView() { IsVisible = false };
-            Content = new StackLayout() { Spacing = 0, Children = { box, dropDownHost } };
-            EditorView = selectionLabel;
-        }
-
-        void OnItemsEditPropertyChanged(string propertyName) {
-            var itemsEdit = (ItemsEditBase)this;
-            if(propertyName == nameof(ItemsEditBase.IsDropDownOpen)) {
-                if(itemsEdit.IsDropDownOpen) {
-                    itemsEdit.EnsureCollectionView();
-                    dropDownHost.Content = itemsEdit.CollectionView;
-                    itemsEdit.EnsureSelectionVisible();
-                }
-                dropDownHost.IsVisible = itemsEdit.IsDropDownOpen;
-            }
-            if(EditorView == selectionLabel)
-                selectionLabel.Text = itemsEdit.DataProvider?.RequestDisplayText();
         }
 
         void OnStartIconPropertyChanged(object sender, PropertyChangedEventArgs e) {
@@ -268,70 +179,7 @@ namespace DevExpress.XamarinForms.Editors {
             IconClickedHandlerChanged?.Invoke(this, new IconClickedEventArgs(iconType));
         }
 
-        void OnClearIconTapped() {
-            if(((IEditController)this).SendClearIconClicked())
-                return;
-            ClearValue();
-            ExecuteCommand(ClearIconCommand, null);
-        }
-
-        void OnFocusChangeRequested(object sender, FocusRequestArgs e) {
-            View target = (View)InputEntry ?? editorView;
-            if(target == null)
-                return;
-            if(e.Focus)
-                e.Result = target.Focus();
-            else
-                target.Unfocus();
-        }
-
-        bool IsEditorFocused { get { return IsFocused || (InputEntry?.IsFocused ?? false); } }
-
-        internal void UpdateBox() {
-            var style = DefaultThemeStyle;
-            bool filled = BoxMode == BoxMode.Filled;
-            bool focused = IsEditorFocused;
-            Color border = !IsEnabled ? style.ActualDisabledBorderColor : focused ? style.ActualFocusedBorderColor : style.ActualBorderColor;
-            double thickness = focused ? FocusedBorderThickness : BorderThickness;
-            box.BorderColor = filled || thickness <= 0 ? Color.Transparent : border;
-            box.CornerRadius = (float)CornerRadius.TopLeft;
-            box.Padding = BoxPadding;
-            box.BackgroundColor = IsSet(BackgroundColorProperty) ? Color.Transparent
-                : (!IsEnabled ? (filled ? style.DisabledFilledBackgroundColor : style.DisabledOutlinedBackgroundColor)
-                    : (filled ? style.FilledBackgroundColor : style.OutlinedBackgroundColor));
-        }
-
-        /// <summary>The entry that takes the typing, if the editor has one.</summary>
-        internal virtual Entry InputEntry { get { return editorView as Entry; } }
-
-        internal virtual void UpdateEditorAppearance() {
-            selectionLabel.TextColor = DefaultThemeStyle.ActualTextColor;
-            selectionLabel.FontSize = TextFontSize;
-            selectionLabel.FontAttributes = TextFontAttributes;
-            selectionLabel.FontFamily = TextFontFamily;
-            if(InputEntry is Entry entry) {
-                entry.TextColor = DefaultThemeStyle.ActualTextColor;
-                entry.FontSize = TextFontSize;
-                entry.FontAttributes = TextFontAttributes;
-                entry.FontFamily = TextFontFamily;
-                entry.HorizontalTextAlignment = HorizontalTextAlignment;
-                entry.VerticalTextAlignment = VerticalTextAlignment;
-                entry.Placeholder = PlaceholderText;
-                entry.PlaceholderColor = DefaultThemeStyle.PlaceholderColor;
-                entry.IsReadOnly = IsReadOnly;
-                entry.ReturnType = ReturnType;
-            }
-        }
-
-        void UpdateLabel() {
-            label.Text = LabelText;
-            label.IsVisible = !string.IsNullOrEmpty(LabelText);
-            label.TextColor = IsEditorFocused ? DefaultThemeStyle.FocusedLabelColor : DefaultThemeStyle.LabelColor;
-        }
-
         internal void UpdateIcons() {
-            clearIconButton.IsVisible = IsClearIconShown;
-            clearIconButton.TextColor = DefaultThemeStyle.ActualIconColor;
             if(StartIcon is FontImageSource font && IsSet(StartIconColorProperty))
                 font.Color = StartIconColor;
         }
@@ -339,10 +187,12 @@ namespace DevExpress.XamarinForms.Editors {
         void IEditController.SendStartIconClicked() { startIconClicked?.Invoke(this, EventArgs.Empty); }
         void IEditController.SendEndIconClicked() { endIconClicked?.Invoke(this, EventArgs.Empty); }
         void IEditController.SendErrorIconClicked() { errorIconClicked?.Invoke(this, EventArgs.Empty); }
-        /// <summary>Returns true when a handler took the tap over (Handled).</summary>
+        /// <summary>Returns true when a handler took the tap over (Handled); else ClearIconCommand runs.</summary>
         bool IEditController.SendClearIconClicked() {
             var args = new HandledEventArgs(false);
             clearIconClicked?.Invoke(this, args);
+            if(!args.Handled)
+                ExecuteCommand(ClearIconCommand, null);
             return args.Handled;
         }
         void IEditController.SendCompleted() { RaiseCompleted(); }

@@ -7,8 +7,8 @@ using Xamarin.Forms;
 
 namespace DevExpress.XamarinForms.Editors {
     /// <summary>
-    /// Number editor. The entry shows Value formatted (DisplayFormat or MaxDecimalDigitCount)
-    /// between Prefix and Suffix; typed text is parsed when the edit completes. The up and down
+    /// Number editor. Its renderer's native editor shows Value formatted (DisplayFormat or
+    /// MaxDecimalDigitCount) between Prefix and Suffix; typed text goes through Manager. The up and down
     /// icons step the value by StepValue within MinValue..MaxValue (wrapping when AllowLooping).
     /// </summary>
     public class NumericEdit : EditBase, INumericEditController {
@@ -20,10 +20,10 @@ namespace DevExpress.XamarinForms.Editors {
         public static readonly BindableProperty StepValueProperty = registrar.Create(e => e.StepValue).WithDefaultValue(1m).AsProperty();
         public static readonly BindableProperty AllowLoopingProperty = registrar.Create(e => e.AllowLooping).AsProperty();
         public static readonly BindableProperty AllowNullValueProperty = registrar.Create(e => e.AllowNullValue).WithDefaultValue(true).AsProperty();
-        public static readonly BindableProperty MaxDecimalDigitCountProperty = registrar.Create(e => e.MaxDecimalDigitCount).WithDefaultValue(-1).WhenChanged(e => e.UpdateDisplayText()).AsProperty();
-        public static readonly BindableProperty DisplayFormatProperty = registrar.Create(e => e.DisplayFormat).WhenChanged(e => e.UpdateDisplayText()).AsProperty();
-        public static readonly BindableProperty PrefixProperty = registrar.Create(e => e.Prefix).WhenChanged(e => e.UpdateDisplayText()).AsProperty();
-        public static readonly BindableProperty SuffixProperty = registrar.Create(e => e.Suffix).WhenChanged(e => e.UpdateDisplayText()).AsProperty();
+        public static readonly BindableProperty MaxDecimalDigitCountProperty = registrar.Create(e => e.MaxDecimalDigitCount).WithDefaultValue(-1).AsProperty();
+        public static readonly BindableProperty DisplayFormatProperty = registrar.Create(e => e.DisplayFormat).AsProperty();
+        public static readonly BindableProperty PrefixProperty = registrar.Create(e => e.Prefix).AsProperty();
+        public static readonly BindableProperty SuffixProperty = registrar.Create(e => e.Suffix).AsProperty();
         public static readonly BindableProperty AffixColorProperty = registrar.Create(e => e.AffixColor).WithDefaultValue(Color.Default).AsProperty();
         public static readonly BindableProperty DisabledAffixColorProperty = registrar.Create(e => e.DisabledAffixColor).WithDefaultValue(Color.Default).AsProperty();
         public static readonly BindableProperty AffixIndentProperty = registrar.Create(e => e.AffixIndent).WithDefaultValue(4d).AsProperty();
@@ -40,14 +40,8 @@ namespace DevExpress.XamarinForms.Editors {
         public static readonly BindableProperty DownIconColorProperty = registrar.Create(e => e.DownIconColor).WithDefaultValue(Color.Default).AsProperty();
         public static readonly BindableProperty SelectValueOnFocusProperty = registrar.Create(e => e.SelectValueOnFocus).AsProperty();
 
-        readonly Entry entry = new Entry() { Keyboard = Keyboard.Numeric, BackgroundColor = Color.Transparent };
-
         public NumericEdit() {
             Manager = new NumericEditManager(this);
-            entry.Completed += (s, e) => { CommitText(); RaiseCompleted(); };
-            entry.Unfocused += (s, e) => CommitText();
-            EditorView = entry;
-            UpdateDisplayText();
         }
 
         public decimal? Value { get => (decimal?)GetValue(ValueProperty); set => SetValue(ValueProperty, value); }
@@ -91,12 +85,7 @@ namespace DevExpress.XamarinForms.Editors {
         public event EventHandler<HandledEventArgs> UpIconClicked;
         public event EventHandler<HandledEventArgs> DownIconClicked;
 
-        internal override Entry InputEntry { get { return entry; } }
         internal NumericEditManager Manager { get; }
-        protected override bool HasValue { get { return Value != null; } }
-        protected override void ClearValue() {
-            Value = AllowNullValue ? (decimal?)null : Coerce(0m);
-        }
 
         decimal? Coerce(decimal? value) {
             if(value == null) return null;
@@ -105,12 +94,8 @@ namespace DevExpress.XamarinForms.Editors {
 
         void OnValueChanged() {
             var coerced = Coerce(Value);
-            if(coerced != Value) {
+            if(coerced != Value)
                 Value = coerced;
-                return;
-            }
-            UpdateDisplayText();
-            UpdateIcons();
         }
 
         void Step(decimal delta) {
@@ -118,28 +103,6 @@ namespace DevExpress.XamarinForms.Editors {
             if(AllowLooping && next > MaxValue) next = MinValue;
             else if(AllowLooping && next < MinValue) next = MaxValue;
             Value = Coerce(next);
-        }
-
-        void CommitText() {
-            string text = entry.Text ?? string.Empty;
-            if(!string.IsNullOrEmpty(Prefix) && text.StartsWith(Prefix)) text = text.Substring(Prefix.Length);
-            if(!string.IsNullOrEmpty(Suffix) && text.EndsWith(Suffix)) text = text.Substring(0, text.Length - Suffix.Length);
-            text = text.Trim();
-            if(text.Length == 0 && AllowNullValue)
-                Value = null;
-            else if(decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out decimal parsed))
-                Value = parsed;
-            UpdateDisplayText();
-        }
-
-        void UpdateDisplayText() {
-            string text = NumericEditFormatter.GetDisplayText(Value, MaxDecimalDigitCount, DisplayFormat);
-            entry.Text = Value == null ? string.Empty : Prefix + text + Suffix;
-        }
-
-        internal override void FinishEdit() {
-            CommitText();
-            base.FinishEdit();
         }
 
         bool INumericEditController.SendUpIconClicked() {

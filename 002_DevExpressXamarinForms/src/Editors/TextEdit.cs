@@ -10,36 +10,22 @@ namespace DevExpress.XamarinForms.Editors {
     /// </summary>
     public class TextEdit : TextEditBase {
         static readonly BindableRegistrar<TextEdit> registrar = BindableRegistrar.New<TextEdit>();
-        public static readonly BindableProperty AffixColorProperty = registrar.Create(e => e.AffixColor).WithDefaultValue(Color.Default).WhenChanged(e => e.UpdateAffixes()).AsProperty();
-        public static readonly BindableProperty DisabledAffixColorProperty = registrar.Create(e => e.DisabledAffixColor).WithDefaultValue(Color.Default).WhenChanged(e => e.UpdateAffixes()).AsProperty();
-        public static readonly BindableProperty AffixIndentProperty = registrar.Create(e => e.AffixIndent).WithDefaultValue(4d).WhenChanged(e => e.UpdateAffixes()).AsProperty();
-        public static readonly BindableProperty AffixFontSizeProperty = registrar.Create(e => e.AffixFontSize).WithDefaultValue(16d).WhenChanged(e => e.UpdateAffixes()).AsProperty();
-        public static readonly BindableProperty AffixFontAttributesProperty = registrar.Create(e => e.AffixFontAttributes).WithDefaultValue(FontAttributes.None).WhenChanged(e => e.UpdateAffixes()).AsProperty();
-        public static readonly BindableProperty AffixFontFamilyProperty = registrar.Create(e => e.AffixFontFamily).WhenChanged(e => e.UpdateAffixes()).AsProperty();
+        public static readonly BindableProperty AffixColorProperty = registrar.Create(e => e.AffixColor).WithDefaultValue(Color.Default).AsProperty();
+        public static readonly BindableProperty DisabledAffixColorProperty = registrar.Create(e => e.DisabledAffixColor).WithDefaultValue(Color.Default).AsProperty();
+        public static readonly BindableProperty AffixIndentProperty = registrar.Create(e => e.AffixIndent).WithDefaultValue(4d).AsProperty();
+        public static readonly BindableProperty AffixFontSizeProperty = registrar.Create(e => e.AffixFontSize).WithDefaultValue(16d).AsProperty();
+        public static readonly BindableProperty AffixFontAttributesProperty = registrar.Create(e => e.AffixFontAttributes).WithDefaultValue(FontAttributes.None).AsProperty();
+        public static readonly BindableProperty AffixFontFamilyProperty = registrar.Create(e => e.AffixFontFamily).AsProperty();
         public static readonly BindableProperty MaskProperty = registrar.Create(e => e.Mask).AsProperty();
         public static readonly BindableProperty MaskPlaceholderCharProperty = registrar.Create(e => e.MaskPlaceholderChar).WithDefaultValue('_').AsProperty();
-        public static readonly BindableProperty PrefixProperty = registrar.Create(e => e.Prefix).WhenChanged(e => e.UpdateAffixes()).AsProperty();
-        public static readonly BindableProperty SuffixProperty = registrar.Create(e => e.Suffix).WhenChanged(e => e.UpdateAffixes()).AsProperty();
+        public static readonly BindableProperty PrefixProperty = registrar.Create(e => e.Prefix).AsProperty();
+        public static readonly BindableProperty SuffixProperty = registrar.Create(e => e.Suffix).AsProperty();
         public static readonly BindableProperty DisplayFormatProperty = registrar.Create(e => e.DisplayFormat).AsProperty();
         public static readonly BindableProperty AutofillContentTypeProperty = registrar.Create(e => e.AutofillContentType).WithDefaultValue(AutofillContentType.None).AsProperty();
-        public static readonly BindableProperty MaxCharacterCountProperty = registrar.Create(e => e.MaxCharacterCount).WithDefaultValue(int.MaxValue).WhenChanged(e => e.UpdateMaxLength()).AsProperty();
-        public static readonly BindableProperty MaxCharacterCountOverflowModeProperty = registrar.Create(e => e.MaxCharacterCountOverflowMode).WithDefaultValue(OverflowMode.None).WhenChanged(e => e.UpdateMaxLength()).AsProperty();
+        public static readonly BindableProperty MaxCharacterCountProperty = registrar.Create(e => e.MaxCharacterCount).WithDefaultValue(int.MaxValue).AsProperty();
+        public static readonly BindableProperty MaxCharacterCountOverflowModeProperty = registrar.Create(e => e.MaxCharacterCountOverflowMode).WithDefaultValue(OverflowMode.None).AsProperty();
         public static readonly BindableProperty TextChangedCommandProperty = registrar.Create(e => e.TextChangedCommand).AsProperty();
         public static readonly BindableProperty TextChangedCommandParameterProperty = registrar.Create(e => e.TextChangedCommandParameter).AsProperty();
-
-        readonly Label prefixLabel = new Label() { IsVisible = false, VerticalOptions = LayoutOptions.Center };
-        readonly Label suffixLabel = new Label() { IsVisible = false, VerticalOptions = LayoutOptions.Center };
-
-        public TextEdit() {
-            EditorView = null;
-            var affixRow = new StackLayout() { Orientation = StackOrientation.Horizontal, Spacing = 0 };
-            affixRow.Children.Add(prefixLabel);
-            Entry.HorizontalOptions = LayoutOptions.FillAndExpand;
-            affixRow.Children.Add(Entry);
-            affixRow.Children.Add(suffixLabel);
-            EditorView = affixRow;
-            UpdateAffixes();
-        }
 
         public Color AffixColor { get => (Color)GetValue(AffixColorProperty); set => SetValue(AffixColorProperty, value); }
         public Color DisabledAffixColor { get => (Color)GetValue(DisabledAffixColorProperty); set => SetValue(DisabledAffixColorProperty, value); }
@@ -75,27 +61,6 @@ namespace DevExpress.XamarinForms.Editors {
             if(Text == newValue)
                 ExecuteCommand(TextChangedCommand, TextChangedCommandParameter);
         }
-
-        void UpdateMaxLength() {
-            Entry.MaxLength = MaxCharacterCountOverflowMode == OverflowMode.LimitInput ? MaxCharacterCount : int.MaxValue;
-        }
-
-        void UpdateAffixes() {
-            var style = (TextEditStyle)DefaultThemeStyle;
-            Color color = IsEnabled ? style.ActualAffixColor : style.ActualDisabledAffixColor;
-            foreach(var label in new[] { prefixLabel, suffixLabel }) {
-                label.TextColor = color;
-                label.FontSize = style.ActualAffixFontSize;
-                label.FontAttributes = AffixFontAttributes;
-                label.FontFamily = AffixFontFamily;
-            }
-            prefixLabel.Text = Prefix;
-            prefixLabel.IsVisible = !string.IsNullOrEmpty(Prefix);
-            prefixLabel.Margin = new Thickness(0, 0, style.ActualAffixIndent, 0);
-            suffixLabel.Text = Suffix;
-            suffixLabel.IsVisible = !string.IsNullOrEmpty(Suffix);
-            suffixLabel.Margin = new Thickness(style.ActualAffixIndent, 0, 0, 0);
-        }
     }
 
     /// <summary>
@@ -125,35 +90,15 @@ namespace DevExpress.XamarinForms.Editors {
     public class PasswordEdit : TextEditBase {
         static readonly BindableRegistrar<PasswordEdit> registrar = BindableRegistrar.New<PasswordEdit>();
         public static readonly BindableProperty AutofillContentTypeProperty = registrar.Create(e => e.AutofillContentType).WithDefaultValue(PasswordAutofillContentType.None).AsProperty();
-        public static readonly BindableProperty MaxCharacterCountProperty = registrar.Create(e => e.MaxCharacterCount).WithDefaultValue(int.MaxValue).WhenChanged(e => e.UpdateMaxLength()).AsProperty();
-        public static readonly BindableProperty MaxCharacterCountOverflowModeProperty = registrar.Create(e => e.MaxCharacterCountOverflowMode).WithDefaultValue(OverflowMode.None).WhenChanged(e => e.UpdateMaxLength()).AsProperty();
+        public static readonly BindableProperty MaxCharacterCountProperty = registrar.Create(e => e.MaxCharacterCount).WithDefaultValue(int.MaxValue).AsProperty();
+        public static readonly BindableProperty MaxCharacterCountOverflowModeProperty = registrar.Create(e => e.MaxCharacterCountOverflowMode).WithDefaultValue(OverflowMode.None).AsProperty();
 
         public PasswordAutofillContentType AutofillContentType { get => (PasswordAutofillContentType)GetValue(AutofillContentTypeProperty); set => SetValue(AutofillContentTypeProperty, value); }
         public int MaxCharacterCount { get => (int)GetValue(MaxCharacterCountProperty); set => SetValue(MaxCharacterCountProperty, value); }
         public OverflowMode MaxCharacterCountOverflowMode { get => (OverflowMode)GetValue(MaxCharacterCountOverflowModeProperty); set => SetValue(MaxCharacterCountOverflowModeProperty, value); }
-
-        protected override Entry CreateEntry() {
-            var entry = base.CreateEntry();
-            entry.IsPassword = true;
-            return entry;
-        }
-
-        void UpdateMaxLength() {
-            Entry.MaxLength = MaxCharacterCountOverflowMode == OverflowMode.LimitInput ? MaxCharacterCount : int.MaxValue;
-        }
     }
 
-    /// <summary>
-    /// Text editor for text of several lines: typed into an editor that grows with the text; the
-    /// return key starts a new line, and Completed comes when the editor is left.
-    /// </summary>
+    /// <summary>Text editor for text of several lines.</summary>
     public class MultilineEdit : TextEditBase {
-        readonly Editor editor = new Editor() { AutoSize = EditorAutoSizeOption.TextChanges, BackgroundColor = Color.Transparent };
-
-        public MultilineEdit() {
-            editor.SetBinding(Editor.TextProperty, new Binding(nameof(Text), BindingMode.TwoWay, source: this));
-            editor.Completed += (s, e) => ((IEditController)this).SendCompleted();
-            EditorView = editor;
-        }
     }
 }

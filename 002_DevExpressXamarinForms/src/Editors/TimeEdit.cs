@@ -12,7 +12,7 @@ namespace DevExpress.XamarinForms.Editors {
     /// </summary>
     public class TimeEdit : EditBase, ITimeEditController {
         static readonly BindableRegistrar<TimeEdit> registrar = BindableRegistrar.New<TimeEdit>();
-        public static readonly BindableProperty TimeProperty = registrar.Create(e => e.Time).WithDefaultBinding(BindingMode.TwoWay).WhenChanged(e => e.UpdateIcons()).AsProperty();
+        public static readonly BindableProperty TimeProperty = registrar.Create(e => e.Time).WithDefaultBinding(BindingMode.TwoWay).AsProperty();
         public static readonly BindableProperty TimeFormatModeProperty = registrar.Create(e => e.TimeFormatMode).WithDefaultValue(TimeFormatMode.Auto).AsProperty();
 
         string format;
@@ -26,8 +26,6 @@ namespace DevExpress.XamarinForms.Editors {
         /// <summary>A handler that sets Handled keeps the picker from opening.</summary>
         public event EventHandler<HandledEventArgs> TimeIconClicked;
 
-        protected override bool HasValue { get { return Time != null; } }
-        protected override void ClearValue() { Time = null; }
         protected override EditBaseStyle CreateDefaultThemeStyle() { return new TimeEditStyle(this); }
 
         bool ITimeEditController.SendTimeIconClicked() {

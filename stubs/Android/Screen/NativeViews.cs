@@ -189,13 +189,16 @@ namespace Android.Screen
                         Native(child, element, depth, into);
         }
 
-        // Opens or closes an editor's drop-down and tells the listener.
+        // Opens or closes an editor's drop-down (an opening one takes its list from the owner) and tells the listener.
         static void DropDown(Java.Lang.Object editor, bool open)
         {
             if (open == openDropDowns.Contains(editor))
                 return;
             if (open)
+            {
+                Fire(Value(editor, "CollectionViewOwner"), "getCollectionView");
                 openDropDowns.Add(editor);
+            }
             else
                 openDropDowns.Remove(editor);
             if (Value(editor, "DropDownStateChangedListener") is object listener)
