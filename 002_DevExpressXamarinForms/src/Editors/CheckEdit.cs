@@ -5,52 +5,42 @@ using Xamarin.Forms;
 
 namespace DevExpress.XamarinForms.Editors {
     /// <summary>
-    /// A check box with a label, drawn with a Forms CheckBox. IsChecked may be null
-    /// (indeterminate); a tap checks an unchecked or indeterminate box and unchecks a checked one.
-    /// Colours come from the theme (CheckEditStyle) unless set here.
+    /// A check box with a label, drawn by its renderer's native check box. IsChecked may be null
+    /// (indeterminate). Colours come from the theme (CheckEditStyle) unless set here.
     /// </summary>
     public class CheckEdit : ContentView {
         static readonly BindableRegistrar<CheckEdit> registrar = BindableRegistrar.New<CheckEdit>();
         public static readonly BindableProperty IsCheckedProperty = registrar.Create(e => e.IsChecked).WithDefaultValue((bool?)false).WithDefaultBinding(BindingMode.TwoWay)
             .WhenChanged(e => e.OnIsCheckedChanged()).AsProperty();
-        public static readonly BindableProperty LabelProperty = registrar.Create(e => e.Label).WhenChanged(e => e.UpdateView()).AsProperty();
-        public static readonly BindableProperty CheckBoxPositionProperty = registrar.Create(e => e.CheckBoxPosition).WithDefaultValue(CheckBoxPosition.Start).WhenChanged(e => e.UpdateView()).AsProperty();
-        public static readonly BindableProperty CheckBoxColorProperty = registrar.Create(e => e.CheckBoxColor).WhenChanged(e => e.UpdateView()).AsProperty();
-        public static readonly BindableProperty CheckedCheckBoxColorProperty = registrar.Create(e => e.CheckedCheckBoxColor).WhenChanged(e => e.UpdateView()).AsProperty();
-        public static readonly BindableProperty DisabledCheckBoxColorProperty = registrar.Create(e => e.DisabledCheckBoxColor).WhenChanged(e => e.UpdateView()).AsProperty();
-        public static readonly BindableProperty DisabledCheckedCheckBoxColorProperty = registrar.Create(e => e.DisabledCheckedCheckBoxColor).WhenChanged(e => e.UpdateView()).AsProperty();
-        public static readonly BindableProperty LabelColorProperty = registrar.Create(e => e.LabelColor).WhenChanged(e => e.UpdateView()).AsProperty();
-        public static readonly BindableProperty DisabledLabelColorProperty = registrar.Create(e => e.DisabledLabelColor).WhenChanged(e => e.UpdateView()).AsProperty();
+        public static readonly BindableProperty LabelProperty = registrar.Create(e => e.Label).AsProperty();
+        public static readonly BindableProperty CheckBoxPositionProperty = registrar.Create(e => e.CheckBoxPosition).WithDefaultValue(CheckBoxPosition.Start).AsProperty();
+        public static readonly BindableProperty CheckBoxColorProperty = registrar.Create(e => e.CheckBoxColor).AsProperty();
+        public static readonly BindableProperty CheckedCheckBoxColorProperty = registrar.Create(e => e.CheckedCheckBoxColor).AsProperty();
+        public static readonly BindableProperty DisabledCheckBoxColorProperty = registrar.Create(e => e.DisabledCheckBoxColor).AsProperty();
+        public static readonly BindableProperty DisabledCheckedCheckBoxColorProperty = registrar.Create(e => e.DisabledCheckedCheckBoxColor).AsProperty();
+        public static readonly BindableProperty LabelColorProperty = registrar.Create(e => e.LabelColor).AsProperty();
+        public static readonly BindableProperty DisabledLabelColorProperty = registrar.Create(e => e.DisabledLabelColor).AsProperty();
         public static readonly BindableProperty CheckBoxAlignmentProperty = registrar.Create(e => e.CheckBoxAlignment).WithDefaultValue(TextAlignment.Center).AsProperty();
         public static readonly BindableProperty LabelHorizontalAlignmentProperty = registrar.Create(e => e.LabelHorizontalAlignment).WithDefaultValue(TextAlignment.Start).AsProperty();
         public static readonly BindableProperty LabelVerticalAlignmentProperty = registrar.Create(e => e.LabelVerticalAlignment).WithDefaultValue(TextAlignment.Center).AsProperty();
-        public static readonly BindableProperty LabelFontSizeProperty = registrar.Create(e => e.LabelFontSize).WithDefaultValue(-1d).WhenChanged(e => e.UpdateView()).AsProperty();
-        public static readonly BindableProperty LabelFontAttributesProperty = registrar.Create(e => e.LabelFontAttributes).WithDefaultValue(FontAttributes.None).WhenChanged(e => e.UpdateView()).AsProperty();
-        public static readonly BindableProperty LabelFontFamilyProperty = registrar.Create(e => e.LabelFontFamily).WhenChanged(e => e.UpdateView()).AsProperty();
+        public static readonly BindableProperty LabelFontSizeProperty = registrar.Create(e => e.LabelFontSize).WithDefaultValue(-1d).AsProperty();
+        public static readonly BindableProperty LabelFontAttributesProperty = registrar.Create(e => e.LabelFontAttributes).WithDefaultValue(FontAttributes.None).AsProperty();
+        public static readonly BindableProperty LabelFontFamilyProperty = registrar.Create(e => e.LabelFontFamily).AsProperty();
         public static readonly BindableProperty AllowIndeterminateInputProperty = registrar.Create(e => e.AllowIndeterminateInput).AsProperty();
         public static readonly BindableProperty CheckBoxIndentProperty = registrar.Create(e => e.CheckBoxIndent).WithDefaultValue(8d).AsProperty();
-        public static readonly BindableProperty LabelTextDecorationsProperty = registrar.Create(e => e.LabelTextDecorations).WithDefaultValue(TextDecorations.None).WhenChanged(e => e.UpdateView()).AsProperty();
+        public static readonly BindableProperty LabelTextDecorationsProperty = registrar.Create(e => e.LabelTextDecorations).WithDefaultValue(TextDecorations.None).AsProperty();
         public static readonly BindableProperty CheckedCheckBoxImageProperty = registrar.Create(e => e.CheckedCheckBoxImage)
             .WhenChanged(e => e.RaiseIconPropertyChanged(CheckEditIconType.Checked)).AsProperty();
         public static readonly BindableProperty UncheckedCheckBoxImageProperty = registrar.Create(e => e.UncheckedCheckBoxImage)
             .WhenChanged(e => e.RaiseIconPropertyChanged(CheckEditIconType.Unchecked)).AsProperty();
         public static readonly BindableProperty IndeterminateCheckBoxImageProperty = registrar.Create(e => e.IndeterminateCheckBoxImage)
             .WhenChanged(e => e.RaiseIconPropertyChanged(CheckEditIconType.Indeterminate)).AsProperty();
-        public static readonly new BindableProperty PaddingProperty = registrar.Create(e => e.Padding).WhenChanged(e => e.UpdateView()).AsProperty();
+        public static readonly new BindableProperty PaddingProperty = registrar.Create(e => e.Padding).AsProperty();
 
-        readonly CheckBox checkBox = new CheckBox();
-        readonly Label label = new Label() { VerticalOptions = LayoutOptions.Center };
-        readonly StackLayout layout = new StackLayout() { Orientation = StackOrientation.Horizontal };
         CheckEditStyle defaultThemeStyle;
 
         public CheckEdit() {
             Core.Themes.ThemeLoader<StylesCore>.Instance.LoadTheme();
-            checkBox.CheckedChanged += (s, e) => { if(IsChecked != e.Value) IsChecked = e.Value; };
-            var tap = new TapGestureRecognizer();
-            tap.Tapped += (s, e) => Toggle();
-            label.GestureRecognizers.Add(tap);
-            Content = layout;
-            UpdateView();
         }
 
         public bool? IsChecked { get => (bool?)GetValue(IsCheckedProperty); set => SetValue(IsCheckedProperty, value); }
@@ -90,50 +80,14 @@ namespace DevExpress.XamarinForms.Editors {
 
         internal CheckEditStyle DefaultThemeStyle {
             get {
-                if(defaultThemeStyle == null) {
+                if(defaultThemeStyle == null)
                     defaultThemeStyle = new CheckEditStyle(this);
-                    defaultThemeStyle.PropertyChanged += (s, e) => UpdateView();
-                }
                 return defaultThemeStyle;
             }
         }
 
-        /// <summary>A tap on the label checks unless the box is checked.</summary>
-        void Toggle() {
-            if(IsEnabled)
-                IsChecked = IsChecked != true;
-        }
-
         void OnIsCheckedChanged() {
-            checkBox.IsChecked = IsChecked == true;
-            UpdateView();
             CheckedChanged?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected override void OnPropertyChanged(string propertyName = null) {
-            base.OnPropertyChanged(propertyName);
-            if(propertyName == IsEnabledProperty.PropertyName)
-                UpdateView();
-        }
-
-        void UpdateView() {
-            var style = DefaultThemeStyle;
-            bool isChecked = IsChecked == true;
-            checkBox.Color = IsEnabled ? (isChecked ? style.ActualCheckedCheckBoxColor : style.ActualCheckBoxColor)
-                : (isChecked ? style.ActualDisabledCheckedCheckBoxColor : style.ActualDisabledCheckBoxColor);
-            label.Text = Label;
-            label.TextColor = IsEnabled ? style.ActualLabelColor : style.ActualDisabledLabelColor;
-            label.FontAttributes = LabelFontAttributes;
-            label.FontFamily = LabelFontFamily;
-            if(LabelFontSize > 0)
-                label.FontSize = LabelFontSize;
-            label.TextDecorations = LabelTextDecorations;
-            layout.Padding = style.ActualPadding;
-            layout.Children.Clear();
-            bool checkBoxFirst = CheckBoxPosition == CheckBoxPosition.Start || CheckBoxPosition == CheckBoxPosition.Top;
-            layout.Orientation = CheckBoxPosition == CheckBoxPosition.Top || CheckBoxPosition == CheckBoxPosition.Bottom ? StackOrientation.Vertical : StackOrientation.Horizontal;
-            layout.Children.Add(checkBoxFirst ? (View)checkBox : label);
-            layout.Children.Add(checkBoxFirst ? (View)label : checkBox);
         }
     }
 }

@@ -5,8 +5,8 @@ using Xamarin.Forms;
 
 namespace DevExpress.XamarinForms.Editors {
     /// <summary>
-    /// A chip drawn with Forms views: a rounded Frame around icon, check icon, text and remove
-    /// icon. A tap raises Tap (LongPress comes from a renderer), a tap on the remove icon raises RemoveIconClicked, and a change of
+    /// A chip; its renderer's native chip draws its icon, check icon, text and remove icon and
+    /// takes the touches. A tap raises Tap (LongPress comes from a renderer), a tap on the remove icon raises RemoveIconClicked, and a change of
     /// IsSelected raises SelectionChanged. Colours follow the state (disabled, selected); an unset
     /// state colour (DXColor.Default) falls back to the normal one.
     /// </summary>
@@ -19,62 +19,56 @@ namespace DevExpress.XamarinForms.Editors {
         }
 
         static readonly BindableRegistrar<Chip> registrar = BindableRegistrar.New<Chip>();
-        public static readonly BindableProperty TextProperty = registrar.Create(c => c.Text).WithDefaultValue(null).WhenChanged(c => c.UpdateView()).AsProperty();
+        public static readonly BindableProperty TextProperty = registrar.Create(c => c.Text).WithDefaultValue(null).AsProperty();
         public static readonly BindableProperty IconProperty = registrar.Create(c => c.Icon).WithDefaultValue(null)
             .WhenChanged((Chip c, ImageSource o, ImageSource n) => c.OnIconChanged(IconType.Default, o, n)).AsProperty();
-        public static readonly BindableProperty IconSizeProperty = registrar.Create(c => c.IconSize).WithDefaultValue(new Size(18, 18)).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty RoundedIconProperty = registrar.Create(c => c.RoundedIcon).WithDefaultValue(true).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty IconIndentProperty = registrar.Create(c => c.IconIndent).WithDefaultValue(8d).WhenChanged(c => c.UpdateView()).AsProperty();
+        public static readonly BindableProperty IconSizeProperty = registrar.Create(c => c.IconSize).WithDefaultValue(new Size(18, 18)).AsProperty();
+        public static readonly BindableProperty RoundedIconProperty = registrar.Create(c => c.RoundedIcon).WithDefaultValue(true).AsProperty();
+        public static readonly BindableProperty IconIndentProperty = registrar.Create(c => c.IconIndent).WithDefaultValue(8d).AsProperty();
         public static readonly BindableProperty IsSelectedProperty = registrar.Create(c => c.IsSelected).WithDefaultValue(false).WhenChanged(c => c.OnIsSelectedChanged()).AsProperty();
-        public static readonly BindableProperty IsIconVisibleProperty = registrar.Create(c => c.IsIconVisible).WithDefaultValue(true).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty IsCheckIconVisibleProperty = registrar.Create(c => c.IsCheckIconVisible).WithDefaultValue(false).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty IsRemoveIconVisibleProperty = registrar.Create(c => c.IsRemoveIconVisible).WithDefaultValue(false).WhenChanged(c => c.UpdateView()).AsProperty();
+        public static readonly BindableProperty IsIconVisibleProperty = registrar.Create(c => c.IsIconVisible).WithDefaultValue(true).AsProperty();
+        public static readonly BindableProperty IsCheckIconVisibleProperty = registrar.Create(c => c.IsCheckIconVisible).WithDefaultValue(false).AsProperty();
+        public static readonly BindableProperty IsRemoveIconVisibleProperty = registrar.Create(c => c.IsRemoveIconVisible).WithDefaultValue(false).AsProperty();
         public static readonly BindableProperty CheckIconProperty = registrar.Create(c => c.CheckIcon).WithDefaultValue(null)
             .WhenChanged((Chip c, ImageSource o, ImageSource n) => c.OnIconChanged(IconType.Check, o, n)).AsProperty();
         public static readonly BindableProperty RemoveIconProperty = registrar.Create(c => c.RemoveIcon).WithDefaultValue(null)
             .WhenChanged((Chip c, ImageSource o, ImageSource n) => c.OnIconChanged(IconType.Remove, o, n)).AsProperty();
-        public static readonly BindableProperty CornerRadiusProperty = registrar.Create(c => c.CornerRadius).WithDefaultValue(new CornerRadius(16)).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty BorderThicknessProperty = registrar.Create(c => c.BorderThickness).WithDefaultValue(1d).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty FontFamilyProperty = registrar.Create(c => c.FontFamily).WithDefaultValue(null).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty FontSizeProperty = registrar.Create(c => c.FontSize).WithDefaultValue(14d).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty FontAttributesProperty = registrar.Create(c => c.FontAttributes).WithDefaultValue(FontAttributes.None).WhenChanged(c => c.UpdateView()).AsProperty();
+        public static readonly BindableProperty CornerRadiusProperty = registrar.Create(c => c.CornerRadius).WithDefaultValue(new CornerRadius(16)).AsProperty();
+        public static readonly BindableProperty BorderThicknessProperty = registrar.Create(c => c.BorderThickness).WithDefaultValue(1d).AsProperty();
+        public static readonly BindableProperty FontFamilyProperty = registrar.Create(c => c.FontFamily).WithDefaultValue(null).AsProperty();
+        public static readonly BindableProperty FontSizeProperty = registrar.Create(c => c.FontSize).WithDefaultValue(14d).AsProperty();
+        public static readonly BindableProperty FontAttributesProperty = registrar.Create(c => c.FontAttributes).WithDefaultValue(FontAttributes.None).AsProperty();
         public static readonly BindableProperty UseRippleEffectProperty = registrar.Create(c => c.UseRippleEffect).WithDefaultValue(true).AsProperty();
         public static readonly BindableProperty HorizontalContentAlignmentProperty = registrar.Create(c => c.HorizontalContentAlignment).WithDefaultValue(TextAlignment.Center).AsProperty();
         public static readonly BindableProperty VerticalContentAlignmentProperty = registrar.Create(c => c.VerticalContentAlignment).WithDefaultValue(TextAlignment.Center).AsProperty();
-        public static readonly BindableProperty TextColorProperty = registrar.Create(c => c.TextColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty BorderColorProperty = registrar.Create(c => c.BorderColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty IconColorProperty = registrar.Create(c => c.IconColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty CheckIconColorProperty = registrar.Create(c => c.CheckIconColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty RemoveIconColorProperty = registrar.Create(c => c.RemoveIconColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty DisabledBackgroundColorProperty = registrar.Create(c => c.DisabledBackgroundColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty DisabledTextColorProperty = registrar.Create(c => c.DisabledTextColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty DisabledBorderColorProperty = registrar.Create(c => c.DisabledBorderColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty DisabledIconColorProperty = registrar.Create(c => c.DisabledIconColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty DisabledCheckIconColorProperty = registrar.Create(c => c.DisabledCheckIconColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty DisabledRemoveIconColorProperty = registrar.Create(c => c.DisabledRemoveIconColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty PressedBackgroundColorProperty = registrar.Create(c => c.PressedBackgroundColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty PressedTextColorProperty = registrar.Create(c => c.PressedTextColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty PressedBorderColorProperty = registrar.Create(c => c.PressedBorderColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty PressedIconColorProperty = registrar.Create(c => c.PressedIconColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty PressedCheckIconColorProperty = registrar.Create(c => c.PressedCheckIconColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty PressedRemoveIconColorProperty = registrar.Create(c => c.PressedRemoveIconColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty SelectedBackgroundColorProperty = registrar.Create(c => c.SelectedBackgroundColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty SelectedTextColorProperty = registrar.Create(c => c.SelectedTextColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty SelectedBorderColorProperty = registrar.Create(c => c.SelectedBorderColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty SelectedIconColorProperty = registrar.Create(c => c.SelectedIconColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty SelectedRemoveIconColorProperty = registrar.Create(c => c.SelectedRemoveIconColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty SelectedDisabledBackgroundColorProperty = registrar.Create(c => c.SelectedDisabledBackgroundColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty SelectedDisabledTextColorProperty = registrar.Create(c => c.SelectedDisabledTextColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty SelectedDisabledBorderColorProperty = registrar.Create(c => c.SelectedDisabledBorderColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty SelectedDisabledIconColorProperty = registrar.Create(c => c.SelectedDisabledIconColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
-        public static readonly BindableProperty SelectedDisabledRemoveIconColorProperty = registrar.Create(c => c.SelectedDisabledRemoveIconColor).WithDefaultValue(DXColor.Default).WhenChanged(c => c.UpdateView()).AsProperty();
+        public static readonly BindableProperty TextColorProperty = registrar.Create(c => c.TextColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty BorderColorProperty = registrar.Create(c => c.BorderColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty IconColorProperty = registrar.Create(c => c.IconColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty CheckIconColorProperty = registrar.Create(c => c.CheckIconColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty RemoveIconColorProperty = registrar.Create(c => c.RemoveIconColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty DisabledBackgroundColorProperty = registrar.Create(c => c.DisabledBackgroundColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty DisabledTextColorProperty = registrar.Create(c => c.DisabledTextColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty DisabledBorderColorProperty = registrar.Create(c => c.DisabledBorderColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty DisabledIconColorProperty = registrar.Create(c => c.DisabledIconColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty DisabledCheckIconColorProperty = registrar.Create(c => c.DisabledCheckIconColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty DisabledRemoveIconColorProperty = registrar.Create(c => c.DisabledRemoveIconColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty PressedBackgroundColorProperty = registrar.Create(c => c.PressedBackgroundColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty PressedTextColorProperty = registrar.Create(c => c.PressedTextColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty PressedBorderColorProperty = registrar.Create(c => c.PressedBorderColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty PressedIconColorProperty = registrar.Create(c => c.PressedIconColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty PressedCheckIconColorProperty = registrar.Create(c => c.PressedCheckIconColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty PressedRemoveIconColorProperty = registrar.Create(c => c.PressedRemoveIconColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty SelectedBackgroundColorProperty = registrar.Create(c => c.SelectedBackgroundColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty SelectedTextColorProperty = registrar.Create(c => c.SelectedTextColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty SelectedBorderColorProperty = registrar.Create(c => c.SelectedBorderColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty SelectedIconColorProperty = registrar.Create(c => c.SelectedIconColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty SelectedRemoveIconColorProperty = registrar.Create(c => c.SelectedRemoveIconColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty SelectedDisabledBackgroundColorProperty = registrar.Create(c => c.SelectedDisabledBackgroundColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty SelectedDisabledTextColorProperty = registrar.Create(c => c.SelectedDisabledTextColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty SelectedDisabledBorderColorProperty = registrar.Create(c => c.SelectedDisabledBorderColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty SelectedDisabledIconColorProperty = registrar.Create(c => c.SelectedDisabledIconColor).WithDefaultValue(DXColor.Default).AsProperty();
+        public static readonly BindableProperty SelectedDisabledRemoveIconColorProperty = registrar.Create(c => c.SelectedDisabledRemoveIconColor).WithDefaultValue(DXColor.Default).AsProperty();
 
-        readonly Frame frame = new Frame() { HasShadow = false, Padding = 0 };
-        readonly StackLayout row = new StackLayout() { Orientation = StackOrientation.Horizontal, Spacing = 0 };
-        readonly Image iconImage = new Image() { VerticalOptions = LayoutOptions.Center };
-        readonly Image checkImage = new Image() { VerticalOptions = LayoutOptions.Center };
-        readonly Label label = new Label() { VerticalOptions = LayoutOptions.Center };
-        readonly Button removeButton = new Button() { Text = "\u00D7", Padding = 0, BackgroundColor = Color.Transparent, VerticalOptions = LayoutOptions.Center };
         DateTime lastTap = DateTime.MinValue;
 
         public event EventHandler Tap;
@@ -85,18 +79,7 @@ namespace DevExpress.XamarinForms.Editors {
         internal event EventHandler<IconPropertyChangedEventArgs<IconType>> IconPropertyChanged;
 
         public Chip() {
-            row.Children.Add(iconImage);
-            row.Children.Add(checkImage);
-            row.Children.Add(label);
-            row.Children.Add(removeButton);
-            frame.Content = row;
-            Content = frame;
             Padding = new Thickness(12, 6);
-            var tap = new TapGestureRecognizer();
-            tap.Tapped += (s, e) => SendTap();
-            GestureRecognizers.Add(tap);
-            removeButton.Clicked += (s, e) => SendRemoveIconClicked();
-            UpdateView();
         }
 
         public string Text { get => (string)GetValue(TextProperty); set => SetValue(TextProperty, value); }
@@ -171,7 +154,6 @@ namespace DevExpress.XamarinForms.Editors {
         }
 
         void OnIsSelectedChanged() {
-            UpdateView();
             SelectionChanged?.Invoke(this, EventArgs.Empty);
         }
 
@@ -179,50 +161,6 @@ namespace DevExpress.XamarinForms.Editors {
             if(newIcon != null)
                 SetInheritedBindingContext(newIcon, BindingContext);
             IconPropertyChanged?.Invoke(this, new IconPropertyChangedEventArgs<IconType>(iconType, null));
-            UpdateView();
-        }
-
-        protected override void OnPropertyChanged(string propertyName = null) {
-            base.OnPropertyChanged(propertyName);
-            if(propertyName == IsEnabledProperty.PropertyName || propertyName == BackgroundColorProperty.PropertyName)
-                UpdateView();
-        }
-
-        static Color Pick(params Color[] colors) {
-            foreach(var c in colors)
-                if(!c.IsDefault) return c;
-            return Color.Default;
-        }
-
-        void UpdateView() {
-            bool disabled = !IsEnabled;
-            Color background = disabled && IsSelected ? Pick(SelectedDisabledBackgroundColor, DisabledBackgroundColor, BackgroundColor)
-                : disabled ? Pick(DisabledBackgroundColor, BackgroundColor) : IsSelected ? Pick(SelectedBackgroundColor, BackgroundColor) : BackgroundColor;
-            Color text = disabled && IsSelected ? Pick(SelectedDisabledTextColor, DisabledTextColor, TextColor)
-                : disabled ? Pick(DisabledTextColor, TextColor) : IsSelected ? Pick(SelectedTextColor, TextColor) : TextColor;
-            Color border = disabled && IsSelected ? Pick(SelectedDisabledBorderColor, DisabledBorderColor, BorderColor)
-                : disabled ? Pick(DisabledBorderColor, BorderColor) : IsSelected ? Pick(SelectedBorderColor, BorderColor) : BorderColor;
-            Color remove = disabled && IsSelected ? Pick(SelectedDisabledRemoveIconColor, DisabledRemoveIconColor, RemoveIconColor)
-                : disabled ? Pick(DisabledRemoveIconColor, RemoveIconColor) : IsSelected ? Pick(SelectedRemoveIconColor, RemoveIconColor) : RemoveIconColor;
-            frame.BackgroundColor = background;
-            frame.BorderColor = BorderThickness > 0 ? border : Color.Transparent;
-            frame.CornerRadius = (float)CornerRadius.TopLeft;
-            label.Text = Text;
-            label.TextColor = text;
-            label.FontFamily = FontFamily;
-            label.FontSize = FontSize;
-            label.FontAttributes = FontAttributes;
-            iconImage.Source = Icon;
-            iconImage.IsVisible = IsIconVisible && Icon != null && !Icon.IsEmpty;
-            iconImage.WidthRequest = IconSize.Width;
-            iconImage.HeightRequest = IconSize.Height;
-            iconImage.Margin = new Thickness(0, 0, IconIndent, 0);
-            checkImage.Source = CheckIcon;
-            checkImage.IsVisible = IsCheckIconVisible && IsSelected;
-            checkImage.Margin = new Thickness(0, 0, IconIndent, 0);
-            removeButton.IsVisible = IsRemoveIconVisible;
-            removeButton.TextColor = remove;
-            removeButton.Margin = new Thickness(IconIndent, 0, 0, 0);
         }
     }
 }
