@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
-using System.Globalization;
 using DevExpress.XamarinForms.Core.Internal;
-using DevExpress.XamarinForms.Editors.Internal;
 using Xamarin.Forms;
 
 namespace DevExpress.XamarinForms.Editors {
