@@ -50,7 +50,6 @@ namespace Server
         readonly Dictionary<Guid, Device> devices = new Dictionary<Guid, Device>();
         readonly HashSet<Guid> auditSessions = new HashSet<Guid>(), billSessions = new HashSet<Guid>(), checkedIn = new HashSet<Guid>();
         readonly List<Bill> open = new List<Bill>();
-        readonly List<BillDto> paid = new List<BillDto>();
         int lastBillIndex;
 
         public Store()
@@ -272,15 +271,7 @@ namespace Server
         {
             var bill = Open(sent.PublicKey);
             var amount = Total(bill.Dto);
-            foreach (var cash in sent.BillPaymentCashDetails ?? new BillPaymentCashDetailDto[0])
-                cash.PaymentAmountWithVAT ??= amount;
-            foreach (var card in sent.BillPaymentCardDetails ?? new BillPaymentCardDetailDto[0])
-                card.PaymentAmountWithVAT ??= amount;
-            bill.Dto.BillPaymentDetails = sent.BillPaymentDetails;
-            bill.Dto.BillPaymentCashDetails = sent.BillPaymentCashDetails;
-            bill.Dto.BillPaymentCardDetails = sent.BillPaymentCardDetails;
             open.Remove(bill);
-            paid.Add(bill.Dto);
             CloseSession(sent.AuditBillSessionKey);
             var method = sent.BillPaymentCardDetails?.Length > 0 ? "card" : "cash";
             var table = open.Any(x => x.Dto.AreaKey == bill.Dto.AreaKey && x.Dto.TableNo == bill.Dto.TableNo) ? "has other bills" : "free";

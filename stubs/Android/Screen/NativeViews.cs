@@ -236,14 +236,14 @@ namespace Android.Screen
         // the listener is told to read it again); when done, the listener hears that it opened or closed.
         static void SyncContainer(Java.Lang.Object container)
         {
-            bool open = container.JavaValues.TryGetValue("DropdownOpen", out var flag) && flag is bool b && b;
-            if (open == openContainers.Contains(container) || !container.JavaValues.TryGetValue("Listener", out var listener))
+            bool open = Value(container, "DropdownOpen") as bool? ?? false;
+            var listener = Value(container, "Listener");
+            if (open == openContainers.Contains(container) || listener == null)
                 return;
             if (!(Fire(listener, open ? "dropdownWillOpen" : "dropdownWillClose") as bool? ?? true))
             {
                 lock (container.JavaValues) container.JavaValues["DropdownOpen"] = !open;
-                if (container.JavaValues.TryGetValue("CoerceListener", out var coerce))
-                    Fire(coerce, "coerceIsDropdownOpen");
+                Fire(Value(container, "CoerceListener"), "coerceIsDropdownOpen");
                 return;
             }
             if (open)
