@@ -608,6 +608,7 @@ namespace DevExpress.XamarinForms.Editors {
         /// added later pick values up in ApplyChipProperties instead.
         /// </summary>
         protected override void OnPropertyChanged([CallerMemberName] string propertyName = null) {
+            base.OnPropertyChanged(propertyName);
             switch(propertyName) {
                 case nameof(ChipBackgroundColor):
                     UpdateChipBackgroundColor();
@@ -704,7 +705,6 @@ namespace DevExpress.XamarinForms.Editors {
                     UpdateChipRemoveIcon();
                     break;
                 default:
-                    base.OnPropertyChanged(propertyName);
                     break;
             }
         }
@@ -991,15 +991,18 @@ namespace DevExpress.XamarinForms.Editors {
         }
 
         /// <summary>
-        /// Out-of-range indices fall back to a full resync. In-range indices exchange the two
-        /// chips.
+        /// Out-of-range indices fall back to a full resync. In-range indices move the chip and
+        /// shift the chips in between.
         /// </summary>
         void MoveChip(int oldStartingIndex, int newStartingIndex) {
             var chipsCount = chips.Count;
             if(oldStartingIndex < 0 || newStartingIndex < 0 || oldStartingIndex >= chipsCount || newStartingIndex >= chipsCount)
                 RefreshData();
-            else
-                chips.SwapItems(oldStartingIndex, newStartingIndex);
+            else {
+                int step = newStartingIndex > oldStartingIndex ? 1 : -1;
+                for(int i = oldStartingIndex; i != newStartingIndex; i += step)
+                    chips.SwapItems(i, i + step);
+            }
         }
 
         /// <summary>
