@@ -43,5 +43,10 @@ namespace DevExpress.XamarinForms.Editors {
                 throw new System.InvalidOperationException("You are trying to add an item that is already present in the collection. This collection can only contain unique items.");
             base.OnAddingNew(e);
         }
+        protected override void InsertItem(int index, Chip item) {
+            if(this.Any(it => it == item))
+                throw new System.InvalidOperationException("You are trying to add an item that is already present in the collection. This collection can only contain unique items.");
+            base.InsertItem(index, item);
+        }
     }
 }
