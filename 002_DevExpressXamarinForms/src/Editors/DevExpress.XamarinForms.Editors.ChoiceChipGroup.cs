@@ -55,13 +55,15 @@ namespace DevExpress.XamarinForms.Editors {
             // under the lock so OnChipSelectionChanged does not react to them.
             var selectedChips = Chips.Where(it => it.IsSelected).ToList();
             selectionChangedLocker.DoLockedAction(() => {
-                SelectedChip = selectedChips.LastOrDefault();
+                SelectedChip = null;
                 if(selectedChips.Count > 1) {
                     for(int i = 0; i < selectedChips.Count - 1; i++) {
                         selectedChips[i].IsSelected = false;
                     }
                 }
             });
+            if(selectedChips.Count > 0)
+                SelectedChip = selectedChips.Last();
         }
         protected override void OnChipAdded(int newIndex) { 
             if(IsChipPended(newIndex) || Chips[newIndex].IsSelected) {
