@@ -378,15 +378,17 @@ namespace DevExpress.XamarinForms.Editors {
 			MakeSelectionChanges(() => {
 				// The event's old index isn't used. The removed entry is found as the record whose
 				// Index no longer appears in the list.
-				Chip chip = selectionRecords.RemoveWithoutUpdatingIndexes(it => !SelectedIndexes.Contains(it.Index)).Chip;
-				chip.IsSelected = false;
+				Chip chip = selectionRecords.RemoveWithoutUpdatingIndexes(it => !SelectedIndexes.Contains(it.Index))?.Chip;
+				if(chip != null)
+					chip.IsSelected = false;
 			});
 		}
 
 		void OnSelectedIndexReplace(int newStartingIndex) {
 			MakeSelectionChanges(() => {
-				Chip chip = selectionRecords.RemoveWithoutUpdatingIndexes(it => !SelectedIndexes.Contains(it.Index)).Chip;
-				chip.IsSelected = false;
+				Chip chip = selectionRecords.RemoveWithoutUpdatingIndexes(it => !SelectedIndexes.Contains(it.Index))?.Chip;
+				if(chip != null)
+					chip.IsSelected = false;
 				int index = SelectedIndexes[newStartingIndex];
 				selectionRecords.AddWithoutUpdatingIndexes(GetSelectionRecord(Chips[index] as Chip));
 				selectionChangedLocker.DoLockedActionIfNotLocked(() => (Chips[index] as Chip).IsSelected = true);
@@ -420,18 +422,21 @@ namespace DevExpress.XamarinForms.Editors {
 			MakeSelectionChanges(() => {
 				// The removed item is identified as the record whose Item is no longer in the
 				// list, using the list's own equality.
-				Chip chip = selectionRecords.RemoveWithoutUpdatingIndexes(it => !SelectedItems.Contains(it.Item)).Chip;
-				chip.IsSelected = false;
+				Chip chip = selectionRecords.RemoveWithoutUpdatingIndexes(it => !SelectedItems.Contains(it.Item))?.Chip;
+				if(chip != null)
+					chip.IsSelected = false;
 			});
 		}
 
 		void OnSelectedItemReplace(int newStartingIndex) {
 			MakeSelectionChanges(() => {
 				SelectionRecord removed = selectionRecords.RemoveWithoutUpdatingIndexes(it => !SelectedItems.Contains(it.Item));
-				selectionChangedLocker.DoLockedActionIfNotLocked(() => removed.Chip.IsSelected = false);
+				if(removed != null)
+					selectionChangedLocker.DoLockedActionIfNotLocked(() => removed.Chip.IsSelected = false);
 
 				object item = SelectedItems[newStartingIndex];
 				Chip chip = GetChipByItem(item);
+				if(chip == null) return;
 				selectionRecords.AddWithoutUpdatingIndexes(GetSelectionRecord(chip));
 				chip.IsSelected = true;
 			});
