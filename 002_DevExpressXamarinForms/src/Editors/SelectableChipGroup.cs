@@ -139,7 +139,7 @@ namespace DevExpress.XamarinForms.Editors {
             // A value of another type, such as the string "true", fails the cast and also leaves
             // the chip unselected.
             try {
-                chip.IsSelected = (bool)result;
+                chip.IsSelected = (bool)(result ?? false);
             } catch(InvalidCastException) {
                 chip.IsSelected = false;
             }
