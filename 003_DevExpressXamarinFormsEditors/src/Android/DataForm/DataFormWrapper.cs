@@ -35,14 +35,13 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm {
 
         /// <summary>
         /// Returns every (group index, editor position) pair whose field name matches, because one
-        /// property can appear in more than one editor. Iteration stops at the first group with
-        /// null items, and that group's matches and all later matches are lost.
+        /// property can appear in more than one editor. Groups with null items are skipped.
         /// </summary>
         List<(int GroupIndex, int EditorIndex)> GetPathForProperty(string propertyName) {
             var result = new List<(int, int)>();
             foreach(var group in dataSource.GetGroups()) {
                 var groupItems = dataSource.GetGroupItems(group.GroupName);
-                if(groupItems == null) return result;
+                if(groupItems == null) continue;
                 var groupIndex = dataSource.GetGroupIndex(group.GroupName);
                 for(int i = 0; i < groupItems.Count; i++) {
                     if(groupItems[i].FieldName == propertyName) {
