@@ -121,6 +121,9 @@ namespace DevExpress.XamarinForms.Editors.Android.DataForm.Editors {
                     // Detaching the parent releases the item's editor from this form so it can be
                     // reattached elsewhere.
                     Element.Parent = null;
+                    XamarinAndroid.Platform.SetRenderer(Element, null);
+                    rendererContainer?.Dispose();
+                    renderer?.Dispose();
                 }
                 nativeView = null;
                 EditorErrorProvider = null;
