@@ -70,7 +70,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
                 case AutofillContentType.PostalAddressStreet:
                     return global::Android.Views.Autofill.AutofillHints.PostalAddressStreet;
                 case AutofillContentType.PostalAddressAddressLine1:
-                    return global::Android.Views.Autofill.AutofillHints.PostalAddressRegion;
+                    return global::Android.Views.Autofill.AutofillHints.PostalAddressStreet;
                 case AutofillContentType.PostalAddressAddressLine2:
                     return global::Android.Views.Autofill.AutofillHints.PostalAddressLocality;
                 case AutofillContentType.PostalCode:
