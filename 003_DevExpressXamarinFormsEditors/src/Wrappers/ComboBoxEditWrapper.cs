@@ -51,7 +51,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
         /// </summary>
         void PerformFiltering(ICharSequence constraint) {
             Element.DataProvider.ApplyFilterText(constraint?.ToString());
-            Controller.SetValueFromRenderer(ComboBoxEdit.SearchTextPropertyKey, constraint);
+            Controller.SetValueFromRenderer(ComboBoxEdit.SearchTextPropertyKey, constraint?.ToString());
         }
         /// <summary>
         /// Reports the native open state to IsDropDownOpen unless UpdateDropDownOpen holds the
