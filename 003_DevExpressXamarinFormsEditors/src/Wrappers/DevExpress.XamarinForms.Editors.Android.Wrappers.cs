@@ -39,12 +39,12 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
                 var density = context.Resources.DisplayMetrics.Density;
                 // Converts pixels to device-independent units and rounds by adding 0.5 before the
                 // value is truncated. For example, a 42 px margin at density 2.625 gives 16 + 0.5
-                // = 16.5.
+                // = 16.5, truncated to 16.
                 editor.BoxMargin = new global::Xamarin.Forms.Thickness(
-                    margin.Left / density + 0.5f,
-                    margin.Top / density + 0.5f,
-                    margin.Right / density + 0.5f,
-                    margin.Bottom / density + 0.5f);
+                    (int)(margin.Left / density + 0.5f),
+                    (int)(margin.Top / density + 0.5f),
+                    (int)(margin.Right / density + 0.5f),
+                    (int)(margin.Bottom / density + 0.5f));
             }
         }
     }
