@@ -21,12 +21,14 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
     class SimpleButtonWrapper : BaseWrapper<SimpleButton, Xamarin.Android.Editors.SimpleButton> {
         float defaultTextSize;
         Typeface defaultTypeface;
+        int iconRequest;
 
         void UpdateText() {
             Control.Text = Element.Text;
             Element.NativeSizeChanged();
         }
         void UpdateIcon() {
+            var request = ++iconRequest;
             // A null icon is cleared here. The else branch below clears it again, because a null
             // icon also fails the IconVisible check, so the native icon is set to null twice in
             // that case.
@@ -37,8 +39,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
 
             if (Element.IconVisible && Element.Icon != null) {
                 // The drawable is loaded off the UI thread. The result is applied later on the
-                // main thread, so a fast run of icon changes can finish out of order, and the last
-                // one to complete wins.
+                // main thread, and only if no newer icon change has happened since it started.
                 Task.Factory.StartNew(async () => {
                     var drawable = await DevExpress.XamarinForms.Core.Android.ImageConverter.ToDrawableAsync(Element.Icon);
                     var icon = drawable;
@@ -46,7 +47,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
                         // The view may have been disposed or disconnected while the image was
                         // loading. A zero Handle means the Java peer is gone, and touching it
                         // would throw.
-                        if (Control != null && Control.Handle != System.IntPtr.Zero) {
+                        if (request == iconRequest && Control != null && Control.Handle != System.IntPtr.Zero) {
                             Control.Icon = icon;
                             Element.NativeSizeChanged();
                         }
