@@ -108,6 +108,7 @@ namespace brimelio.myCheckMobile
         {
             // Notifications show even while the app is in the foreground. The permission prompt is
             // not raised at init, and launch URLs do not open inside the app.
+            Com.OneSignal.OneSignal.Current.SetRequiresUserPrivacyConsent(true);
             Com.OneSignal.OneSignal.Current.StartInit("<onesignal-app-id>")
                 .HandleNotificationReceived(OnNotificationReceived)
                 .InFocusDisplaying(Com.OneSignal.Abstractions.OSInFocusDisplayOption.Notification)
