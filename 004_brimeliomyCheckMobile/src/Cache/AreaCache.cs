@@ -64,7 +64,7 @@ namespace brimelio.myCheckMobile.Cache
                 entry.BackgroundColor = _unselectedColor;
                 entry.ForeColor = Color.White.ToHexString();
                 entry.SelectedBackgroundColor = _selectedColor;
-                entry.SelectedForeColor = _selectedColor;
+                entry.SelectedForeColor = Color.Black.ToHexString();
             });
             _productCategories = result;
 
@@ -83,7 +83,7 @@ namespace brimelio.myCheckMobile.Cache
                 entry.BackgroundColor = _unselectedColor;
                 entry.ForeColor = Color.White.ToHexString();
                 entry.SelectedBackgroundColor = _selectedColor;
-                entry.SelectedForeColor = _selectedColor;
+                entry.SelectedForeColor = Color.Black.ToHexString();
             });
             _profileProductCategories = result;
 
@@ -108,8 +108,14 @@ namespace brimelio.myCheckMobile.Cache
         {
             if (loader != null)
             {
-                await Task.WhenAll(loader);
-                onLoaderFinished();
+                try
+                {
+                    await Task.WhenAll(loader);
+                }
+                finally
+                {
+                    onLoaderFinished();
+                }
             }
             // Also reached when Load was never called, so the accessors still fetch data on first
             // use.
