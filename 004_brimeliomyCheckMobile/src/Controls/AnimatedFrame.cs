@@ -11,12 +11,12 @@ namespace brimelio.myCheckMobile.Controls
     {
         public static readonly BindableProperty AnimatedFadeOnProperty =
     BindableProperty.Create(propertyName: nameof(AnimatedFadeOn),
-                                returnType: typeof(int),
+                                returnType: typeof(bool),
                                 declaringType: typeof(AnimatedFrame),
                                 propertyChanged: AnimationHelper.OnOpacityAnimation);
         public static readonly BindableProperty AnimatedBackgroundColorOnProperty =
     BindableProperty.Create(propertyName: nameof(AnimatedBackgroundColorOn),
-                                returnType: typeof(int),
+                                returnType: typeof(bool),
                                 declaringType: typeof(AnimatedFrame),
                                 propertyChanged: AnimationHelper.OnBackgroundColorTransitionAnimation);
 
