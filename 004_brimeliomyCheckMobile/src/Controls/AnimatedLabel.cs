@@ -21,7 +21,7 @@ namespace brimelio.myCheckMobile.Controls
 		/// </summary>
 		public static readonly BindableProperty AnimatedBackgroundColorOnProperty =
 	BindableProperty.Create(propertyName: nameof(AnimatedBackgroundColorOn),
-								returnType: typeof(int),
+								returnType: typeof(bool),
 								declaringType: typeof(AnimatedFrame),
 								propertyChanged: AnimationHelper.OnBackgroundColorTransitionAnimation);
 
@@ -72,8 +72,8 @@ namespace brimelio.myCheckMobile.Controls
 		/// The AnimatedTextColorOnPropert Bindable Property.
 		/// </summary>
         public static readonly BindableProperty AnimatedTextColorOnProperty =
-			BindableProperty.Create(propertyName: "AnimatedTextColorOnProperty",
-										returnType: typeof(int),
+			BindableProperty.Create(propertyName: nameof(AnimatedTextColorOn),
+										returnType: typeof(bool),
 										declaringType: typeof(AnimatedFrame),
 										propertyChanged: AnimationHelper.OnTextColorTransitionAnimation);
 
