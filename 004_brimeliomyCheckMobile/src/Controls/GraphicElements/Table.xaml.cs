@@ -230,7 +230,7 @@ namespace brimelio.myCheckMobile.Controls.GraphicElements
             get
             {
                 string strHour = string.Empty;
-                if (this.reservationHour.HasValue)
+                if (this.reservationHour.HasValue && this.reservationHour.Value != default)
                     strHour = this.reservationHour.Value.ToString("HH:mm");
 
                 return strHour;
