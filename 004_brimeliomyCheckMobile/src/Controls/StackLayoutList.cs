@@ -72,11 +72,10 @@ namespace brimelio.myCheckMobile.Controls
         private void Reset()
         {
             lastItemTapped = null;
-            Parallel.ForEach(this.Children, item =>
+            foreach (var item in this.Children)
             {
                 item.GestureRecognizers.Clear();
-                item = null;
-            });
+            }
             this.Children.Clear();
         }
         private void BuildLayout()
@@ -84,7 +83,7 @@ namespace brimelio.myCheckMobile.Controls
             // Reset runs before the null check, so setting ItemsSource to null empties the list
             // and clears the highlight.
             Reset();
-            if (this.ItemsSource == null)
+            if (this.ItemsSource == null || this.ItemTemplate == null)
                 return;
             // Groups all child additions into one layout update.
             this.BatchBegin();
