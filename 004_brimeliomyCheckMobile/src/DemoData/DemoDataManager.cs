@@ -122,10 +122,11 @@ namespace brimelio.myCheckMobile.DemoData
                     string jsonFileVersion = jsonFileToken["jsonVersion"].ToString();
                     string jsonResourceVersion = jsonResourceToken["jsonVersion"].ToString();
                     // Any difference in the version string resets table states and bills, not only
-                    // a newer one. The Settings file itself is not rewritten here.
+                    // a newer one. The Settings file is then rewritten with the bundled copy.
                     if (jsonFileVersion != jsonResourceVersion)
                     {
                         ResetTransaction();
+                        FileOperation.Instance.SaveDataFile("Settings", this.GetResourceAsString("Settings"));
                     }
                 }
 
