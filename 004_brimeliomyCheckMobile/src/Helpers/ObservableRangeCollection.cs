@@ -49,17 +49,22 @@ namespace brimelio.myCheckMobile.Helpers
             // The input is materialised once, so a lazy sequence is not enumerated twice and the
             // event carries the same items.
             var changedItems = collection is List<T> ? (List<T>)collection : new List<T>(collection);
+            var addedItems = asClone ? new List<T>(changedItems.Count) : changedItems;
             foreach (var i in changedItems)
             {
                 if (asClone)
-                    Items.Add(Static.Clone(i));
+                {
+                    T clone = Static.Clone(i);
+                    Items.Add(clone);
+                    addedItems.Add(clone);
+                }
                 else
                     Items.Add(i);
             }
 
             OnPropertyChanged(new PropertyChangedEventArgs(nameof(Count)));
             OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
-            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, changedItems, startIndex));
+            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, addedItems, startIndex));
         }
 
         public void RemoveRange(IEnumerable<T> collection)
