@@ -239,7 +239,7 @@ namespace brimelio.myCheckMobile.Helpers
 
             if (OrderCourseList == null)
             {
-                OrderCourseList = new List<OrderCourseDto>(await DataService.GetOrderCourse());
+                OrderCourseList = new List<OrderCourseDto>(await DataService.GetOrderCourse() ?? new OrderCourseDto[0]);
             }
             NavigationService.NavigateToListSelectionView(OrderCourseList, Translator.GetTranslation("ChangeCourse"), titleBar,
                 async (result, resultCallback, bv) =>
