@@ -105,7 +105,7 @@ namespace brimelio.myCheckMobile.Models
         /// <summary>
         /// Precedence: a transfer source wins over everything, then a reservation, then payment
         /// status, then order status. Any other case stays FreeTable. The field is written directly
-        /// and one Color notification is raised at the end.
+        /// and the Color, BackgroundColor and ForeColor notifications are raised at the end.
         /// </summary>
         public void RefreshTableState()
         {
@@ -163,6 +163,8 @@ namespace brimelio.myCheckMobile.Models
             }
 
             NotifyPropertyChanged(nameof(this.Color));
+            NotifyPropertyChanged(nameof(this.BackgroundColor));
+            NotifyPropertyChanged(nameof(this.ForeColor));
         }
 
         private VisualColorModel GetColorByBillPaymentStatusType()
