@@ -44,6 +44,7 @@ namespace brimelio.myCheckMobile.Services
             }
         }
         private readonly SemaphoreSlim _tokenSemaphore = new SemaphoreSlim(1);
+        private readonly AsyncLocal<bool> _unauthorizedRetry = new AsyncLocal<bool>();
 
         public HttpConnector()
         {
@@ -169,10 +170,18 @@ namespace brimelio.myCheckMobile.Services
 
             if (response.IsSuccessStatusCode)
                 return JsonConvert.DeserializeObject<TResult>(responseText);
-            else if (response.StatusCode == HttpStatusCode.Unauthorized)
+            else if (response.StatusCode == HttpStatusCode.Unauthorized && !_unauthorizedRetry.Value)
             {
                 ClearToken();
-                return await SendAsync<TResult>(routeName, httpMethod, query, body, cancellationToken, timeout, retryOnTimeoutCount);
+                _unauthorizedRetry.Value = true;
+                try
+                {
+                    return await SendAsync<TResult>(routeName, httpMethod, query, body, cancellationToken, timeout, retryOnTimeoutCount);
+                }
+                finally
+                {
+                    _unauthorizedRetry.Value = false;
+                }
             }
             else
                 ThrowHttpException(response, responseText);
