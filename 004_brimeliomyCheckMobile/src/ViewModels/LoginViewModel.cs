@@ -79,7 +79,7 @@ namespace brimelio.myCheckMobile.ViewModels
               {
                   try
                   {
-                      await DependencyService.Get<HttpConnector>().Token(null).ConfigureAwait(false);
+                      await DependencyService.Get<HttpConnector>().Token(null);
                   }
                   catch
                   {
