@@ -265,7 +265,7 @@ namespace brimelio.myCheckMobile.ViewModels
         {
             // When there is nothing to load, the lists are set to empty and IngredientUsageLoaded
             // is not raised.
-            if ((product == null && originalProduct == null) ||
+            if ((product == null || originalProduct == null) ||
                 Static.IngredientUsageTypeList == null)
             {
                 IngredientUsageTypeList = new List<IngredientUsageTypeDto>();
