@@ -75,7 +75,7 @@ namespace brimelio.myCheckMobile.ViewModels
 
             // The early return still raises IngredientUsageLoaded, so the caller is notified even
             // when the lists stay empty.
-            if (product == null && originalProduct == null)
+            if (product == null || originalProduct == null)
             {
                 IngredientUsageLoaded?.Invoke();
                 return;
