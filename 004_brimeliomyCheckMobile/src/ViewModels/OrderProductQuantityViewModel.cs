@@ -27,7 +27,8 @@ namespace brimelio.myCheckMobile.ViewModels
 
         public ICommand AddQuantityCommand { get; private set; }
         public ICommand SubstractQuantityCommand { get; private set; }
-        public string DefaultCurrencyName { get; private set; }
+        private string defaultCurrencyName;
+        public string DefaultCurrencyName { get => defaultCurrencyName; private set => SetProperty(ref defaultCurrencyName, value); }
         public string Title { get => title; set => SetProperty(ref title, value); }
         public decimal? Quantity { get => quantity; set => SetProperty(ref quantity, value); }
         public string ProductName { get => productName; set => SetProperty(ref productName, value); }
