@@ -117,6 +117,7 @@ namespace brimelio.myCheckMobile.ViewModels
                 if (lastOptionNum != s.OptionNumber)
                 {
                     lastOptionNum = s.OptionNumber;
+                    lastOptionName = s.OptionName;
                     optionID++;
                     // The header row uses the same OptionID as the product rows that follow it,
                     // with IsProduct false. ValidatePackageOption finds the header by that
@@ -125,7 +126,7 @@ namespace brimelio.myCheckMobile.ViewModels
                     {
                         OptionID = optionID,
                         IsProduct = false,
-                        Name = string.IsNullOrEmpty(s.OptionName) ? $"{Translator.GetTranslation("PackageOptionLabel")} {lastOptionNum}" : s.OptionName,
+                        Name = string.IsNullOrEmpty(lastOptionName) ? $"{Translator.GetTranslation("PackageOptionLabel")} {lastOptionNum}" : s.OptionName,
                         FontAttributes = FontAttributes.Bold,
                         TextColor = Color.Blue
                     });
@@ -233,7 +234,7 @@ namespace brimelio.myCheckMobile.ViewModels
 
                         IEnumerable<ToppingItemDto>? toppings = null;
                         if (orderProductDetailView.ToppingView != null && orderProductDetailView.ToppingView.ViewModel != null)
-                            toppings = ToppingViewModel.PrepareResult(this.product.ToppingSchema, orderProductDetailView.ToppingView.ViewModel.Items);
+                            toppings = ToppingViewModel.PrepareResult(item.Product.ToppingSchema, orderProductDetailView.ToppingView.ViewModel.Items);
 
                         // The row keeps its previous quantity when the detail returns no quantity.
                         if (orderProductDetailView.ViewModel.Quantity != null)
