@@ -73,6 +73,8 @@ namespace brimelio.myCheckMobile.Views
         protected override void OnAppearing()
         {
             base.OnAppearing();
+            txtPin.Completed -= TxtPin_Completed;
+            txtPin.Completed += TxtPin_Completed;
             Static.ExecuteSafe(GdprUserConsent);
         }
 
