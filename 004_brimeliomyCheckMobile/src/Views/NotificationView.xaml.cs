@@ -54,7 +54,7 @@ namespace brimelio.myCheckMobile.Views
 
         public virtual void Dispose()
         {
-            ViewModel?.Dispose();
+            if (ViewModel != NotificationEngine.Instance) ViewModel?.Dispose();
             ViewModel = null;
         }
 
