@@ -45,8 +45,8 @@ namespace brimelio.myCheckMobile.Droid
                     .Show();
             }
             // The flag is static, so it lasts for the whole process. A later launch of the splash
-            // only closes itself instead of starting a second main screen.
-            if (activityStarted)
+            // only closes itself while a main screen is still alive.
+            if (activityStarted && MainActivity.PrimaryActivity != null)
             {
                 Finish();
                 return;
