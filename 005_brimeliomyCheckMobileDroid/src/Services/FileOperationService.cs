@@ -15,8 +15,8 @@ namespace brimelio.myCheckMobile.Droid.Services
             if (string.IsNullOrEmpty(text))
                 return;
 
-            // This writes under the current directory, not DataDir like the other methods.
-            var path = Path.Combine(Environment.CurrentDirectory, filename + ".json");
+            // This writes under DataDir like the other methods.
+            var path = Path.Combine(DataDir(), filename + ".json");
             File.WriteAllText(path, text);
         }
 
