@@ -80,6 +80,34 @@ namespace myCheckMobile.Tests
             app.TapAt("Receipt");
             Assert.Equal("20.50", app.Total());
         }
+
+        // The first start after an update of the demo data resets its tables and bills once; a bill saved then
+        // outlives the next start.
+        [Fact]
+        public void ABillSavedAfterAnUpdateOfTheDemoDataOutlivesTheNextStart()
+        {
+            string home;
+            using (var app = OrderScreen.OpenTable())
+                home = app.Home;
+            var settingsFile = Path.Combine(home, "Documents", "Settings.json");
+            var settings = JsonNode.Parse(File.ReadAllText(settingsFile));
+            settings["jsonVersion"] = "0";
+            File.WriteAllText(settingsFile, settings.ToJsonString());
+            using (var app = new AppSession(home))
+            {
+                app.Type("(PIN)", "9876");
+                app.Send("tap 2");
+                OrderJobs.OrderCola(app);
+                app.TapAt("Save");
+            }
+            using (var app = new AppSession(home))
+            {
+                app.Type("(PIN)", "9876");
+                app.Send("tap 2");
+                app.TapAt("Receipt");
+                Assert.Equal("20.50", app.Total());
+            }
+        }
     }
 
     // The catalogue, the product detail and packages (J14, J14a, J14c, J15, J16, J31).
