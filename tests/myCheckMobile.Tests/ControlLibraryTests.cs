@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using DevExpress.XamarinForms.CollectionView;
+using DevExpress.XamarinForms.Editors;
 using Xamarin.Forms;
 using Xunit;
 
@@ -79,6 +81,17 @@ namespace myCheckMobile.Tests
             Assert.Equal(new object[] { "Soup", "Cake" }, list.SelectedItems);
             Assert.Equal(2, list.FindItemHandle("Cake"));
             Assert.Equal(-1, list.FindItemHandle("Tea"));
+        }
+
+        // A chip group follows its source when an item moves past others, so a later removal takes the right chip.
+        [Fact]
+        public void ChipGroupFollowsItsSourceWhenAnItemMovesPastOthers()
+        {
+            var sizes = new ObservableCollection<string> { "S", "M", "L" };
+            var group = new ChoiceChipGroup { ItemsSource = sizes };
+            sizes.Move(0, 2);
+            sizes.RemoveAt(0);
+            Assert.Equal(new object[] { "L", "S" }, group.Chips.Select(chip => chip.BindingContext));
         }
     }
 }
