@@ -21,8 +21,8 @@ namespace brimelio.myCheckMobile.Views
         public OrderProductView (OrderViewModel viewModel)
 		{
 			InitializeComponent();
-            // The rows' template is built in code by dt, which looks resources and names up from this view.
-            Resources["OrderProductListViewTemplate"] = new DataTemplate(() => new dt { parentValues = new object[] { this } }.LoadDataTemplate());
+            // The rows' template is built in code by OrderProductRowTemplate, which looks resources and names up from this view.
+            Resources["OrderProductListViewTemplate"] = new DataTemplate(() => new OrderProductRowTemplate { parentValues = new object[] { this } }.LoadDataTemplate());
             this.viewModel = viewModel;
             BindingContext = this.viewModel;
 
@@ -154,7 +154,7 @@ namespace brimelio.myCheckMobile.Views
 			this.InitializeComponent();
         }
 
-        private sealed partial class dt
+        private sealed partial class OrderProductRowTemplate
         {
             internal object[] parentValues;
 

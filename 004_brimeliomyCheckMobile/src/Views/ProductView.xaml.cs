@@ -571,7 +571,7 @@ namespace brimelio.myCheckMobile.Views {
             return (DataTemplate)Application.Current.Resources[key];
         }
 
-        private sealed partial class ek
+        private sealed partial class AlphabetButtonTemplate
         {
             internal object[] parentValues;
             internal ProductView root;
