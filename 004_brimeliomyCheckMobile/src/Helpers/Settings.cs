@@ -53,7 +53,7 @@ namespace brimelio.myCheckMobile.Helpers
         /// <summary>
         /// The input state in which a letter button starts the typed text.
         /// </summary>
-        public const string KEY_STATE_xc2e = nameof(KEY_STATE_xc2e);
+        public const string KEY_STATE_LETTER_INPUT = nameof(KEY_STATE_LETTER_INPUT);
 
         private static ISettings AppSettings
         {

@@ -207,7 +207,7 @@ namespace brimelio.myCheckMobile.Views {
                         } else {
                             // Without EAN8 the letter only becomes the start of the input text, in
                             // the matching input state.
-                            viewModel.InputStateKey = Settings.KEY_STATE_xc2e;
+                            viewModel.InputStateKey = Settings.KEY_STATE_LETTER_INPUT;
                             viewModel.InputText = button.Text;
                         }
                     }
