@@ -126,7 +126,7 @@ namespace brimelio.myCheckMobile.Views
         /// </summary>
         private void productsClicked(bool withCommand)
         {
-            if (selectedButton - (short)Controls.btnMenu == 0)
+            if (selectedButton == (short)Controls.btnMenu)
             {
                 return;
             }
@@ -155,7 +155,7 @@ namespace brimelio.myCheckMobile.Views
 
         private void orderClicked(bool withCommand)
         {
-            if (selectedButton - (short)Controls.grdOrder == 0)
+            if (selectedButton == (short)Controls.grdOrder)
             {
                 return;
             }
