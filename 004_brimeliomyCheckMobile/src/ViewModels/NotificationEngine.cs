@@ -157,7 +157,7 @@ namespace brimelio.myCheckMobile.ViewModels
         }
 
         /// <summary>
-        /// A null item is dropped; only type 1 is handled, and other types are ignored.
+        /// A null item is dropped; only TableNewOrder is handled, and other types are ignored.
         /// </summary>
         public void OnReceived(NotificationItem item)
         {
@@ -168,11 +168,11 @@ namespace brimelio.myCheckMobile.ViewModels
 
             switch (item.NotificationTypeID)
             {
-                case 1:
+                case (short)NotificationType.TableNewOrder:
                     {
-                        // A type 1 item must already be a NotificationItemTableNewOrderLocal, or
+                        // A TableNewOrder item must already be a NotificationItemTableNewOrderLocal, or
                         // this cast throws InvalidCastException.
-                        tableNewOrderItems.Add((NotificationItemTableNewOrderLocal)(object)item);
+                        tableNewOrderItems.Add((NotificationItemTableNewOrderLocal)item);
 
                         MessagingCenter.Instance.Send(this, "TableNewOrderReceived");
 

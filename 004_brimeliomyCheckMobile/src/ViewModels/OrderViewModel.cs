@@ -1295,7 +1295,7 @@ namespace brimelio.myCheckMobile.ViewModels
             }
             else {
                 var orderDate = DateTime.Now;
-                bool isLockingGroup = order.OrderLinkedProductGroupTypeID == 1;
+                bool isLockingGroup = order.OrderLinkedProductGroupTypeID == (short)OrderLinkedProductGroupType.ProductPackage;
 
                 // New rows are numbered after the current highest index, so the repeated item and
                 // its children follow everything already in the order, in that sequence.
@@ -1346,7 +1346,7 @@ namespace brimelio.myCheckMobile.ViewModels
                 return;
             var selectedOrder = selected.FirstOrDefault();
             // Items in a type 1 linked group cannot have their toppings changed.
-            if (selectedOrder == null || selectedOrder.OrderLinkedProductGroupTypeID == 1)
+            if (selectedOrder == null || selectedOrder.OrderLinkedProductGroupTypeID == (short)OrderLinkedProductGroupType.ProductPackage)
                 return;
             var product = _productsAll.FirstOrDefault(x => x.PublicId == selectedOrder.ProductId);
             if (product == null)
@@ -1391,7 +1391,7 @@ namespace brimelio.myCheckMobile.ViewModels
             var order = orderProductList.FirstOrDefault(x => x.PublicKey == orderItem.PublicKey);
             // For type 1 packages, topping rows are ignored when looking for a locked member, so
             // only the package's products can lock it.
-            var lockedOrder = order.OrderLinkedProductGroupTypeID == 1
+            var lockedOrder = order.OrderLinkedProductGroupTypeID == (short)OrderLinkedProductGroupType.ProductPackage
                 ? orderProductList.FirstOrDefault(x => x.LinkedProductGroup != null && x.LinkedProductGroup == order.LinkedProductGroup && (x.IsLinkedProductChild ?? true) && x.ToppingItem == null && x.IsLocked)
                 : orderProductList.FirstOrDefault(x => x.LinkedProductGroup != null && x.LinkedProductGroup == order.LinkedProductGroup && (x.IsLinkedProductChild ?? true) && x.IsLocked);
             if (lockedOrder != null) {
@@ -1451,7 +1451,7 @@ namespace brimelio.myCheckMobile.ViewModels
             if (product == null || !product.QuantityStock.HasValue)
                 return true;
             decimal productSessionOrderCount = 0;
-            var sessionOrderList = orderProductListVisual.AsParallel().Where(x => x.IsNew && (short)x.ItemType == (short)OrderItemVisualModel.ItemTypeEnum.Product && x.ProductId == product.PublicId).ToList();
+            var sessionOrderList = orderProductListVisual.AsParallel().Where(x => x.IsNew && x.ItemType == OrderItemVisualModel.ItemTypeEnum.Product && x.ProductId == product.PublicId).ToList();
             if (sessionOrderList.Count > 0)
                 productSessionOrderCount = sessionOrderList.Sum(x => x.Quantity);
 
@@ -1507,13 +1507,13 @@ namespace brimelio.myCheckMobile.ViewModels
                         {
                             #region void parcial de um pacote
                             if (order.LinkedProductGroup != null)
-                                if (order.OrderLinkedProductGroupTypeID == 0)
+                                if (order.OrderLinkedProductGroupTypeID == (short)OrderLinkedProductGroupType.Product)
                                 {
                                     #region Void suplemento
                                     VoidToppings(order, orderV.Quantity - selectedAddedQuantity, true, order.Quantity, orderDate);
                                     #endregion
                                 }
-                                else if (order.OrderLinkedProductGroupTypeID == 1)
+                                else if (order.OrderLinkedProductGroupTypeID == (short)OrderLinkedProductGroupType.ProductPackage)
                                 {
                                     #region Void package
                                     VoidProductPackage(order, orderV.Quantity - selectedAddedQuantity, true, order.Quantity, orderDate);
@@ -1563,11 +1563,11 @@ namespace brimelio.myCheckMobile.ViewModels
                         newOrderToVoid.IsNew = true;
                         newOrderToVoid.IsHidden = true;
                         newOrderToVoid.ReasonKey = voidReasonKey;
-                        newOrderToVoid.PrintingStatusTypeId = 0;
+                        newOrderToVoid.PrintingStatusTypeId = (short)PrintingStatusType.NotPrinted;
 
                         #region void de um pacote ou de supplemento
                         if (order.LinkedProductGroup != null)
-                            if (order.OrderLinkedProductGroupTypeID == 0)
+                            if (order.OrderLinkedProductGroupTypeID == (short)OrderLinkedProductGroupType.Product)
                             {
                                 #region Void suplemento
                                 // The void copy is passed so its ReasonKey and ChairNo reach the
@@ -1576,7 +1576,7 @@ namespace brimelio.myCheckMobile.ViewModels
                                 VoidToppings(newOrderToVoid, selectedAddedQuantity, false, order.Quantity, orderDate);
                                 #endregion
                             }
-                            else if (order.OrderLinkedProductGroupTypeID == 1)
+                            else if (order.OrderLinkedProductGroupTypeID == (short)OrderLinkedProductGroupType.ProductPackage)
                             {
                                 #region Void package
                                 VoidProductPackage(newOrderToVoid, selectedAddedQuantity, false, order.Quantity, orderDate);
@@ -1642,7 +1642,7 @@ namespace brimelio.myCheckMobile.ViewModels
                     newPackageToVoid.OrderLinkedProductGroupTypeID = originalOrder.OrderLinkedProductGroupTypeID;
                     newPackageToVoid.LinkedProductGroup = originalOrder.LinkedProductGroup ?? default(Guid?);
                     newPackageToVoid.IsLinkedProductChild = originalOrder.LinkedProductGroup != null ? true : default(bool?); 
-                    newPackageToVoid.PrintingStatusTypeId = 0;
+                    newPackageToVoid.PrintingStatusTypeId = (short)PrintingStatusType.NotPrinted;
 
                     // Subtracting the negative void quantity lowers the sent child. In the example
                     // above the child goes from 4 to 2.
@@ -1666,7 +1666,7 @@ namespace brimelio.myCheckMobile.ViewModels
         {
             // For packages (type 1) only toppings in the same ToppingPrincipal group as the line
             // being voided are affected. Otherwise every child of the linked group is affected.
-            var newItemForVoid = originalOrder.OrderLinkedProductGroupTypeID == 1;
+            var newItemForVoid = originalOrder.OrderLinkedProductGroupTypeID == (short)OrderLinkedProductGroupType.ProductPackage;
             if (quantity == 0)
             {
                 // With quantity 0, all linked children are removed whether new or sent, unlike
@@ -1716,7 +1716,7 @@ namespace brimelio.myCheckMobile.ViewModels
                     newToppingToVoid.OrderLinkedProductGroupTypeID = originalOrder.OrderLinkedProductGroupTypeID;
                     newToppingToVoid.LinkedProductGroup = originalOrder.LinkedProductGroup ?? default(Guid?);
                     newToppingToVoid.IsLinkedProductChild = originalOrder.LinkedProductGroup != null ? true : default(bool?);
-                    newToppingToVoid.PrintingStatusTypeId = 0;
+                    newToppingToVoid.PrintingStatusTypeId = (short)PrintingStatusType.NotPrinted;
 
                     topping.Quantity -= ((decimal)-1 * newToppingToVoid.Quantity);
 
@@ -1916,14 +1916,14 @@ namespace brimelio.myCheckMobile.ViewModels
                 order.IsLocked = true;
                 order.IsNew = true;
                 order.IsHidden = true;
-                order.PrintingStatusTypeId = 0;
+                order.PrintingStatusTypeId = (short)PrintingStatusType.NotPrinted;
                 order.IsHold = false;
 
                 orderProductList.Add(order);
 
                 if (orderDto.LinkedProductGroup.HasValue)
                 {
-                    if (orderDto.OrderLinkedProductGroupTypeID == 1)
+                    if (orderDto.OrderLinkedProductGroupTypeID == (short)OrderLinkedProductGroupType.ProductPackage)
                     {
                         AdjustHeldPackage(orderDto, quantity, orderDate);
                     }
@@ -1978,7 +1978,7 @@ namespace brimelio.myCheckMobile.ViewModels
                 package.OrderLinkedProductGroupTypeID = originalOrder.OrderLinkedProductGroupTypeID;
                 package.LinkedProductGroup = originalOrder.LinkedProductGroup ?? null;
                 package.IsLinkedProductChild = originalOrder.LinkedProductGroup != null ? true : null;
-                package.PrintingStatusTypeId = 0;
+                package.PrintingStatusTypeId = (short)PrintingStatusType.NotPrinted;
                 package.IsHold = false;
 
                 orderProductList.Add(package);
@@ -1995,7 +1995,7 @@ namespace brimelio.myCheckMobile.ViewModels
         // Inside a package only the toppings of the item's topping group are taken.
         private void AdjustHeldTopping(OrderItemDto originalOrder, decimal quantity, DateTime orderDate)
         {
-            var toppingHelds = (originalOrder.OrderLinkedProductGroupTypeID == 1)
+            var toppingHelds = (originalOrder.OrderLinkedProductGroupTypeID == (short)OrderLinkedProductGroupType.ProductPackage)
                 ? orderProductList.Where(x => x.LinkedProductGroup.HasValue
                                               && x.LinkedProductGroup.Value == originalOrder.LinkedProductGroup
                                               && (x.IsLinkedProductChild ?? true)
@@ -2042,7 +2042,7 @@ namespace brimelio.myCheckMobile.ViewModels
                 newTopping.OrderLinkedProductGroupTypeID = originalOrder.OrderLinkedProductGroupTypeID;
                 newTopping.LinkedProductGroup = originalOrder.LinkedProductGroup ?? null;
                 newTopping.IsLinkedProductChild = originalOrder.LinkedProductGroup != null ? true : null;
-                newTopping.PrintingStatusTypeId = 0;
+                newTopping.PrintingStatusTypeId = (short)PrintingStatusType.NotPrinted;
                 newTopping.IsHold = false;
 
                 orderProductList.Add(newTopping);

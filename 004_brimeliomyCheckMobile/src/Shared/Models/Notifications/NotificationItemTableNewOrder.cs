@@ -37,7 +37,7 @@ namespace brimelio.myCheckMobile.Shared.Models.Notifications
         {
             get
             {
-                return 1;
+                return (short)NotificationType.TableNewOrder;
             }
         }
         public override string Description
