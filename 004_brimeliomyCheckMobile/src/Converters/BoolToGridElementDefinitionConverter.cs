@@ -25,14 +25,14 @@ namespace brimelio.myCheckMobile.Converters
             {
                 double.TryParse(parameter.ToString(), out height);
             }
-            var isHidden = (bool)value;
+            var isVisible = (bool)value;
             if (Invert)
             {
-                isHidden = !isHidden;
+                isVisible = !isVisible;
             }
             // A true flag, after Invert, keeps the size, e.g. "40" gives 40 units; false gives
             // zero.
-            return isHidden ? new GridLength(height, gridUnitType) : new GridLength(0.0);
+            return isVisible ? new GridLength(height, gridUnitType) : new GridLength(0.0);
         }
 
         public object ConvertBack(
