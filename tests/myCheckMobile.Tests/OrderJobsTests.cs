@@ -22,10 +22,10 @@ namespace myCheckMobile.Tests
 
     }
 
-    // Opening, saving and leaving the bill (J13, J13b, J13c, J13d, J30).
+    // Opening, saving and leaving the bill.
     public class OrderOpeningJobsTests
     {
-        [Fact] // J13, J13b
+        [Fact]
         public void OpeningATableWithABillShowsTheCatalogueAndTheTabsSwitchItsViews()
         {
             using var app = OrderScreen.OpenTable();
@@ -45,7 +45,7 @@ namespace myCheckMobile.Tests
             Assert.Contains("Drinks", app.Last());
         }
 
-        [Fact] // J13 (new bill), J13d, J30
+        [Fact]
         public void LeavingWithUnsavedItemsAsksAndTheDraftComesBackOnTheNextVisit()
         {
             using var app = OrderScreen.OpenTable("1");
@@ -67,7 +67,7 @@ namespace myCheckMobile.Tests
             Assert.Contains("- Cola", app.Last());
         }
 
-        [Fact] // J13c
+        [Fact]
         public void SaveSendsTheNewItemsAndClosesTheBill()
         {
             using var app = OrderScreen.OpenTable();
@@ -82,10 +82,10 @@ namespace myCheckMobile.Tests
         }
     }
 
-    // The catalogue, the product detail and packages (J14, J14a, J14c, J15, J16, J31).
+    // The catalogue, the product detail and packages.
     public class OrderCatalogueJobsTests
     {
-        [Fact] // J14 (tap, preview), J31
+        [Fact]
         public void TappingASimpleProductOrdersItAtOnceWithTheHint()
         {
             using var app = OrderScreen.OpenTable();
@@ -108,7 +108,7 @@ namespace myCheckMobile.Tests
             Assert.Equal("2.50", app.Total());
         }
 
-        [Fact] // J15
+        [Fact]
         public void ProductDetailAddsQuantityToppingsAndPreparation()
         {
             using var app = OrderScreen.OpenTable();
@@ -129,7 +129,7 @@ namespace myCheckMobile.Tests
             Assert.Equal("2", app.RowText("Margherita", RowPart.Quantity));
         }
 
-        [Fact] // J14a
+        [Fact]
         public void SearchFindsProductsAndClearingItShowsTheCategories()
         {
             using var app = OrderScreen.OpenTable();
@@ -144,7 +144,7 @@ namespace myCheckMobile.Tests
             Assert.DoesNotContain("Margherita", app.Last());
         }
 
-        [Fact] // J14c
+        [Fact]
         public void TheChosenCourseIsGivenToNewItems()
         {
             using var app = OrderScreen.OpenTable();
@@ -156,7 +156,7 @@ namespace myCheckMobile.Tests
             Assert.Contains("- Starters", app.Last());
         }
 
-        [Fact] // J16
+        [Fact]
         public void APackageIsAddedWithItsChosenOptions()
         {
             using var app = OrderScreen.OpenTable();
@@ -181,10 +181,10 @@ namespace myCheckMobile.Tests
         }
     }
 
-    // The rows of the order (J17, J17a, J17b, J17c, J17d, J18, J19).
+    // The rows of the order.
     public class OrderRowJobsTests
     {
-        [Fact] // J17
+        [Fact]
         public void SelectedRowsMakeTheTotalAndSelectAllTakesEveryRow()
         {
             using var app = OrderScreen.OpenTable();
@@ -197,7 +197,7 @@ namespace myCheckMobile.Tests
             Assert.Equal("18.00", app.Total());
         }
 
-        [Fact] // J17a
+        [Fact]
         public void QuantityOfASentRowCanOnlyBeReduced()
         {
             using var app = OrderScreen.OpenTable();
@@ -215,7 +215,7 @@ namespace myCheckMobile.Tests
             Assert.Contains("switch: on", app.Last());
         }
 
-        [Fact] // J17b, J17c
+        [Fact]
         public void PlusRepeatsARowAndTheChairOfANewRowChanges()
         {
             using var app = OrderScreen.OpenTable();
@@ -238,7 +238,7 @@ namespace myCheckMobile.Tests
             Assert.Equal("2", app.RowText("Cola", RowPart.Quantity));
         }
 
-        [Fact] // J17d
+        [Fact]
         public void GuestCountChangesThroughThePaxPopup()
         {
             using var app = OrderScreen.OpenTable();
@@ -252,7 +252,7 @@ namespace myCheckMobile.Tests
             Assert.Matches(@"Guests\s+Total\s+2\s+\[\d+\] 4\s", app.Last());
         }
 
-        [Fact] // J18
+        [Fact]
         public void VoidWithAReasonTakesTheRowOffTheBill()
         {
             using var app = OrderScreen.OpenTable();
@@ -266,7 +266,7 @@ namespace myCheckMobile.Tests
             Assert.Equal("0", app.RowText("Cola", RowPart.Quantity));
         }
 
-        [Fact] // J19
+        [Fact]
         public void CourseOfSelectedNewItemsChanges()
         {
             using var app = OrderScreen.OpenTable();
@@ -280,10 +280,10 @@ namespace myCheckMobile.Tests
         }
     }
 
-    // The actions menu and the bill's commands (J17e, J17f, J20, J21, J22, J23, J24, J25).
+    // The actions menu and the bill's commands.
     public class OrderBillJobsTests
     {
-        [Fact] // J17e, J17f
+        [Fact]
         public void HeldItemsAreSavedAndOfferedToBeSentLater()
         {
             using var app = OrderScreen.OpenTable();
@@ -317,7 +317,7 @@ namespace myCheckMobile.Tests
             JsonNode.Parse(File.ReadAllText(Path.Combine(app.Home, "Documents", "RestaurantTransactionBills.json")))["Response"]["Bills"].AsArray()
                 .SelectMany(bill => bill["Orders"].AsArray()).Where(order => (bool)order["IsHold"]).Select(order => (string)order["ProductName"]);
 
-        [Fact] // J20
+        [Fact]
         public void ToppingsOfANewItemChangeAndCanBeCopied()
         {
             using var app = OrderScreen.OpenTable();
@@ -352,7 +352,7 @@ namespace myCheckMobile.Tests
             Assert.Matches(@"Margherita\s+2\s", app.Last());
         }
 
-        [Fact] // J21
+        [Fact]
         public void PreparationOfANewItemIsEdited()
         {
             using var app = OrderScreen.OpenTable();
@@ -370,7 +370,7 @@ namespace myCheckMobile.Tests
             Assert.Contains("- Well baked, no salt", app.Last());
         }
 
-        [Fact] // J22
+        [Fact]
         public void PayingInCashOrByCardClosesTheBillAndFreesTheTable()
         {
             using var app = OrderScreen.OpenTable();
@@ -392,7 +392,7 @@ namespace myCheckMobile.Tests
             Assert.DoesNotContain("36.60", app.Last());
         }
 
-        [Fact] // J23, J24, J25
+        [Fact]
         public void ProformaMessageAndAccountDoNothingInDemo()
         {
             using var app = OrderScreen.OpenTable();
