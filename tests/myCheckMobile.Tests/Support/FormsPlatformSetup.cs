@@ -1,5 +1,5 @@
-// Test-only stand-in for the Forms platform services that Forms.Init installs on a device (a later
-// issue's Forms.Init stand-in replaces it): the test thread is the main thread, named sizes are
+// Test-only stand-in for the Forms platform services that Forms.Init installs on a device, for the
+// library tests that run in the test process: the test thread is the main thread, named sizes are
 // fixed numbers, and nothing here draws or measures natively.
 using System;
 using System.Collections.Generic;
