@@ -87,7 +87,7 @@ namespace Android.Screen
                         if (suggestions != null)
                             Fire(suggestions, "onQuerySubmitted", new Java.Lang.String(t));
                         if (items == null && Value(native, "OnEditActionListener") is object action)
-                            Fire(action, "onEditorAction", Value(native, "ImeActionOptions") ?? 6);
+                            Fire(action, "onEditorAction", Value(native, "ImeActionOptions") ?? (int)Android.Views.InputMethods.ImeAction.Done);
                     },
                 });
                 // The clear icon shows always, or (auto) while there is text; a click the listener doesn't handle clears.
