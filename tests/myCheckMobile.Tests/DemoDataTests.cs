@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
+using brimelio.myCheckMobile.Shared.Helpers;
 using brimelio.myCheckMobile.Shared.Models;
 using Newtonsoft.Json;
 using Xunit;
@@ -44,7 +45,7 @@ namespace myCheckMobile.Tests
 
             Assert.True(areas.Count > 1);
             var plan = Assert.Single(areas, a => a.AreaSchema != null).AreaSchema;
-            Assert.All(plan.Objects.Where(o => o.ObjectTypeID == 1), o => Assert.Contains(o.ObjectText, tables));
+            Assert.All(plan.Objects.Where(o => o.ObjectTypeID == (int)Enums.AreaSchemaObjectType.Table), o => Assert.Contains(o.ObjectText, tables));
             Assert.All(profile, c => Assert.Contains(categories, x => x.PublicId == c.PublicId));
             Assert.All(products.Values, p => Assert.Contains(categories, c => c.PublicId == p.ProductCategoryBaseId));
             Assert.Contains(products.Values, p => p.PreparationMethods?.Length > 1 && p.RecipeIngredients?.Length > 1);
