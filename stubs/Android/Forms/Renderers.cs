@@ -228,7 +228,7 @@ namespace Xamarin.Forms.Platform.Android
 
     public static class FontExtensions
     {
-        public static Typeface ToTypeface(this Font self) => Typeface.Create(self.FontFamily, (TypefaceStyle)(int)self.FontAttributes);
+        public static Typeface ToTypeface(this Font self) => Typeface.Create(self.FontFamily, (TypefaceStyle)self.FontAttributes);
 
         public static float ToScaledPixel(this Font self) => self.IsDefault ? 14 : (float)self.FontSize;
     }
