@@ -135,8 +135,7 @@ namespace Android.Util
 }
 
 // Context itself is kept in Android/Context.cs; the members the app calls on it are reached through here (in the global
-// namespace, so every file sees them, as members of Context would be) until Context declares them, when these go and
-// the members of ContextWrapper become overrides.
+// namespace, so every file sees them, as members of Context would be).
 public static class AndroidContextMembers
 {
     // The base context (ContextImpl) answers as the application does: one package, one display.
