@@ -1,2 +1,0 @@
-namespace DevExpress.XamarinForms.Editors.Android {
-}
