@@ -1,7 +1,6 @@
 using DevExpress.Data;
 using DevExpress.XamarinForms.Core.Internal;
 using System;
-using System.Linq.Expressions;
 using DevExpress.XamarinForms.CollectionView.Internal;
 using Xamarin.Forms;
 namespace DevExpress.XamarinForms.CollectionView {
@@ -15,13 +14,13 @@ namespace DevExpress.XamarinForms.CollectionView {
         static GroupDescription() {
             DisplayFormatProperty
                 = BindingUtils.Instance.CreateBindableProperty<GroupDescription, string>(
-                    (Expression<Func<GroupDescription, string>>)(o => o.DisplayFormat),
+                    o => o.DisplayFormat,
                     null, BindingMode.TwoWay, null, null, null, null, null);
             // GroupInterval defaults to Default, which CalculateActualColumnGroupInterval turns
             // into DateYear or Alphabetical depending on the field type.
             GroupIntervalProperty
                 = BindingUtils.Instance.CreateBindableProperty<GroupDescription, ColumnGroupInterval>(
-                    (Expression<Func<GroupDescription, ColumnGroupInterval>>)(o => o.GroupInterval),
+                    o => o.GroupInterval,
                     ColumnGroupInterval.Default, BindingMode.TwoWay, null, null, null, null, null);
         }
         #endregion

@@ -322,7 +322,7 @@ namespace DevExpress.XamarinForms.Editors {
         }
 
         public object ChipTapCommandParameter {
-            get { return (object)GetValue(ChipTapCommandParameterProperty); }
+            get { return GetValue(ChipTapCommandParameterProperty); }
             set { SetValue(ChipTapCommandParameterProperty, value); }
         }
 
@@ -332,7 +332,7 @@ namespace DevExpress.XamarinForms.Editors {
         }
 
         public object ChipDoubleTapCommandParameter {
-            get { return (object)GetValue(ChipDoubleTapCommandParameterProperty); }
+            get { return GetValue(ChipDoubleTapCommandParameterProperty); }
             set { SetValue(ChipDoubleTapCommandParameterProperty, value); }
         }
 
@@ -342,7 +342,7 @@ namespace DevExpress.XamarinForms.Editors {
         }
 
         public object ChipLongPressCommandParameter {
-            get { return (object)GetValue(ChipLongPressCommandParameterProperty); }
+            get { return GetValue(ChipLongPressCommandParameterProperty); }
             set { SetValue(ChipLongPressCommandParameterProperty, value); }
         }
 
@@ -352,7 +352,7 @@ namespace DevExpress.XamarinForms.Editors {
         }
 
         public object ChipRemoveIconClickedCommandParameter {
-            get { return (object)GetValue(ChipRemoveIconClickedCommandParameterProperty); }
+            get { return GetValue(ChipRemoveIconClickedCommandParameterProperty); }
             set { SetValue(ChipRemoveIconClickedCommandParameterProperty, value); }
         }
 

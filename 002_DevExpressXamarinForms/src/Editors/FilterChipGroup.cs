@@ -185,21 +185,21 @@ namespace DevExpress.XamarinForms.Editors {
 				// is created. The pending list is reset to null when it empties, so null means
 				// nothing is waiting.
 				if(pendingSelectedIndexes != null && pendingSelectedIndexes.Remove(newIndex)) {
-					(Chips[newIndex] as Chip).IsSelected = true;
+					Chips[newIndex].IsSelected = true;
 					if(pendingSelectedIndexes.Count == 0) {
 						pendingSelectedIndexes = null;
 					}
 				}
 				if(pendingSelectedItems != null && pendingSelectedItems.Remove(GetSelectedItem(Chips[newIndex]))) {
-					(Chips[newIndex] as Chip).IsSelected = true;
+					Chips[newIndex].IsSelected = true;
 					if(pendingSelectedItems.Count == 0) {
 						pendingSelectedItems = null;
 					}
 				}
 				// Unselected chips still shift the records after them, so the positions keep
 				// matching the chip order.
-				if((Chips[newIndex] as Chip).IsSelected)
-					selectionRecords.AddAndUpdateIndexes(GetSelectionRecord(Chips[newIndex] as Chip));
+				if(Chips[newIndex].IsSelected)
+					selectionRecords.AddAndUpdateIndexes(GetSelectionRecord(Chips[newIndex]));
 				else
 					selectionRecords.IncreaseIndexesInRange(new RangeI(newIndex, int.MaxValue));
 			});
@@ -369,7 +369,7 @@ namespace DevExpress.XamarinForms.Editors {
 				}
 				else {
 					selectionRecords.AddWithoutUpdatingIndexes(GetSelectionRecord(Chips[index]));
-					(Chips[index] as Chip).IsSelected = true;
+					Chips[index].IsSelected = true;
 				}
 			});
 		}
@@ -461,7 +461,7 @@ namespace DevExpress.XamarinForms.Editors {
 			List<object> selectedItems = new List<object>();
 			selectionRecords.Clear();
 			for(int i = 0; i < Chips.Count; i++) {
-				Chip chip = Chips[i] as Chip;
+				Chip chip = Chips[i];
 				if(SelectedIndexes.Contains(i)) {
 					selectionRecords.AddWithoutUpdatingIndexes(GetSelectionRecord(chip));
 					chip.IsSelected = true;
@@ -497,7 +497,7 @@ namespace DevExpress.XamarinForms.Editors {
 			List<int> selectedIndexes = new List<int>();
 			selectionRecords.Clear();
 			for(int i = 0; i < Chips.Count; i++) {
-				Chip chip = Chips[i] as Chip;
+				Chip chip = Chips[i];
 				if(SelectedItems.Contains(GetSelectedItem(chip))) {
 					chip.IsSelected = true;
 					selectionRecords.AddWithoutUpdatingIndexes(GetSelectionRecord(chip));
