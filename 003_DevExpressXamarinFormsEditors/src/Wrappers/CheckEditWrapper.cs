@@ -39,7 +39,6 @@ namespace DevExpress.XamarinForms.Editors.Wrappers
 
         protected void AssignProperties()
         {
-            global::DevExpress.XamarinForms.Editors.CheckEdit element = Element;
             global::DevExpress.Xamarin.Android.Editors.CheckEdit control = Control;
             // All properties are applied inside BeginInit/EndInit so the native control handles
             // them as one batch.

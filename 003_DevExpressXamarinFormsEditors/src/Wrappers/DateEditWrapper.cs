@@ -45,7 +45,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
         /// property reflects dialogs the user dismisses.
         /// </summary>
         void OnDialogStateChanged(object sender, DevExpress.Xamarin.Android.Editors.DialogStateChangedEventArgs e) {
-            ((IElementController)Controller).SetValueFromRenderer(DateEdit.IsPickerShownProperty, e.IsDialogShown);
+            Controller.SetValueFromRenderer(DateEdit.IsPickerShownProperty, e.IsDialogShown);
         }
         void OnNativeMaxDateChanged(object sender, DevExpress.Xamarin.Android.Editors.DateEdit.MaxDateChangedEventArgs e) {
             SetMaxDateFromNative(e.Year, e.Month, e.DayOfMonth);
@@ -202,9 +202,9 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
                 } else if(date < Element.MinDate) {
                     date = Element.MinDate;
                 }
-                ((IElementController)Controller).SetValueFromRenderer(DateEdit.DateProperty, date);
+                Controller.SetValueFromRenderer(DateEdit.DateProperty, date);
             } else {
-                ((IElementController)Controller).SetValueFromRenderer(DateEdit.DateProperty, null);
+                Controller.SetValueFromRenderer(DateEdit.DateProperty, null);
             }
         }
         /// <summary>
@@ -215,9 +215,9 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
             DateTime date = Element.MinDate;
             int month = zeroBasedMonth + 1;
             date = new DateTime(year, month, day, date.Hour, date.Minute, date.Second, date.Millisecond, date.Kind);
-            ((IElementController)Controller).SetValueFromRenderer(DateEdit.MinDateProperty, date);
+            Controller.SetValueFromRenderer(DateEdit.MinDateProperty, date);
             if(Element.MaxDate < date) {
-                ((IElementController)Controller).SetValueFromRenderer(DateEdit.MaxDateProperty, date);
+                Controller.SetValueFromRenderer(DateEdit.MaxDateProperty, date);
             }
         }
         /// <summary>
@@ -227,9 +227,9 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
             DateTime date = Element.MaxDate;
             int month = zeroBasedMonth + 1;
             date = new DateTime(year, month, day, date.Hour, date.Minute, date.Second, date.Millisecond, date.Kind);
-            ((IElementController)Controller).SetValueFromRenderer(DateEdit.MaxDateProperty, date);
+            Controller.SetValueFromRenderer(DateEdit.MaxDateProperty, date);
             if(Element.MinDate > date) {
-                ((IElementController)Controller).SetValueFromRenderer(DateEdit.MinDateProperty, date);
+                Controller.SetValueFromRenderer(DateEdit.MinDateProperty, date);
             }
         }
         void UpdateDateIconColor() {

@@ -270,7 +270,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
         }
 
         void ClearClicked(object sender, System.EventArgs e) {
-            ((IEditController)Controller).SendClearIconClicked();
+            Controller.SendClearIconClicked();
         }
         public void DownClicked(object sender, EventArgs e) {
             Controller.SendDownIconClicked();
