@@ -187,7 +187,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
             Control.SuggestionChosen += OnControlSuggestionChosen;
             Control.QuerySubmitted += OnControlQuerySubmitted;
             Element.CollectionWrapper.CollectionChanged += OnCollectionChanged;
-            Control.CollectionViewOwner = new AutoCompleateCollectionViewOwnerWrapper(Element, Context);
+            Control.CollectionViewOwner = new AutoCompleteCollectionViewOwnerWrapper(Element, Context);
             // Lets the element commit a suggestion through the native control, for example when a
             // suggested item is set from code.
             Element.SuggestedItemChanged += OnElementCommitSuggetion;

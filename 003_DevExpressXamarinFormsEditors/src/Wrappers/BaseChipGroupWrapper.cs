@@ -11,14 +11,14 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
     /// chips rebuilds the items; other property changes go through ApplyPropertyChange.
     /// </summary>
     public class BaseChipGroupWrapper<T> : BaseWrapper<T, DevExpress.Xamarin.Android.Editors.ChipGroup> where T : ChipGroup {
-        internal CGViewProvider<T> viewProvider;
+        internal ChipGroupViewProvider<T> viewProvider;
 
         public override DevExpress.Xamarin.Android.Editors.ChipGroup CreateNativeView() {
             return new DevExpress.Xamarin.Android.Editors.ChipGroup(Context);
         }
 
-        internal virtual CGViewProvider<T> CreateViewProvider(Context context) {
-            return new CGViewProvider<T>(this, context);
+        internal virtual ChipGroupViewProvider<T> CreateViewProvider(Context context) {
+            return new ChipGroupViewProvider<T>(this, context);
         }
 
         public override void Setup() {
@@ -64,12 +64,12 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
     /// Gives the native chip group its items: one view per chip, made by the chip's renderer and
     /// kept while the chip stays in the group.
     /// </summary>
-    internal class CGViewProvider<T> where T : ChipGroup {
+    internal class ChipGroupViewProvider<T> where T : ChipGroup {
         protected readonly BaseChipGroupWrapper<T> wrapper;
         protected readonly Context context;
         readonly Dictionary<Chip, IVisualElementRenderer> renderers = new Dictionary<Chip, IVisualElementRenderer>();
 
-        public CGViewProvider(BaseChipGroupWrapper<T> wrapper, Context context) {
+        public ChipGroupViewProvider(BaseChipGroupWrapper<T> wrapper, Context context) {
             this.wrapper = wrapper;
             this.context = context;
         }

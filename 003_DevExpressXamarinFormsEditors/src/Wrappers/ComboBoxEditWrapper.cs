@@ -344,12 +344,12 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
     /// <summary>
     /// Same link for AutoCompleteEdit, where the chosen list entry is SuggestedItem.
     /// </summary>
-    class AutoCompleateCollectionViewOwnerWrapper : CollectionViewOwnerWrapper {
-        public AutoCompleateCollectionViewOwnerWrapper(AutoCompleteEdit element, Context context) : base(element, context) { }
-        AutoCompleteEdit AutoCompleateEditElement => (AutoCompleteEdit)Element;
+    class AutoCompleteCollectionViewOwnerWrapper : CollectionViewOwnerWrapper {
+        public AutoCompleteCollectionViewOwnerWrapper(AutoCompleteEdit element, Context context) : base(element, context) { }
+        AutoCompleteEdit AutoCompleteEditElement => (AutoCompleteEdit)Element;
         protected override object SelectedItem {
-            get { return AutoCompleateEditElement.SuggestedItem; }
-            set { AutoCompleateEditElement.SuggestedItem = value; }
+            get { return AutoCompleteEditElement.SuggestedItem; }
+            set { AutoCompleteEditElement.SuggestedItem = value; }
         }
     }
     /// <summary>

@@ -7,8 +7,8 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
     /// Input chip group whose view provider places an inline editor after the chips.
     /// </summary>
     public class InputChipGroupWrapper : BaseChipGroupWrapper<InputChipGroup> {
-        internal override CGViewProvider<InputChipGroup> CreateViewProvider(Context context) {
-            return new InCGViewProvider(this, context);
+        internal override ChipGroupViewProvider<InputChipGroup> CreateViewProvider(Context context) {
+            return new InputChipGroupViewProvider(this, context);
         }
         protected override void ApplyPropertyChange(string propertyName) {
             switch(propertyName) {
@@ -38,9 +38,9 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
     /// <summary>
     /// Extends the chip list with one extra item: the view of the group's InnerEditor.
     /// </summary>
-    class InCGViewProvider : CGViewProvider<InputChipGroup> {
+    class InputChipGroupViewProvider : ChipGroupViewProvider<InputChipGroup> {
         IVisualElementRenderer editorRenderer;
-        public InCGViewProvider(InputChipGroupWrapper wrapper, Context context) : base(wrapper, context) {
+        public InputChipGroupViewProvider(InputChipGroupWrapper wrapper, Context context) : base(wrapper, context) {
         }
 
         internal override void InitView(InputChipGroup chipGroup) {
