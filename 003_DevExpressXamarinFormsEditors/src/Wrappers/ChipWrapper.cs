@@ -475,8 +475,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
         protected void AssignIcon() {
             if(Element.Icon != null) {
                 Task.Factory.StartNew(async () => {
-                    var drawable = await ImageConverter.ToDrawableAsync(Element.Icon);
-                    var icon = drawable;
+                    var icon = await ImageConverter.ToDrawableAsync(Element.Icon);
                     Device.BeginInvokeOnMainThread(() => {
                         // The native chip may have been disposed while the image loaded. A zero
                         // Handle means its Java peer is gone, so touching it would fail.
@@ -502,8 +501,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
         protected void AssignCheckIcon() {
             if(Element.CheckIcon != null) {
                 Task.Factory.StartNew(async () => {
-                    var drawable = await ImageConverter.ToDrawableAsync(Element.CheckIcon);
-                    var icon = drawable;
+                    var icon = await ImageConverter.ToDrawableAsync(Element.CheckIcon);
                     Device.BeginInvokeOnMainThread(() => {
                         if(Control != null && Control.Handle != IntPtr.Zero) {
                             Control.CheckedIcon = icon;
@@ -521,8 +519,7 @@ namespace DevExpress.XamarinForms.Editors.Wrappers {
         protected void AssignRemoveIcon() {
             if(Element.RemoveIcon != null) {
                 Task.Factory.StartNew(async () => {
-                    var drawable = await ImageConverter.ToDrawableAsync(Element.RemoveIcon);
-                    var icon = drawable;
+                    var icon = await ImageConverter.ToDrawableAsync(Element.RemoveIcon);
                     Device.BeginInvokeOnMainThread(() => {
                         if(Control != null && Control.Handle != IntPtr.Zero) {
                             Control.CloseIcon = icon;

@@ -26,8 +26,7 @@ namespace DevExpress.XamarinForms.Editors.Internal {
             }
             // Without any format the plain culture string is used; a null formatted result passes
             // through as null.
-            var strValue = string.IsNullOrEmpty(maxDigitFmt) ? value.ToString(ci) : FormatStringConverter.GetFormattedValue(maxDigitFmt, value, ci)?.ToString();
-            return strValue;
+            return string.IsNullOrEmpty(maxDigitFmt) ? value.ToString(ci) : FormatStringConverter.GetFormattedValue(maxDigitFmt, value, ci)?.ToString();
         }
     }
 }
