@@ -17,7 +17,11 @@ namespace myCheckMobile.Tests
             var app = Demo.LoginScreen(home);
             app.Tap("Settings");
             app.Tap("Connection settings");
-            Assert.Contains("Done.", app.Type("(Scanned code)", server.Code));
+            var shown = app.Type("(Scanned code)", server.Code);
+            // The check-in is a request to the server: on a busy machine its answer can come after the screen settled.
+            if (!shown.Contains("Done."))
+                shown = app.Send("wait 3000");
+            Assert.Contains("Done.", shown);
             // The scanner closes onto the settings, or onto the login when the settings had closed already.
             if (app.Send("choose 1").Contains("== Settings"))
                 app.Tap("back_white.png");
