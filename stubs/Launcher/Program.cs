@@ -1,4 +1,4 @@
-// The launcher: what Android does when the app's icon is tapped. It loads the app (005), starts the activity marked
+// The launcher: what Android does when the app's icon is tapped. It loads the app (brimelio.myCheckMobile.Droid), starts the activity marked
 // MainLauncher, and runs the text screen on standard input. `--tablet` makes the device a tablet.
 using System;
 using System.Linq;

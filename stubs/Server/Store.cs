@@ -1,5 +1,5 @@
 // Stands in for the data of the app's restaurant backend: kept in memory, seeded at start from the app's demo JSON
-// (004's DemoData, linked) and Seed.json. Devices, bills, orders, payments, accounts and messages follow what the app
+// (the app's DemoData, linked) and Seed.json. Devices, bills, orders, payments, accounts and messages follow what the app
 // sends; a broken rule gives the response code the app translates (Refusal).
 using brimelio.myCheckMobile.Models;
 using brimelio.myCheckMobile.Shared.Models;

@@ -4,7 +4,7 @@ using Xunit;
 namespace myCheckMobile.Tests
 {
     // The control library's jobs, used on the device's screen through the example (examples/Controls) as it is started:
-    // each control shows through its native view (003's renderer over 006's binding), and the label at the page's end
+    // each control shows through its native view (the renderer over the native editor's binding), and the label at the page's end
     // shows what the controls hold.
     public class ControlsExampleTests
     {

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace myCheckMobile.Tests
 {
-    // The library's editors on the device: drawn through their Android renderers (003) over the native editors (006).
+    // The library's editors on the device: drawn through their Android renderers over the native editors' bindings.
     public class EditorRendererTests
     {
         [Fact]

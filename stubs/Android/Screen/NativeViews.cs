@@ -1,4 +1,4 @@
-// Stand-in for the vendor's native Java views (the editors, chips, button and popup container that 006 binds), as the
+// Stand-in for the vendor's native Java views (the editors, chips, button and popup container that the bindings bind), as the
 // text screen shows and touches them. A view keeps what the binding set on it (Java/Interop.cs); a touch does here
 // what the Java view does for it (keeps the typed text, the picked date, opens or closes) and calls the listener the
 // binding registered, found by its Java method's name, so that the renderer's own code carries the change to Forms.
