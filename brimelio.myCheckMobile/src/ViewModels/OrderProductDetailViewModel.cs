@@ -100,7 +100,8 @@ namespace brimelio.myCheckMobile.ViewModels
             set => SetProperty(ref selectedChair, value);
         }
 
-        public string DefaultCurrencyName { get; private set; }
+        private string defaultCurrencyName;
+        public string DefaultCurrencyName { get => defaultCurrencyName; private set => SetProperty(ref defaultCurrencyName, value); }
 
         private readonly ProductDto originalProduct;
         private readonly bool loadDefaults;
@@ -125,7 +126,7 @@ namespace brimelio.myCheckMobile.ViewModels
             if (Static.DefaultCurrency == null)
             {
                 // This runs without being awaited, so DefaultCurrencyName stays null until the
-                // fetch finishes. Its plain setter raises no change notification.
+                // fetch finishes, and its setter then notifies the bound label.
                 Task.Factory.StartNew(async () =>
                 {
                     Static.DefaultCurrency = await DataService.GetDefaultCurrency();
