@@ -93,5 +93,20 @@ namespace myCheckMobile.Tests
             sizes.RemoveAt(0);
             Assert.Equal(new object[] { "L", "S" }, group.Chips.Select(chip => chip.BindingContext));
         }
+
+        // Text typed in an input chip group's editor, and a selected chip's colour, reach those who listen for changes.
+        [Fact]
+        public void ChipGroupsReportTheirEditorAndSelectionPropertiesAsChanged()
+        {
+            var changed = new List<string>();
+            var input = new InputChipGroup();
+            var choice = new ChoiceChipGroup();
+            input.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+            choice.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+            input.InnerEditor.Text = "birthday";
+            choice.ChipSelectedBackgroundColor = Color.Red;
+            Assert.Contains(nameof(InputChipGroup.EditorText), changed);
+            Assert.Contains(nameof(ChoiceChipGroup.ChipSelectedBackgroundColor), changed);
+        }
     }
 }

@@ -294,6 +294,41 @@ namespace myCheckMobile.Tests
             Assert.Equal("0", app.RowText("Cola", RowPart.Quantity));
         }
 
+        // A second void with the reason of the first adds to the first void line, for a product alone and for a
+        // package, whose items follow it.
+        [Fact]
+        public void VoidingTheRestWithTheSameReasonAddsToTheFirstVoid()
+        {
+            using var app = OrderScreen.OpenTable();
+            app.TapAt("Menus");
+            app.TapAt("Lunch menu");
+            app.TypeAt("entry: \"1\"", "2");
+            foreach (var option in new[] { "Tiramisu", "Cola", "Cheeseburger" })
+            {
+                app.Send($"toggle {app.At(option) - 1}");
+                app.TapAt("Save");
+            }
+            app.TapAt("Save");
+            app.TapAt("Save");
+            app.Send("tap 2");
+            app.TapAt("Receipt");
+            foreach (var product in new[] { "Cola", "Lunch menu" })
+            {
+                app.Row(product, RowPart.Quantity);
+                app.TapAt("-");
+                app.TapAt("Save");
+                app.TapAt("Actions");
+                app.Choose("Void");
+                app.TapAt("- Wrong order");
+                app.Row(product, RowPart.Switch);
+                app.TapAt("Actions");
+                app.Choose("Void");
+                app.TapAt("- Wrong order");
+                Assert.Equal("0", app.RowText(product, RowPart.Quantity));
+            }
+            Assert.Matches(@"- Cheeseburger\s+\[\d+\] 0\s", app.Last());
+        }
+
         [Fact]
         public void CourseOfSelectedNewItemsChanges()
         {

@@ -72,7 +72,7 @@ namespace DevExpress.XamarinForms.Editors.Android {
                 case AutofillContentType.PostalAddressAddressLine1:
                     return global::Android.Views.Autofill.AutofillHints.PostalAddressStreet;
                 case AutofillContentType.PostalAddressAddressLine2:
-                    return global::Android.Views.Autofill.AutofillHints.PostalAddressLocality;
+                    return global::Android.Views.Autofill.AutofillHints.PostalAddressExtendedAddress;
                 case AutofillContentType.PostalCode:
                     return global::Android.Views.Autofill.AutofillHints.PostalCode;
                 case AutofillContentType.PostalLocality:

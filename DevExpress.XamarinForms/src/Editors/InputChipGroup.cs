@@ -154,10 +154,11 @@ namespace DevExpress.XamarinForms.Editors {
             return chip;
         }
         /// <summary>
-        /// Editor properties are handled here and do not reach the base handler; any other name
-        /// goes to the base.
+        /// Every name goes to the base handler first; editor properties are then passed on to the
+        /// inner editor.
         /// </summary>
         protected override void OnPropertyChanged([CallerMemberName] string propertyName = null) {
+            base.OnPropertyChanged(propertyName);
             switch(propertyName) {
                 case "EditorPlaceholderText":
                     // Property changes can arrive before the field initializer has run, when
@@ -195,9 +196,6 @@ namespace DevExpress.XamarinForms.Editors {
                     // One thickness is used for both the normal and focused border.
                     InnerEditor.BorderThickness = defaultThemeStyle.ActualEditorBorderThickness;
                     InnerEditor.FocusedBorderThickness = defaultThemeStyle.ActualEditorBorderThickness;
-                    break;
-                default:
-                    base.OnPropertyChanged(propertyName);
                     break;
             }
         }

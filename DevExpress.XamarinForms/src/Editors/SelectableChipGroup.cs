@@ -154,10 +154,11 @@ namespace DevExpress.XamarinForms.Editors {
             return ItemsSource == null && Chips.Count == 0;
         }
         /// <summary>
-        /// Each selected or selected-disabled colour pushes its resolved value to every existing
-        /// chip. Other properties go to the base.
+        /// Every name goes to the base first; each selected or selected-disabled colour then
+        /// pushes its resolved value to every existing chip.
         /// </summary>
         protected override void OnPropertyChanged([CallerMemberName] string propertyName = null) {
+            base.OnPropertyChanged(propertyName);
             switch(propertyName) {
                 case nameof(ChipSelectedBackgroundColor):
                     UpdateItemsSelectedBackgroundColor();
@@ -188,9 +189,6 @@ namespace DevExpress.XamarinForms.Editors {
                     break;
                 case nameof(ChipSelectedDisabledRemoveIconColor):
                     UpdateChipSelectedDisabledRemoveIconColor();
-                    break;
-                default:
-                    base.OnPropertyChanged(propertyName);
                     break;
             }
         }

@@ -23,9 +23,9 @@ namespace brimelio.myCheckMobile.Converters
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            // Parsing allows only a decimal point, so grouped text like "1,234.50" fails and is
-            // returned unchanged.
-            if (decimal.TryParse(value as string, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out decimal result))
+            // Parsing reads the number format that Convert writes, group separators included, so
+            // "1,234.50" under an English culture gives 1234.5m.
+            if (decimal.TryParse(value as string, NumberStyles.Number, CultureInfo.CurrentCulture, out decimal result))
             {
                 return result;
             }

@@ -707,6 +707,8 @@ namespace brimelio.myCheckMobile.ViewModels
 
             if (string.IsNullOrEmpty(_filterInputText))
             {
+                // A new ticket also drops a search still waiting for typed text.
+                Interlocked.Increment(ref _searchInterlockIndex);
                 ProducCategoryProductDataRefresh();
                 return;
             }
@@ -1182,7 +1184,7 @@ namespace brimelio.myCheckMobile.ViewModels
         async Task OnVoidCommandExecute(object parameter) {
             if (!orderProductListVisual.Any(x => x.IsSelected))
                 return;
-            var order2 = orderProductListVisual.FirstOrDefault(x => x.IsLocked);
+            var order2 = orderProductListVisual.FirstOrDefault(x => x.IsSelected && x.IsLocked);
             if (order2 != null && OrderIsLocked(order2))
                 return;
             // If no selected item is an already sent product, the void happens at once with an
@@ -1383,8 +1385,7 @@ namespace brimelio.myCheckMobile.ViewModels
                 MessageBox.Show(Translator.GetTranslation("OrderIsLocked") + order.LockingReason, "");
                 return true;
             }
-            OrderToppingPackageIsLocked(order);
-            return false;
+            return OrderToppingPackageIsLocked(order);
         }
 
         bool OrderToppingPackageIsLocked(OrderItemVisualModel orderItem) {
@@ -1439,6 +1440,8 @@ namespace brimelio.myCheckMobile.ViewModels
 
             foreach (var item in orderProductList.Where(P => P.IsNew).GroupBy(P => P.ProductId).Select(P => new { ProductId = P.Key, Quantity = P.Sum(S => S.Quantity) })) {
                 var product = _productsAll.Find(x => x.PublicId == item.ProductId);
+                if (product == null)
+                    continue;
                 // SessionCount is in units of the default order quantity, and the cast truncates.
                 // For example, quantity 3 with default 1.5 gives 2, and quantity 2.5 with default
                 // 1 gives 2.
@@ -1528,15 +1531,14 @@ namespace brimelio.myCheckMobile.ViewModels
                     else if (orderVoid != null)
                     {
                         #region void de um pacote
-                        foreach (var childOrders in orderProductList.Where(x => x.LinkedProductGroup == orderVoid.LinkedProductGroup && x.IsLinkedProductChild.Value).ToList())
+                        foreach (var childOrders in orderProductList.Where(x => x.LinkedProductGroup != null && x.LinkedProductGroup == orderVoid.LinkedProductGroup && x.IsLinkedProductChild.Value).ToList())
                         {
                             if (childOrders.IsNew)
                             {
-                                // Worked example: a new child line of 6 whose parent view shows 3
-                                // with 1 selected gives 6 + (1 * 6) / (3 - 1) = 9. The divisor is
-                                // the parent's remaining quantity, so it is zero when the whole
-                                // selection is voided.
-                                childOrders.Quantity += (selectedAddedQuantity * childOrders.Quantity) / (orderV.Quantity - selectedAddedQuantity);
+                                // A new child line here is the child's earlier void line, in
+                                // proportion to the parent's void line: a child void of -2 whose
+                                // parent void is -1, voiding 1 more, gives -2 + (1 * -2) / 1 = -4.
+                                childOrders.Quantity += (selectedAddedQuantity * childOrders.Quantity) / ((decimal)-1 * orderVoid.Quantity);
                             }
                             else
                             {
@@ -1615,10 +1617,10 @@ namespace brimelio.myCheckMobile.ViewModels
                 {
                     #region reduz a quantidade do pedido
 
-                    // Gives each child line the voided quantity scaled by its ratio to the parent,
-                    // negated. When originalQuantity is 0 the ratio falls back to 0 to avoid
+                    // Gives each child line the parent's remaining quantity scaled by its ratio to
+                    // the parent. When originalQuantity is 0 the ratio falls back to 0 to avoid
                     // dividing by zero.
-                    productPackage.Quantity = ((decimal)-1 * quantity) * (originalQuantity != 0 ? productPackage.Quantity / originalQuantity : 0);
+                    productPackage.Quantity = quantity * (originalQuantity != 0 ? productPackage.Quantity / originalQuantity : 0);
                     #endregion
                 }
                 else
@@ -1692,7 +1694,7 @@ namespace brimelio.myCheckMobile.ViewModels
                 {
                     #region reduz a quantidade do pedido
 
-                    topping.Quantity = ((decimal)-1 * quantity) * (originalQuantity != 0 ? topping.Quantity / originalQuantity : 0);
+                    topping.Quantity = quantity * (originalQuantity != 0 ? topping.Quantity / originalQuantity : 0);
                     #endregion
                 }
                 else
@@ -2521,7 +2523,7 @@ namespace brimelio.myCheckMobile.ViewModels
 
                 // Items are grouped by seat, then kept in their ordered sequence within each seat,
                 // e.g. seat 1 items 0,1 before seat 2 item 0.
-                OrderProductList = new List<OrderItemDto>(currentBill?.Orders?.OrderBy(x => x.ChairNo).ThenBy(x => x.OrderIndex));
+                OrderProductList = new List<OrderItemDto>(currentBill?.Orders?.OrderBy(x => x.ChairNo).ThenBy(x => x.OrderIndex) ?? Enumerable.Empty<OrderItemDto>());
                 // An empty bill skips switching to the receipt view but still refreshes the bill
                 // view.
                 if (orderProductList.Count > 0)

@@ -87,11 +87,11 @@ namespace brimelio.myCheckMobile.Views
                         lvwPreparation.HeightRequest = ViewModel.PreparationMethodsList.Count * lvwPreparation.RowHeight + 20;
                         stkPreparationMethods.IsVisible = true;
                     }
+                    // BindingContext is set only after the data has loaded, so the page does not
+                    // show empty bindings first.
+                    this.BindingContext = ViewModel; //Resolves View flash.
                     return Task.CompletedTask;
                 });
-                // BindingContext is set only after the data has loaded, so the page does not show
-                // empty bindings first. This line runs outside the main-thread call above.
-                this.BindingContext = ViewModel; //Resolves View flash.
             };
             ViewModel.LoadData();
         }

@@ -50,11 +50,11 @@ namespace brimelio.myCheckMobile.Views
                         this.lvwPreparation.HeightRequest = (this.ViewModel.PreparationMethodsList.Count * this.lvwPreparation.RowHeight) + 20;
                         this.stkPreparationMethods.IsVisible = true;
                     }
+                    // The binding context is set only once loading has run, so bindings never see
+                    // the view model half-filled.
+                    this.BindingContext = this.ViewModel;
                     return Task.CompletedTask;
                 });
-                // The binding context is set only once loading has run, so bindings never see the
-                // view model half-filled.
-                this.BindingContext = this.ViewModel;
                 return;
             };
             this.ViewModel.LoadData();

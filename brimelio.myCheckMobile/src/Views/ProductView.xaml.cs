@@ -200,10 +200,10 @@ namespace brimelio.myCheckMobile.Views {
                         ScrollToFirstPlaceholder(viewModel.GetFilteredByCategoryPlaceholders(c));
                     } else {
                         if (viewModel.IsEAN8) {
-                            // With EAN8 the quantity is asked for first and sent formatted with
-                            // the button text as the number format.
+                            // With EAN8 the quantity is asked for first and sent after the
+                            // button's letter.
                             int i = await DisplayQuantity(button.Text, Sender.TYPE_ALPHABET);
-                            await ScanCode.SendSecure(DisplayAlert, GoActiveOrders, i.ToString(button.Text), Sender.TYPE_ALPHABET);
+                            await ScanCode.SendSecure(DisplayAlert, GoActiveOrders, button.Text + i.ToString(), Sender.TYPE_ALPHABET);
                         } else {
                             // Without EAN8 the letter only becomes the start of the input text, in
                             // the matching input state.
