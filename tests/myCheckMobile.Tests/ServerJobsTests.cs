@@ -61,7 +61,11 @@ namespace myCheckMobile.Tests
             app.Tap("Settings");
             app.Tap("Connection settings");
             var code = Regex.Replace(server.Code, "\"BusinessDayKey\":\"[^\"]+\"", "\"BusinessDayKey\":\"0b7c3b4e-5f2a-4c1d-9e8f-1a2b3c4d5e6f\"");
-            Assert.Contains("The business day is not valid.", app.Type("(Scanned code)", code));
+            var shown = app.Type("(Scanned code)", code);
+            // As in the check-in, the server's answer can come after the screen settled.
+            if (!shown.Contains("The business day is not valid."))
+                shown = app.Send("wait 3000");
+            Assert.Contains("The business day is not valid.", shown);
             Assert.DoesNotContain("check-in: ", server.Log);
         }
 
