@@ -20,6 +20,23 @@ namespace myCheckMobile.Tests
                 app.Choose("OK");
         }
 
+        // Two Lunch menus, with Cheeseburger, Cola and Tiramisu as their options.
+        internal static void OrderLunchMenus(AppSession app)
+        {
+            app.TapAt("Menus");
+            app.TapAt("Lunch menu");
+            app.TypeAt("entry: \"1\"", "2");
+            Assert.Contains("Main", app.Last());
+            Assert.Contains("Dessert", app.Last());
+            foreach (var option in new[] { "Tiramisu", "Cola", "Cheeseburger" })
+            {
+                app.Send($"toggle {app.At(option) - 1}");
+                Assert.Contains(option + " (", app.Last());
+                app.TapAt("Save");
+            }
+            app.TapAt("Save");
+        }
+
     }
 
     // Opening, saving and leaving the bill.
@@ -188,18 +205,7 @@ namespace myCheckMobile.Tests
         public void APackageIsAddedWithItsChosenOptions()
         {
             using var app = OrderScreen.OpenTable();
-            app.TapAt("Menus");
-            app.TapAt("Lunch menu");
-            app.TypeAt("entry: \"1\"", "2");
-            Assert.Contains("Main", app.Last());
-            Assert.Contains("Dessert", app.Last());
-            foreach (var option in new[] { "Tiramisu", "Cola", "Cheeseburger" })
-            {
-                app.Send($"toggle {app.At(option) - 1}");
-                Assert.Contains(option + " (", app.Last());
-                app.TapAt("Save");
-            }
-            app.TapAt("Save");
+            OrderJobs.OrderLunchMenus(app);
 
             app.TapAt("Order");
             foreach (var line in new[] { "- Lunch menu", "- Cheeseburger", "- Cola", "- Tiramisu" })
@@ -300,15 +306,7 @@ namespace myCheckMobile.Tests
         public void VoidingTheRestWithTheSameReasonAddsToTheFirstVoid()
         {
             using var app = OrderScreen.OpenTable();
-            app.TapAt("Menus");
-            app.TapAt("Lunch menu");
-            app.TypeAt("entry: \"1\"", "2");
-            foreach (var option in new[] { "Tiramisu", "Cola", "Cheeseburger" })
-            {
-                app.Send($"toggle {app.At(option) - 1}");
-                app.TapAt("Save");
-            }
-            app.TapAt("Save");
+            OrderJobs.OrderLunchMenus(app);
             app.TapAt("Save");
             app.Send("tap 2");
             app.TapAt("Receipt");
