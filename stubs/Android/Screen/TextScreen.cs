@@ -109,10 +109,25 @@ namespace Android.Screen
         // Reads commands until quit, the end of input or the app's close, printing the screen after each.
         public static void Run(TextReader input)
         {
-            Out.Write(Render());
+            Print(Render());
             string line;
             while (!AppClosed && (line = input.ReadLine()) != null && line.Trim() != "quit")
-                Out.Write(Command(line));
+                Print(Command(line));
+        }
+
+        static readonly Stream standardOutput = Console.OpenStandardOutput();
+
+        // A screen goes to standard output in one write, so that a reader never sees part of it and takes a pause in
+        // its printing for its end.
+        static void Print(string screen)
+        {
+            if (Out != Console.Out)
+            {
+                Out.Write(screen);
+                return;
+            }
+            Out.Flush();
+            standardOutput.Write(Console.OutputEncoding.GetBytes(screen));
         }
 
         // Carries out one command, lets the app run until idle, and returns the screen.
